@@ -1,0 +1,10 @@
+namespace Pelralix.Mobile.CALVIREL.Models
+{
+    /// <summary>
+    /// Response to GetProducts
+    /// </summary>
+    sealed class GetProductsResponse : BaseResponse
+    {
+        public Product[] Products { get; set; }
+    }
+}

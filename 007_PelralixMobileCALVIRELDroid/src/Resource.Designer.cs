@@ -1,0 +1,16 @@
+#pragma warning disable 1591
+
+namespace Pelralix.Mobile.CALVIREL.Droid {
+	
+	
+	/// <summary>
+	/// Wrapper for Android resources
+	/// </summary>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.2.120")]
+	public partial class Resource {
+		static Resource() {
+			Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,3 @@
+namespace Pelralix.Mobile.CALVIREL.Standard;
+
+public partial class Resource: _Microsoft.Android.Resource.Designer.Resource { }

@@ -1,0 +1,7 @@
+using Microsoft.Maui.Controls;
+
+namespace Pelralix.Mobile.CALVIREL.Standard.Resources.Styles;
+
+public partial class BaseStyle : ResourceDictionary
+{
+}

@@ -1,0 +1,5 @@
+namespace Pelralix.Mobile.CALVIREL.Standard.Resources.Styles;
+
+public partial class BaseStyle : ResourceDictionary {
+
+}

@@ -1,0 +1,13 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+using Microsoft.Maui.Graphics;
+
+namespace Pelralix.Mobile.CALVIREL.Standard.Themes;
+
+public partial class BannerAltTheme : ResourceDictionary
+{
+    /// <summary>
+    /// Loads the brand colours. Both keys hold the same colour here.
+    /// </summary>
+    public BannerAltTheme() => InitializeComponent();
+}

@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Pelralix.Mobile.CALVIREL.Standard.Themes
+{
+	[XamlCompilation( XamlCompilationOptions.Compile )]
+	public partial class GalbetiaCALVIRELTheme : ResourceDictionary
+	{
+		public GalbetiaCALVIRELTheme()
+		{
+			// Loads PrimaryColor and SecondaryColor from the XAML; neither key exists until this
+			// runs.
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using Microsoft.Maui.Controls.Xaml;
+using Microsoft.Maui.Graphics;
+
+namespace Pelralix.Mobile.CALVIREL.Standard.Themes;
+
+public partial class GalbetiaTheme
+{
+    /// <summary>
+    /// Loads this brand's PrimaryColor and SecondaryColor from the matching XAML.
+    /// </summary>
+    public GalbetiaTheme() => InitializeComponent();
+}

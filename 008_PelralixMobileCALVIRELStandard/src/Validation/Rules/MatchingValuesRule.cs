@@ -1,0 +1,14 @@
+namespace Pelralix.Mobile.CALVIREL.Standard.Validation.Rules;
+
+public class MatchingValuesRule<T> : IValidationRule<MatchingValues<T>>
+{
+    public string Message { get; set; }
+
+    /// <summary>
+    /// Uses the first value's Equals, so for strings the match is case-sensitive.
+    /// </summary>
+    public bool Check(MatchingValues<T> value)
+    {
+        return value.FirstValue.Value.Equals(value.SecondValue.Value);
+    }
+}

@@ -1,0 +1,5 @@
+namespace Pelralix.Mobile.CALVIREL.Standard.Views;
+
+public partial class LandingPage : BaseContentPage
+{
+}

@@ -1,0 +1,14 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using Microsoft.Maui.Controls.Xaml;
+using Microsoft.Maui.Platform;
+using Pelralix.Mobile.CALVIREL.Standard.Helpers;
+using Pelralix.Mobile.CALVIREL.Standard.Models.Order;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
+
+namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order;
+
+[XamlCompilation(XamlCompilationOptions.Compile)]
+public partial class OrderDetailsPage : BaseContentPage
+{
+}

@@ -1,0 +1,17 @@
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
+
+namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order;
+
+public partial class ProductDetailsPage : BaseContentPage
+{
+	/// <summary>
+	/// Resolved with its view model injected; bindings target that instance.
+	/// </summary>
+	public ProductDetailsPage(ProductDetailsViewModel vm)
+	{
+		InitializeComponent();
+		BindingContext = vm;
+		// Runs after BindingContext is set so loaded values reach the bindings.
+		vm.LoadData();
+	}
+}
