@@ -1,7 +1,25 @@
 // Stand-in for the app's backend: a small ASP.NET Core server on 127.0.0.1 (see README).
-// Its requests come with the issue that adds them; the port is the first argument.
-var builder = WebApplication.CreateBuilder(args);
-var port = args.Length > 0 ? args[0] : "5080";
-builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
-var app = builder.Build();
-app.Run();
+// `dotnet run --project stubs/Api [port]` serves on 127.0.0.1:5080, or on the port given; a test
+// calls Program.Start(port) (0 takes a free port, read back from the returned app's Urls).
+namespace Api;
+
+public static class Program
+{
+    public static void Main(string[] args) => Build(args.Length > 0 ? int.Parse(args[0]) : 5080).Run();
+
+    public static WebApplication Start(int port = 0)
+    {
+        var app = Build(port);
+        app.Start();
+        return app;
+    }
+
+    static WebApplication Build(int port)
+    {
+        var builder = WebApplication.CreateBuilder();
+        builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
+        var app = builder.Build();
+        app.MapAccountRoutes(new Store(Path.Combine(AppContext.BaseDirectory, "data.json")));
+        return app;
+    }
+}

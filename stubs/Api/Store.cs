@@ -1,0 +1,123 @@
+// Stand-in for the app's backend (see README): the in-memory store, seeded from data.json, and
+// the tokens it issues. A feature's routes add what they keep here (a collection in Seed, read
+// from data.json) and their own Routes file.
+using System.Collections.Concurrent;
+using System.Security.Cryptography;
+using System.Text.Json;
+
+namespace Api;
+
+public class Member
+{
+    public long MemberId { get; set; }
+    public Guid Uuid { get; set; }
+    public string Email { get; set; }
+    public string Password { get; set; }
+    public bool HasTemporaryPassword { get; set; }
+    public string FirstName { get; set; }
+    public string LastName { get; set; }
+    public string AlternateEmail { get; set; }
+    public string ZipCode { get; set; }
+    public string DateOfBirth { get; set; }
+    public string HouseholdSize { get; set; }
+    public string Gender { get; set; }
+    public string PhoneNumber { get; set; }
+    public string ContentSiteKey { get; set; }
+    public string ProgramType { get; set; }
+    public int ProgramId { get; set; }
+    public string ProgramName { get; set; }
+    public double GroupId { get; set; }
+    public string GroupName { get; set; }
+    public double MasterGroupId { get; set; }
+    public string MasterGroupName { get; set; }
+    public bool IsContactUsEnabled { get; set; }
+    public bool IsPreferencesEnabled { get; set; }
+    public List<Card> Cards { get; set; } = [];
+}
+
+public class Card
+{
+    public long Id { get; set; }
+    public string CardNumber { get; set; }
+    public string Type { get; set; }
+    public string ProgramName { get; set; }
+}
+
+/// <summary>What data.json holds.</summary>
+public class Seed
+{
+    public List<Member> Members { get; set; } = [];
+    public Dictionary<string, bool> Features { get; set; } = [];
+}
+
+/// <summary>
+/// Access and refresh tokens of the app's own log-in, the long-lived biometric refresh token, and
+/// the HS ID tokens. Tokens of one session (one log-in, or one HS ID sign-in) end together.
+/// </summary>
+public enum TokenKind { Access, Refresh, Biometric, HsIdAccess, HsIdRefresh }
+
+public record Token(string Value, TokenKind Kind, long MemberId, string Session, DateTime Expires);
+
+public class Store
+{
+    public static readonly TimeSpan AccessLifetime = TimeSpan.FromMinutes(30);
+    public static readonly TimeSpan RefreshLifetime = TimeSpan.FromMinutes(60);
+    public static readonly TimeSpan BiometricLifetime = TimeSpan.FromDays(30);
+
+    readonly ConcurrentDictionary<string, Token> _tokens = new();
+
+    public Seed Data { get; }
+
+    public Store(string dataFile)
+    {
+        Data = JsonSerializer.Deserialize<Seed>(File.ReadAllText(dataFile), JsonSerializerOptions.Web);
+    }
+
+    public Member FindMember(long memberId) => Data.Members.FirstOrDefault(m => m.MemberId == memberId);
+
+    public Member FindMember(string email) =>
+        Data.Members.FirstOrDefault(m => string.Equals(m.Email, email, StringComparison.OrdinalIgnoreCase));
+
+    /// <summary>The member whose log-in these are, or null.</summary>
+    public Member CheckCredentials(string email, string password)
+    {
+        var member = FindMember(email);
+        return member != null && password != null && member.Password == password ? member : null;
+    }
+
+    public static string NewSession() => Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
+
+    public Token Issue(TokenKind kind, Member member, string session, TimeSpan lifetime)
+    {
+        var token = new Token(Convert.ToBase64String(RandomNumberGenerator.GetBytes(32)).TrimEnd('=').Replace('+', '-').Replace('/', '_'),
+            kind, member.MemberId, session, DateTime.UtcNow + lifetime);
+        _tokens[token.Value] = token;
+        return token;
+    }
+
+    /// <summary>The live token of one of these kinds with this value, or null.</summary>
+    public Token Find(string value, params TokenKind[] kinds)
+    {
+        if (value is null || !_tokens.TryGetValue(value, out var token) || !kinds.Contains(token.Kind))
+            return null;
+        if (token.Expires > DateTime.UtcNow)
+            return token;
+        _tokens.TryRemove(value, out _);
+        return null;
+    }
+
+    public void Revoke(Token token) => _tokens.TryRemove(token.Value, out _);
+
+    public void EndSession(string session)
+    {
+        foreach (var token in _tokens.Values.Where(t => t.Session == session))
+            _tokens.TryRemove(token.Value, out _);
+    }
+
+    /// <summary>The token the request carries as "Authorization: Bearer ...", if it is live and of this kind.</summary>
+    public Token Bearer(HttpRequest request, TokenKind kind)
+    {
+        var header = request.Headers.Authorization.ToString();
+        return header.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? Find(header[7..].Trim(), kind) : null;
+    }
+}
