@@ -1,0 +1,25 @@
+// Stand-in for the Android platform (see README): no Java runs here, so every reference is null.
+namespace Java.Interop;
+
+public enum JniObjectReferenceType
+{
+    Invalid,
+    Local,
+    Global,
+    WeakGlobal,
+}
+
+public struct JniObjectReference
+{
+    public JniObjectReference(IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Invalid)
+    {
+        Handle = handle;
+        Type = type;
+    }
+
+    public IntPtr Handle { get; }
+
+    public JniObjectReferenceType Type { get; }
+
+    public bool IsValid => Handle != IntPtr.Zero;
+}

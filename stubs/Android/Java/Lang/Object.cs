@@ -1,0 +1,56 @@
+// Stand-in for the Android platform (see README). The managed peer of a Java object. No Java runs
+// here: a peer made in managed code gets no Java object (its handle stays zero), and a Java
+// reference, always null here, gives no peer.
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang;
+
+[Register("java/lang/Object", DoNotGenerateAcw = true)]
+public class Object : IJavaObject, IJavaPeerable
+{
+    static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
+
+    public Object()
+    {
+    }
+
+    public Object(IntPtr handle, JniHandleOwnership transfer)
+    {
+        SetHandle(handle, transfer);
+    }
+
+    public IntPtr Handle { get; private set; }
+
+    public JniObjectReference PeerReference => new JniObjectReference(Handle);
+
+    public virtual JniPeerMembers JniPeerMembers => _members;
+
+    protected virtual IntPtr ThresholdClass => JniPeerMembers.JniPeerType.PeerReference.Handle;
+
+    protected virtual Type ThresholdType => typeof(Object);
+
+    protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+    {
+        Handle = value;
+    }
+
+    public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer)
+        where T : class, IJavaObject
+        => null;
+
+    public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer)
+        where T : class, IJavaObject
+        => GetObject<T>(handle, transfer);
+
+    public void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+
+    protected virtual void Dispose(bool disposing)
+    {
+        Handle = IntPtr.Zero;
+    }
+}
