@@ -17,6 +17,21 @@ public sealed class Class : Object
     }
 }
 
+/// <summary>A boxed bool, as Java hands it over.</summary>
+[Register("java/lang/Boolean", DoNotGenerateAcw = true)]
+public sealed class Boolean : Object
+{
+    readonly bool value;
+
+    public Boolean(bool value)
+    {
+        this.value = value;
+    }
+
+    public bool BooleanValue() => value;
+}
+
+/// <summary>A boxed int, as Java hands it over.</summary>
 [Register("java/lang/Integer", DoNotGenerateAcw = true)]
 public sealed class Integer : Object
 {
@@ -28,4 +43,60 @@ public sealed class Integer : Object
     }
 
     public int IntValue() => value;
+}
+
+/// <summary>A boxed long, as Java hands it over.</summary>
+[Register("java/lang/Long", DoNotGenerateAcw = true)]
+public sealed class Long : Object
+{
+    readonly long value;
+
+    public Long(long value)
+    {
+        this.value = value;
+    }
+
+    public long LongValue() => value;
+}
+
+/// <summary>A boxed float, as Java hands it over.</summary>
+[Register("java/lang/Float", DoNotGenerateAcw = true)]
+public sealed class Float : Object
+{
+    readonly float value;
+
+    public Float(float value)
+    {
+        this.value = value;
+    }
+
+    public float FloatValue() => value;
+}
+
+/// <summary>A boxed double, as Java hands it over.</summary>
+[Register("java/lang/Double", DoNotGenerateAcw = true)]
+public sealed class Double : Object
+{
+    readonly double value;
+
+    public Double(double value)
+    {
+        this.value = value;
+    }
+
+    public double DoubleValue() => value;
+}
+
+/// <summary>A Java string with its text.</summary>
+[Register("java/lang/String", DoNotGenerateAcw = true)]
+public sealed class String : Object
+{
+    readonly string value;
+
+    public String(string value)
+    {
+        this.value = value;
+    }
+
+    public override string ToString() => value;
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Android platform (see README): a Java date.
+// Stand-in for the Android platform (see README): a Java date, as milliseconds since 1970 (UTC).
 using Android.Runtime;
 
 namespace Java.Util;
@@ -6,8 +6,15 @@ namespace Java.Util;
 [Register("java/util/Date", DoNotGenerateAcw = true)]
 public class Date : Java.Lang.Object
 {
+    public Date(long time)
+    {
+        Time = time;
+    }
+
     protected Date(IntPtr javaReference, JniHandleOwnership transfer)
         : base(javaReference, transfer)
     {
     }
+
+    public long Time { get; }
 }

@@ -6,7 +6,7 @@ using Evsanix.DataCapture.Core.Capture.Platform.Android;
 using Evsanix.DataCapture.Core.Common.Feedback.Internals;
 using Evsanix.DataCapture.Core.Common.Feedback.Platform.Android;
 using Evsanix.DataCapture.Core.Common.Geometry;
-using Evsanix.DataCapture.Core.Extensions;
+using Evsanix.DataCapture.Core.Extensions.Android;
 using Evsanix.DataCapture.Core.Source.Internals;
 using Evsanix.DataCapture.Core.Source.Platform.Android;
 using Evsanix.DataCapture.Core.UI.Control.Internals;
@@ -79,9 +79,9 @@ namespace Evsanix.DataCapture.Core
         {
             // The static facade only holds delegates; each provider forwards to a static member of
             // DataCaptureContextProxy when invoked.
-            Container.Register<IDataCaptureContextStatic>(() =>
+            Container.Register<Internals.Capture.IDataCaptureContextFactory>(() =>
             {
-                var dataCaptureContextStatic = new DataCaptureContextStatic();
+                var dataCaptureContextStatic = new Internals.Capture.DataCaptureContextFactory();
                 dataCaptureContextStatic.RegisterDeviceIdProvider(DataCaptureContextProxy.GetDeviceId);
                 dataCaptureContextStatic.RegisterOpenSourceLicenseInfoProvider(() => DataCaptureContextProxy.OpenSourceSoftwareLicenseInfo);
                 dataCaptureContextStatic.RegisterInitializer(DataCaptureContextProxy.Initialize);
@@ -113,7 +113,7 @@ namespace Evsanix.DataCapture.Core
             {
                 string licenseKey = p.GetRequiredParameter<string>("licenseKey");
 
-                return new DataCaptureContextBuilderWrapper(licenseKey);
+                return new Capture.Platform.Android.DataCaptureContextBuilder(licenseKey);
             });
         }
 
@@ -190,9 +190,9 @@ namespace Evsanix.DataCapture.Core
 
         private static void AddCamera()
         {
-            Container.Register<ICameraStatic>(() =>
+            Container.Register<ICameraFactory>(() =>
             {
-                var cameraStatic = new CameraStatic();
+                var cameraStatic = new CameraFactory();
                 // Macro mode is always reported as unavailable on this platform, whatever the
                 // device.
                 cameraStatic.RegisterMacroModeAvailabilityProvider(() => false);

@@ -15,6 +15,26 @@ using Evsanix.DataCapture.Core.UI.Orientation.Platform.Android;
 using Evsanix.DataCapture.Core.UI.Platform.Android;
 using Evsanix.DataCapture.Core.UI.Viewfinder;
 using Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android;
+// The platform namespaces above hold Java bindings under the same names as the types of this
+// SDK; the names below pick this SDK's types, and the Proxy names the bindings.
+using BatterySavingMode = Evsanix.DataCapture.Core.Source.BatterySavingMode;
+using Channel = Evsanix.DataCapture.Core.Common.Graphics.Channel;
+using Direction = Evsanix.DataCapture.Core.Common.Direction;
+using FrameSourceState = Evsanix.DataCapture.Core.Source.FrameSourceState;
+using RectangularViewfinderLineStyle = Evsanix.DataCapture.Core.UI.Viewfinder.RectangularViewfinderLineStyle;
+using RectangularViewfinderStyle = Evsanix.DataCapture.Core.UI.Viewfinder.RectangularViewfinderStyle;
+using ScanIntention = Evsanix.DataCapture.Core.Source.ScanIntention;
+using SizeWithAspect = Evsanix.DataCapture.Core.Common.Geometry.SizeWithAspect;
+using SizeWithUnit = Evsanix.DataCapture.Core.Common.Geometry.SizeWithUnit;
+using SizeWithUnitAndAspect = Evsanix.DataCapture.Core.Common.Geometry.SizeWithUnitAndAspect;
+using SizingMode = Evsanix.DataCapture.Core.Common.Geometry.SizingMode;
+using TorchState = Evsanix.DataCapture.Core.Source.TorchState;
+using VideoResolution = Evsanix.DataCapture.Core.Source.VideoResolution;
+using ChannelProxy = Evsanix.DataCapture.Core.Common.Graphics.Platform.Android.Channel;
+using DirectionProxy = Evsanix.DataCapture.Core.Common.Platform.Android.Direction;
+using FrameSourceStateProxy = Evsanix.DataCapture.Core.Source.Platform.Android.FrameSourceState;
+using TorchStateProxy = Evsanix.DataCapture.Core.Source.Platform.Android.TorchState;
+using VideoResolutionProxy = Evsanix.DataCapture.Core.Source.Platform.Android.VideoResolution;
 
 namespace Evsanix.DataCapture.Core.Extensions
 {

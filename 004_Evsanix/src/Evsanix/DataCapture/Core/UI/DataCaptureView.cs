@@ -119,11 +119,11 @@ namespace Evsanix.DataCapture.Core.UI
             }
         }
 
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor LogoAnchorProxy {
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy LogoAnchorProxy {
             [Register ("getLogoAnchor", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")] get {
                 const string __id = "getLogoAnchor.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             [Register ("setLogoAnchor", "(Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V", "")] set {
                 const string __id = "setLogoAnchor.(Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V";
@@ -144,11 +144,11 @@ namespace Evsanix.DataCapture.Core.UI
             set => LogoAnchorProxy = value.ToNative();
         }
 
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit LogoOffsetProxy {
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy LogoOffsetProxy {
             [Register ("getLogoOffset", "()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;", "")] get {
                 const string __id = "getLogoOffset.()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;";
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             [Register ("setLogoOffset", "(Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")] set {
                 const string __id = "setLogoOffset.(Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V";
@@ -193,11 +193,11 @@ namespace Evsanix.DataCapture.Core.UI
             set => LogoStyleProxy = value.ToNative();
         }
 
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit PointOfInterestProxy {
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy PointOfInterestProxy {
             [Register ("getPointOfInterest", "()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;", "")] get {
                 const string __id = "getPointOfInterest.()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;";
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             [Register ("setPointOfInterest", "(Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")] set {
                 const string __id = "setPointOfInterest.(Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V";
@@ -216,11 +216,11 @@ namespace Evsanix.DataCapture.Core.UI
             set => PointOfInterestProxy = value.ToNative();
         }
 
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnit ScanAreaMarginsProxy {
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnitProxy ScanAreaMarginsProxy {
             [Register ("getScanAreaMargins", "()Lcom/evsanix/datacapture/core/common/geometry/MarginsWithUnit;", "")] get {
                 const string __id = "getScanAreaMargins.()Lcom/evsanix/datacapture/core/common/geometry/MarginsWithUnit;";
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             [Register ("setScanAreaMargins", "(Lcom/evsanix/datacapture/core/common/geometry/MarginsWithUnit;)V", "")] set {
                 const string __id = "setScanAreaMargins.(Lcom/evsanix/datacapture/core/common/geometry/MarginsWithUnit;)V";
@@ -409,7 +409,7 @@ namespace Evsanix.DataCapture.Core.UI
         /// and a null is sent to Java as null.
         /// </summary>
         [Register ("addControl", "(Lcom/evsanix/datacapture/core/ui/control/Control;Lcom/evsanix/datacapture/core/common/geometry/Anchor;Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")]
-        internal unsafe void AddControlProxy (IControlProxy control, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor anchor, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit offset)
+        internal unsafe void AddControlProxy (IControlProxy control, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy anchor, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy offset)
         {
             const string __id = "addControl.(Lcom/evsanix/datacapture/core/ui/control/Control;Lcom/evsanix/datacapture/core/common/geometry/Anchor;Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V";
             try {
@@ -471,7 +471,7 @@ namespace Evsanix.DataCapture.Core.UI
         }
 
         [Register ("mapFramePointToView", "(Lcom/evsanix/datacapture/core/common/geometry/Point;)Lcom/evsanix/datacapture/core/common/geometry/Point;", "")]
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point MapFramePointToViewProxy (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point point)
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy MapFramePointToViewProxy (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy point)
         {
             const string __id = "mapFramePointToView.(Lcom/evsanix/datacapture/core/common/geometry/Point;)Lcom/evsanix/datacapture/core/common/geometry/Point;";
             try {
@@ -479,21 +479,21 @@ namespace Evsanix.DataCapture.Core.UI
                 __args [0] = new JniArgumentValue ((point == null) ? IntPtr.Zero : point.Handle);
                 // The returned point is a new Java object, wrapped with TransferLocalRef.
                 var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 global::System.GC.KeepAlive (point);
             }
         }
 
         [Register ("mapFrameQuadrilateralToView", "(Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;)Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", "")]
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral MapFrameQuadrilateralToViewProxy (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral quadrilateral)
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy MapFrameQuadrilateralToViewProxy (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy quadrilateral)
         {
             const string __id = "mapFrameQuadrilateralToView.(Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;)Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;";
             try {
                 var __args = stackalloc JniArgumentValue [1];
                 __args [0] = new JniArgumentValue ((quadrilateral == null) ? IntPtr.Zero : quadrilateral.Handle);
                 var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             } finally {
                 global::System.GC.KeepAlive (quadrilateral);
             }

@@ -3,7 +3,6 @@ using Android.Content.Res;
 using Android.Graphics;
 using Evsanix.DataCapture.Core.Common.Geometry;
 using Evsanix.DataCapture.Core.Common.Graphics;
-using Evsanix.DataCapture.Core.Common.Json;
 using Evsanix.DataCapture.Core.Common.Platform;
 using Evsanix.DataCapture.Core.Source;
 using Evsanix.DataCapture.Core.UI;
@@ -184,23 +183,23 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
                                                 Evsanix.DataCapture.Core.Source.FrameSourceState.ShuttingDown :
                                                 throw new System.ArgumentException("convertible");
 
-        internal static Evsanix.DataCapture.Core.Source.CameraPosition FromNative(this Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition convertible) =>
-            convertible == Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition.Unspecified ?
+        internal static Evsanix.DataCapture.Core.Source.CameraPosition FromNative(this Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy convertible) =>
+            convertible == Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy.Unspecified ?
                 Evsanix.DataCapture.Core.Source.CameraPosition.Unspecified :
-                convertible == Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition.UserFacing ?
+                convertible == Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy.UserFacing ?
                     Evsanix.DataCapture.Core.Source.CameraPosition.UserFacing :
-                    convertible == Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition.WorldFacing ?
+                    convertible == Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy.WorldFacing ?
                         Evsanix.DataCapture.Core.Source.CameraPosition.WorldFacing :
                         throw new System.ArgumentException("convertible");
 
-        internal static Evsanix.DataCapture.Core.Source.FocusGestureStrategy FromNative(this Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy convertible) =>
-            convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.Manual ?
+        internal static Evsanix.DataCapture.Core.Source.FocusGestureStrategy FromNative(this Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy convertible) =>
+            convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.Manual ?
                 Evsanix.DataCapture.Core.Source.FocusGestureStrategy.Manual :
-                convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.ManualUntilCapture ?
+                convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.ManualUntilCapture ?
                     Evsanix.DataCapture.Core.Source.FocusGestureStrategy.ManualUntilCapture :
-                    convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.AutoOnLocation ?
+                    convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.AutoOnLocation ?
                         Evsanix.DataCapture.Core.Source.FocusGestureStrategy.AutoOnLocation :
-                        convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.None ?
+                        convertible == Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.None ?
                             Evsanix.DataCapture.Core.Source.FocusGestureStrategy.None :
                             throw new System.ArgumentException("convertible");
 
@@ -234,27 +233,27 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
                                         Evsanix.DataCapture.Core.Common.Graphics.Channel.U :
                                         throw new System.ArgumentException("convertible");
 
-        public static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor ToNative(this Evsanix.DataCapture.Core.Common.Geometry.Anchor convertible) =>
+        public static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy ToNative(this Evsanix.DataCapture.Core.Common.Geometry.Anchor convertible) =>
             convertible switch
             {
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.BottomCenter
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.BottomCenter,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.BottomCenter,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.BottomLeft
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.BottomLeft,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.BottomLeft,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.BottomRight
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.BottomRight,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.BottomRight,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.Center
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.Center,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.Center,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.CenterLeft
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.CenterLeft,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.CenterLeft,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.CenterRight
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.CenterRight,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.CenterRight,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.TopCenter
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.TopCenter,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.TopCenter,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.TopLeft
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.TopLeft,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.TopLeft,
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.TopRight
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.TopRight,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.TopRight,
                 _ => throw new System.ArgumentException("convertible")
             };
 
@@ -262,51 +261,51 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
         /// X and Y are converted separately, so each keeps its own unit. For example, X can be a
         /// fraction while Y is in dip.
         /// </summary>
-        public static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit ToNative(this Evsanix.DataCapture.Core.Common.Geometry.PointWithUnit convertible) =>
-            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit(convertible.X.ToNative(), convertible.Y.ToNative());
+        public static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy ToNative(this Evsanix.DataCapture.Core.Common.Geometry.PointWithUnit convertible) =>
+            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy(convertible.X.ToNative(), convertible.Y.ToNative());
 
         /// <summary>
         /// The number is copied unchanged; only the unit is mapped. For example, 0.5 with Fraction
         /// becomes native 0.5 with Fraction, and no rescaling between Dip, Pixel and Fraction
         /// happens here.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit ToNative(this Evsanix.DataCapture.Core.Common.Geometry.FloatWithUnit convertible) =>
-            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit(convertible.Value, convertible.Unit.ToNative());
+        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy ToNative(this Evsanix.DataCapture.Core.Common.Geometry.FloatWithUnit convertible) =>
+            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy(convertible.Value, convertible.Unit.ToNative());
 
         /// <summary>
         /// The arguments follow the constructor's order: left, top, right, bottom. Each side keeps
         /// its own unit, so the sides may mix units.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnit ToNative(this Evsanix.DataCapture.Core.Common.Geometry.MarginsWithUnit convertible) =>
-            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnit(convertible.Left.ToNative(), convertible.Top.ToNative(), convertible.Right.ToNative(), convertible.Bottom.ToNative());
+        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnitProxy ToNative(this Evsanix.DataCapture.Core.Common.Geometry.MarginsWithUnit convertible) =>
+            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnitProxy(convertible.Left.ToNative(), convertible.Top.ToNative(), convertible.Right.ToNative(), convertible.Bottom.ToNative());
 
         /// <summary>
         /// Plain coordinates with no unit are copied as they are.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point ToNative(this Evsanix.DataCapture.Core.Common.Geometry.Point convertible) =>
-            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point(convertible.X, convertible.Y);
+        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy ToNative(this Evsanix.DataCapture.Core.Common.Geometry.Point convertible) =>
+            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy(convertible.X, convertible.Y);
 
         /// <summary>
         /// The corner order must match the Quadrilateral constructor: top-left, top-right,
         /// bottom-right, bottom-left. A mismatch swaps corners without any error.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral ToNative(this Evsanix.DataCapture.Core.Common.Geometry.Quadrilateral convertible) =>
-            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral(convertible.TopLeft.ToNative(), convertible.TopRight.ToNative(), convertible.BottomRight.ToNative(), convertible.BottomLeft.ToNative());
+        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy ToNative(this Evsanix.DataCapture.Core.Common.Geometry.Quadrilateral convertible) =>
+            new Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy(convertible.TopLeft.ToNative(), convertible.TopRight.ToNative(), convertible.BottomRight.ToNative(), convertible.BottomLeft.ToNative());
 
         /// <summary>
         /// Only Dip, Fraction and Pixel exist. Every unit-bearing conversion in this class goes
         /// through here, so an unknown unit makes the enclosing size, point or margin conversion
         /// throw.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit ToNative(this Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit convertible) =>
+        internal static Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy ToNative(this Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit convertible) =>
             convertible switch
             {
                 Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit.Dip
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit.Dip,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy.Dip,
                 Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit.Fraction
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit.Fraction,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy.Fraction,
                 Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit.Pixel
-                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit.Pixel,
+                    => Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy.Pixel,
                 _ => throw new System.ArgumentException("convertible")
             };
 
@@ -320,11 +319,11 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
         /// Both sides of this mapping are proxy types in the same UI namespace. Only Minimal and
         /// Extended are known.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.UI.LogoStyleProxy ToNative(this Evsanix.DataCapture.Core.UI.LogoStyle convertible) =>
+        internal static Evsanix.DataCapture.Core.UI.Platform.Android.LogoStyleProxy ToNative(this Evsanix.DataCapture.Core.UI.LogoStyle convertible) =>
             convertible == Evsanix.DataCapture.Core.UI.LogoStyle.Minimal ?
-                Evsanix.DataCapture.Core.UI.LogoStyleProxy.Minimal :
+                Evsanix.DataCapture.Core.UI.Platform.Android.LogoStyleProxy.Minimal :
                 convertible == Evsanix.DataCapture.Core.UI.LogoStyle.Extended ?
-                    Evsanix.DataCapture.Core.UI.LogoStyleProxy.Extended :
+                    Evsanix.DataCapture.Core.UI.Platform.Android.LogoStyleProxy.Extended :
                     throw new System.ArgumentException("convertible");
 
         internal static Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android.RectangularViewfinderStyle ToNative(this Evsanix.DataCapture.Core.UI.Viewfinder.RectangularViewfinderStyle convertible) =>
@@ -382,29 +381,29 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
                 _ => throw new System.ArgumentException("convertible")
             };
 
-        internal static Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition ToNative(this Evsanix.DataCapture.Core.Source.CameraPosition convertible) =>
+        internal static Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy ToNative(this Evsanix.DataCapture.Core.Source.CameraPosition convertible) =>
             convertible switch
             {
                 Evsanix.DataCapture.Core.Source.CameraPosition.Unspecified
-                    => Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition.Unspecified,
+                    => Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy.Unspecified,
                 Evsanix.DataCapture.Core.Source.CameraPosition.UserFacing
-                    => Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition.UserFacing,
+                    => Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy.UserFacing,
                 Evsanix.DataCapture.Core.Source.CameraPosition.WorldFacing
-                    => Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition.WorldFacing,
+                    => Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy.WorldFacing,
                 _ => throw new System.ArgumentException("convertible")
             };
 
-        internal static Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy ToNative(this Evsanix.DataCapture.Core.Source.FocusGestureStrategy convertible) =>
+        internal static Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy ToNative(this Evsanix.DataCapture.Core.Source.FocusGestureStrategy convertible) =>
             convertible switch
             {
                 Evsanix.DataCapture.Core.Source.FocusGestureStrategy.Manual
-                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.Manual,
+                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.Manual,
                 Evsanix.DataCapture.Core.Source.FocusGestureStrategy.ManualUntilCapture
-                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.ManualUntilCapture,
+                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.ManualUntilCapture,
                 Evsanix.DataCapture.Core.Source.FocusGestureStrategy.AutoOnLocation
-                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.AutoOnLocation,
+                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.AutoOnLocation,
                 Evsanix.DataCapture.Core.Source.FocusGestureStrategy.None
-                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy.None,
+                    => Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy.None,
                 _ => throw new System.ArgumentException("convertible")
             };
 
@@ -444,24 +443,24 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
         /// The nine anchors must match the ToNative switch above one for one. Adding an anchor on
         /// only one side makes the round trip throw for that anchor.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.Anchor FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor convertible) =>
-            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.BottomCenter ?
+        internal static Evsanix.DataCapture.Core.Common.Geometry.Anchor FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy convertible) =>
+            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.BottomCenter ?
                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.BottomCenter :
-                convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.BottomLeft ?
+                convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.BottomLeft ?
                     Evsanix.DataCapture.Core.Common.Geometry.Anchor.BottomLeft :
-                    convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.BottomRight ?
+                    convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.BottomRight ?
                         Evsanix.DataCapture.Core.Common.Geometry.Anchor.BottomRight :
-                        convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.Center ?
+                        convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.Center ?
                             Evsanix.DataCapture.Core.Common.Geometry.Anchor.Center :
-                            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.CenterLeft ?
+                            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.CenterLeft ?
                                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.CenterLeft :
-                                convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.CenterRight ?
+                                convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.CenterRight ?
                                     Evsanix.DataCapture.Core.Common.Geometry.Anchor.CenterRight :
-                                    convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.TopCenter ?
+                                    convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.TopCenter ?
                                         Evsanix.DataCapture.Core.Common.Geometry.Anchor.TopCenter :
-                                        convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.TopLeft ?
+                                        convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.TopLeft ?
                                             Evsanix.DataCapture.Core.Common.Geometry.Anchor.TopLeft :
-                                            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor.TopRight ?
+                                            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy.TopRight ?
                                                 Evsanix.DataCapture.Core.Common.Geometry.Anchor.TopRight :
                                                 throw new System.ArgumentException("convertible");
 
@@ -469,27 +468,27 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
         /// The coordinates are read through GetX and GetY on the native point, and each is
         /// converted with its own unit.
         /// </summary>
-        public static Evsanix.DataCapture.Core.Common.Geometry.PointWithUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit convertible) =>
+        public static Evsanix.DataCapture.Core.Common.Geometry.PointWithUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy convertible) =>
             new Evsanix.DataCapture.Core.Common.Geometry.PointWithUnit(convertible.GetX().FromNative(), convertible.GetY().FromNative());
 
         /// <summary>
         /// The value is kept as is and only the unit is mapped back. A native unit other than Dip,
         /// Fraction or Pixel throws.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.FloatWithUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit convertible) =>
+        internal static Evsanix.DataCapture.Core.Common.Geometry.FloatWithUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy convertible) =>
             new Evsanix.DataCapture.Core.Common.Geometry.FloatWithUnit(convertible.Value, convertible.Unit.FromNative());
 
         /// <summary>
         /// The order is left, top, right, bottom, matching the constructor. Each side is converted
         /// on its own, so an unknown unit on any side throws.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.Common.Geometry.MarginsWithUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnit convertible) =>
+        internal static Evsanix.DataCapture.Core.Common.Geometry.MarginsWithUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MarginsWithUnitProxy convertible) =>
             new Evsanix.DataCapture.Core.Common.Geometry.MarginsWithUnit(convertible.Left.FromNative(), convertible.Top.FromNative(), convertible.Right.FromNative(), convertible.Bottom.FromNative());
 
         /// <summary>
         /// The coordinates are copied unchanged through the native GetX and GetY accessors.
         /// </summary>
-        public static Evsanix.DataCapture.Core.Common.Geometry.Point FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point convertible) =>
+        public static Evsanix.DataCapture.Core.Common.Geometry.Point FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy convertible) =>
             new Evsanix.DataCapture.Core.Common.Geometry.Point(convertible.GetX(), convertible.GetY());
 
         /// <summary>
@@ -497,15 +496,15 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
         /// bottom-left, which is clockwise from top-left. Reordering the arguments would silently
         /// swap corners instead of failing.
         /// </summary>
-        public static Evsanix.DataCapture.Core.Common.Geometry.Quadrilateral FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral convertible) =>
+        public static Evsanix.DataCapture.Core.Common.Geometry.Quadrilateral FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy convertible) =>
             new Evsanix.DataCapture.Core.Common.Geometry.Quadrilateral(convertible.TopLeft.FromNative(), convertible.TopRight.FromNative(), convertible.BottomRight.FromNative(), convertible.BottomLeft.FromNative());
 
-        internal static Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit convertible) =>
-            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit.Dip ?
+        internal static Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit FromNative(this Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy convertible) =>
+            convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy.Dip ?
                 Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit.Dip :
-                convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit.Fraction ?
+                convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy.Fraction ?
                     Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit.Fraction :
-                    convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnit.Pixel ?
+                    convertible == Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.MeasureUnitProxy.Pixel ?
                         Evsanix.DataCapture.Core.Common.Geometry.MeasureUnit.Pixel :
                         throw new System.ArgumentException("convertible");
 
@@ -555,24 +554,24 @@ namespace Evsanix.DataCapture.Core.Extensions.Android
         /// Unlike the other FromNative methods, this one never throws. Any native orientation other
         /// than the four listed becomes Unknown, so callers must handle Unknown as a real result.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.UI.Orientation.Orientation FromNative(this Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientation convertible) =>
-            convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientation.Portrait ?
+        internal static Evsanix.DataCapture.Core.UI.Orientation.Orientation FromNative(this Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientationProxy convertible) =>
+            convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientationProxy.Portrait ?
                 Evsanix.DataCapture.Core.UI.Orientation.Orientation.Portrait :
-                convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientation.PortraitUpsideDown ?
+                convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientationProxy.PortraitUpsideDown ?
                     Evsanix.DataCapture.Core.UI.Orientation.Orientation.PortraitUpsideDown :
-                    convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientation.LandscapeRight ?
+                    convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientationProxy.LandscapeRight ?
                         Evsanix.DataCapture.Core.UI.Orientation.Orientation.LandscapeRight :
-                        convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientation.LandscapeLeft ?
+                        convertible == Evsanix.DataCapture.Core.UI.Orientation.Platform.Android.DeviceOrientationProxy.LandscapeLeft ?
                             Evsanix.DataCapture.Core.UI.Orientation.Orientation.LandscapeLeft :
                             Evsanix.DataCapture.Core.UI.Orientation.Orientation.Unknown;
 
         /// <summary>
         /// This is the inverse of the LogoStyle ToNative mapping. Any other value throws.
         /// </summary>
-        internal static Evsanix.DataCapture.Core.UI.LogoStyle FromNative(this Evsanix.DataCapture.Core.UI.LogoStyleProxy convertible) =>
-            convertible == Evsanix.DataCapture.Core.UI.LogoStyleProxy.Minimal ?
+        internal static Evsanix.DataCapture.Core.UI.LogoStyle FromNative(this Evsanix.DataCapture.Core.UI.Platform.Android.LogoStyleProxy convertible) =>
+            convertible == Evsanix.DataCapture.Core.UI.Platform.Android.LogoStyleProxy.Minimal ?
                 Evsanix.DataCapture.Core.UI.LogoStyle.Minimal :
-                convertible == Evsanix.DataCapture.Core.UI.LogoStyleProxy.Extended ?
+                convertible == Evsanix.DataCapture.Core.UI.Platform.Android.LogoStyleProxy.Extended ?
                     Evsanix.DataCapture.Core.UI.LogoStyle.Extended :
                     throw new System.ArgumentException("convertible");
 

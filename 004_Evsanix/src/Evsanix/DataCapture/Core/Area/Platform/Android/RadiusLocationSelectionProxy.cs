@@ -55,7 +55,7 @@ internal sealed class RadiusLocationSelectionProxy : global::Java.Lang.Object, I
     }
 
     [Register(".ctor", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)V", "")]
-    public unsafe RadiusLocationSelectionProxy(FloatWithUnit? radius)
+    public unsafe RadiusLocationSelectionProxy(FloatWithUnitProxy? radius)
         : base(
               IntPtr.Zero,
               JniHandleOwnership.DoNotTransfer)
@@ -90,7 +90,7 @@ internal sealed class RadiusLocationSelectionProxy : global::Java.Lang.Object, I
         get => RadiusProxy.FromNative();
     }
 
-    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit RadiusProxy
+    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy RadiusProxy
     {
         [Register("getRadius", "()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;", "")]
         get
@@ -99,7 +99,7 @@ internal sealed class RadiusLocationSelectionProxy : global::Java.Lang.Object, I
             var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod(__id, this, null);
             // TransferLocalRef hands the returned JNI local reference to the wrapper, which
             // releases it.
-            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
         }
     }
 

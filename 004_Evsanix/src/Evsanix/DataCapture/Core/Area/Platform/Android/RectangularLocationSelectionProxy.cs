@@ -90,7 +90,7 @@ internal sealed class RectangularLocationSelectionProxy : global::Java.Lang.Obje
     /// raw float and any range check happens in Java.
     /// </summary>
     [Register("withHeightAndAspectRatio", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)Lcom/evsanix/datacapture/core/area/RectangularLocationSelection;", "")]
-    public static unsafe RectangularLocationSelectionProxy CreateWithHeightAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit height, float widthToHeightAspectRatio)
+    public static unsafe RectangularLocationSelectionProxy CreateWithHeightAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy height, float widthToHeightAspectRatio)
     {
         try
         {
@@ -136,7 +136,7 @@ internal sealed class RectangularLocationSelectionProxy : global::Java.Lang.Obje
     /// FloatWithUnit first, then the float.
     /// </summary>
     [Register("withWidthAndAspectRatio", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)Lcom/evsanix/datacapture/core/area/RectangularLocationSelection;", "")]
-    public static unsafe RectangularLocationSelectionProxy CreateWithWidthAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit width, float heightToWidthAspectRatio)
+    public static unsafe RectangularLocationSelectionProxy CreateWithWidthAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy width, float heightToWidthAspectRatio)
     {
         try
         {

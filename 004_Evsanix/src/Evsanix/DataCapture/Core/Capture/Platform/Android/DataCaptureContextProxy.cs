@@ -4,7 +4,6 @@ using Java.Interop;
 using Evsanix.DataCapture.Common.Internals;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Capture.Internals;
-using Evsanix.DataCapture.Core.Internals.Licensing;
 using Evsanix.DataCapture.Core.License;
 using Evsanix.DataCapture.Core.Source;
 using System.Threading.Tasks;

@@ -16,7 +16,7 @@ namespace Evsanix.DataCapture.Core.Capture.Platform.Android
     [Register("com/evsanix/datacapture/core/capture/DataCaptureContextSettings", DoNotGenerateAcw = true)]
     public sealed class DataCaptureContextSettingsProxy : global::Java.Lang.Object,
                                                           Internals.IDataCaptureContextSettings,
-                                                          Common.Internals.IOwner<DataCaptureContextSettings>
+                                                          IOwner<DataCaptureContextSettings>
     {
         public DataCaptureContextSettings Owner { get; set; }
 
@@ -69,7 +69,7 @@ namespace Evsanix.DataCapture.Core.Capture.Platform.Android
         }
 
         [Register(".ctor", "()V", "")]
-        public DataCaptureContextSettingsProxy() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe DataCaptureContextSettingsProxy() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // If a Java peer is already attached to this object, it returns so that a second Java
             // instance is not created.

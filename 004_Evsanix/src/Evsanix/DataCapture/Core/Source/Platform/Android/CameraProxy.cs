@@ -8,9 +8,6 @@ using Evsanix.DataCapture.Core.Extensions.Android;
 using Evsanix.DataCapture.Core.Source.Internals;
 using Evsanix.DataCapture.Core.Source.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
-using Evsanix.DataCapture.Core.Private.Source.Maui;
-using Evsanix.DataCapture.Core.Source.Maui.Internals;
- using Evsanix.DataCapture.Core.Source.Maui.Android.Dep.Android.Core.Source;
  using Java.Interop;
  using System.Diagnostics.CodeAnalysis;
  using Runnable = Java.Lang.Runnable;
@@ -255,11 +252,11 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android {
       }
     }
 
-    public unsafe CameraPosition? PositionProxy {
+    public unsafe CameraPositionProxy? PositionProxy {
       [Register("getPosition", "()Lcom/evsanix/datacapture/core/source/CameraPosition;", "")]
       get {
         var result = _members.InstanceMethods.InvokeAbstractObjectMethod("getPosition.()Lcom/evsanix/datacapture/core/source/CameraPosition;", this, null);
-        return GetObject<CameraPosition>(result.Handle, JniHandleOwnership.TransferLocalRef);
+        return GetObject<CameraPositionProxy>(result.Handle, JniHandleOwnership.TransferLocalRef);
       }
     }
 
@@ -341,7 +338,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android {
     }
 
     [Register("getCamera", "(Lcom/evsanix/datacapture/core/source/CameraPosition;)Lcom/evsanix/datacapture/core/source/Camera;", "")]
-    public static unsafe CameraProxy? GetCameraProxy(CameraPosition? position) {
+    public static unsafe CameraProxy? GetCameraProxy(CameraPositionProxy? position) {
       try {
         JniArgumentValue* args = stackalloc JniArgumentValue[1];
         // A null position is passed to Java as null. How Java handles that is decided on the Java
@@ -355,7 +352,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android {
     }
 
     [Register("getCamera", "(Lcom/evsanix/datacapture/core/source/CameraPosition;Lcom/evsanix/datacapture/core/source/CameraSettings;)Lcom/evsanix/datacapture/core/source/Camera;", "")]
-    public static unsafe CameraProxy? GetCameraProxy(CameraPosition? position, CameraSettingsProxy? settings) {
+    public static unsafe CameraProxy? GetCameraProxy(CameraPositionProxy? position, CameraSettingsProxy? settings) {
       try {
         JniArgumentValue* args = stackalloc JniArgumentValue[2];
         args[0] = new JniArgumentValue(position == null ? IntPtr.Zero : position.Handle);

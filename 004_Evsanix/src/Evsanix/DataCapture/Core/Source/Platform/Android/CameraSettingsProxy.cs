@@ -144,7 +144,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android
         }
 
 
-        public unsafe global::Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy FocusGestureStrategyProxy {
+        public unsafe global::Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy FocusGestureStrategyProxy {
             // Metadata.xml XPath method reference: path="/package[@name='com.evsanix.datacapture.core.source']/class[@name='CameraSettings']/method[@name='getFocusGestureStrategy' and count(parameter)=0]"
             [Register ("getFocusGestureStrategy", "()Lcom/evsanix/datacapture/core/source/FocusGestureStrategy;", "")]
             get {
@@ -154,7 +154,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android
                 var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
                 // TransferLocalRef hands the local reference to the wrapper, which releases it; a
                 // null handle gives null.
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Platform.Android.FocusGestureStrategyProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             // Metadata.xml XPath method reference: path="/package[@name='com.evsanix.datacapture.core.source']/class[@name='CameraSettings']/method[@name='setFocusGestureStrategy' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.core.source.FocusGestureStrategy']]"
             [Register ("setFocusGestureStrategy", "(Lcom/evsanix/datacapture/core/source/FocusGestureStrategy;)V", "")]

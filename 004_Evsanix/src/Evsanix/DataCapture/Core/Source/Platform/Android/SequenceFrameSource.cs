@@ -28,7 +28,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android
     {
         private Object sender;
 
-        public ISequenceFrameSourceProcessListenerImplementor(Object sender)
+        public unsafe ISequenceFrameSourceProcessListenerImplementor(Object sender)
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means the Java peer already exists, so the Java constructor must

@@ -157,7 +157,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android
         /// is wired up.
         /// </summary>
         [Register("create", "(Lcom/evsanix/datacapture/core/source/CameraPosition;)Lcom/evsanix/datacapture/core/source/SequenceFrameSource;", "")]
-        public static unsafe SequenceFrameSourceProxy Create(CameraPosition cameraPosition)
+        public static unsafe SequenceFrameSourceProxy Create(CameraPositionProxy cameraPosition)
         {
             const string __id = "create.(Lcom/evsanix/datacapture/core/source/CameraPosition;)Lcom/evsanix/datacapture/core/source/SequenceFrameSource;";
             try {
@@ -174,7 +174,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android
         /// The listener passed here receives each buffer once Java has finished processing it.
         /// </summary>
         [Register("create", "(Lcom/evsanix/datacapture/core/source/CameraPosition;ILcom/evsanix/datacapture/core/source/SequenceFrameSourceProcessListener;)Lcom/evsanix/datacapture/core/source/SequenceFrameSource;", "")]
-        public static unsafe SequenceFrameSourceProxy Create(CameraPosition cameraPosition, int captureDeviceOrientation, ISequenceFrameSourceProcessListener sequenceFrameSourceProcess)
+        public static unsafe SequenceFrameSourceProxy Create(CameraPositionProxy cameraPosition, int captureDeviceOrientation, ISequenceFrameSourceProcessListener sequenceFrameSourceProcess)
         {
             const string __id = "create.(Lcom/evsanix/datacapture/core/source/CameraPosition;ILcom/evsanix/datacapture/core/source/SequenceFrameSourceProcessListener;)Lcom/evsanix/datacapture/core/source/SequenceFrameSource;";
             try {

@@ -11,7 +11,7 @@ namespace Evsanix.DataCapture.Core.UI.Platform.Android
     internal sealed class IDataCaptureViewSizeListenerImplementor : Java.Lang.Object, IDataCaptureViewSizeListener
     {
         object sender;
-        public IDataCaptureViewSizeListenerImplementor(object sender) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe IDataCaptureViewSizeListenerImplementor(object sender) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means the Java side already created this object and is wrapping
             // it, so a second Java instance must not be made.

@@ -54,7 +54,7 @@ namespace Evsanix.DataCapture.Core.Common.Geometry.Platform.Android {
         }
 
         [global::Android.Runtime.Register (".ctor", "(Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;Lcom/evsanix/datacapture/core/common/geometry/SizeWithUnit;)V", "")]
-        public unsafe RectWithUnit (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit origin, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.SizeWithUnit size)
+        public unsafe RectWithUnit (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy origin, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.SizeWithUnit size)
                 : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means the Java object was already created, for example when a
@@ -90,14 +90,14 @@ namespace Evsanix.DataCapture.Core.Common.Geometry.Platform.Android {
         /// match the Register attribute above.
         /// </summary>
         static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/evsanix/datacapture/core/common/geometry/RectWithUnit", typeof (RectWithUnit));
-        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit Origin {
+        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy Origin {
             [global::Android.Runtime.Register ("getOrigin", "()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;", "")]
             get {
                 const string __id = "getOrigin.()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;";
                 // The getter result is a local reference. GetObject takes ownership of it through
                 // TransferLocalRef, so it must not be freed again here.
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 

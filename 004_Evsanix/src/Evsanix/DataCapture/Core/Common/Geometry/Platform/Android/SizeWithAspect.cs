@@ -50,7 +50,7 @@ namespace Evsanix.DataCapture.Core.Common.Geometry.Platform.Android {
         }
 
         [global::Android.Runtime.Register (".ctor", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "")]
-        public unsafe SizeWithAspect (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit size, float aspect)
+        public unsafe SizeWithAspect (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy size, float aspect)
                 : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means the Java instance already exists, so a second one is not
@@ -85,13 +85,13 @@ namespace Evsanix.DataCapture.Core.Common.Geometry.Platform.Android {
             }
         }
 
-        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit Size {
+        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy Size {
             [global::Android.Runtime.Register ("getSize", "()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;", "")]
             get {
                 const string __id = "getSize.()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;";
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
                 // A null Java result comes back as a null managed reference.
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 

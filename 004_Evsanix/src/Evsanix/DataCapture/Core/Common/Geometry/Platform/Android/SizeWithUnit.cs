@@ -50,7 +50,7 @@ namespace Evsanix.DataCapture.Core.Common.Geometry.Platform.Android {
         }
 
         [global::Android.Runtime.Register (".ctor", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)V", "")]
-        public unsafe SizeWithUnit (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit width, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit height)
+        public unsafe SizeWithUnit (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy width, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy height)
                 : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // This skips creation when the peer already wraps a Java object.
@@ -77,23 +77,23 @@ namespace Evsanix.DataCapture.Core.Common.Geometry.Platform.Android {
         }
 
         static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/evsanix/datacapture/core/common/geometry/SizeWithUnit", typeof (SizeWithUnit));
-        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit Height {
+        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy Height {
             [global::Android.Runtime.Register ("getHeight", "()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;", "")]
             get {
                 const string __id = "getHeight.()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;";
                 // The returned local reference is adopted by GetObject, which may reuse an
                 // existing managed peer for the same Java object.
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
-        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit Width {
+        public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy Width {
             [global::Android.Runtime.Register ("getWidth", "()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;", "")]
             get {
                 const string __id = "getWidth.()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;";
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 

@@ -108,11 +108,11 @@ namespace Evsanix.DataCapture.Core.UI.Gestures.Platform.Android
             // as null.
             var __this = Java.Lang.Object.GetObject<IFocusGestureListenerProxy>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             var focusGesture = Java.Lang.Object.GetObject<IFocusGestureProxy>(native_focusGesture, JniHandleOwnership.DoNotTransfer);
-            var point = Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit>(native_point, JniHandleOwnership.DoNotTransfer);
+            var point = Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy>(native_point, JniHandleOwnership.DoNotTransfer);
             __this.OnFocusGesture(focusGesture, point);
         }
 
-        public unsafe void OnFocusGesture(global::Evsanix.DataCapture.Core.UI.Gestures.Platform.Android.IFocusGestureProxy focusGesture, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit point)
+        public unsafe void OnFocusGesture(global::Evsanix.DataCapture.Core.UI.Gestures.Platform.Android.IFocusGestureProxy focusGesture, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy point)
         {
             // The method ID is resolved once per instance and cached. It stays valid because
             // class_ref keeps the class loaded.

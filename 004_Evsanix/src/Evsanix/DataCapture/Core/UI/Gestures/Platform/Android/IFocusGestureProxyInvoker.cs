@@ -241,13 +241,13 @@ internal class IFocusGestureProxyInvoker : Java.Lang.Object, IFocusGestureProxy
 	static void n_TriggerFocus_Lcom_evsanix_datacapture_core_common_geometry_PointWithUnit_ (IntPtr jnienv, IntPtr native__this, IntPtr native_point)
 	{
 		global::Evsanix.DataCapture.Core.UI.Gestures.Platform.Android.IFocusGestureProxy? __this = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.UI.Gestures.Platform.Android.IFocusGestureProxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit? point = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit> (native_point, JniHandleOwnership.DoNotTransfer);
+		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy? point = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy> (native_point, JniHandleOwnership.DoNotTransfer);
 		__this.TriggerFocus (point!);
 	}
 #pragma warning restore 0169
 
 	IntPtr id_triggerFocus_Lcom_evsanix_datacapture_core_common_geometry_PointWithUnit_;
-	public unsafe void TriggerFocus (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit point)
+	public unsafe void TriggerFocus (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy point)
 	{
 		// The descriptor must match the Java method exactly, including the parameter's package
 		// path, or the lookup fails on the first call.

@@ -139,7 +139,7 @@ namespace Evsanix.DataCapture.Core.UI.Gestures.Platform.Android
         }
 
         [Register("triggerFocus", "(Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")]
-        public unsafe void TriggerFocus(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit point)
+        public unsafe void TriggerFocus(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy point)
         {
             try
             {

@@ -423,7 +423,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android
         }
 
         [Register("SetHeightAndAspectRatioProxy", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "")]
-        public unsafe void SetHeightAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit? height, float widthToHeightAspect)
+        public unsafe void SetHeightAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy? height, float widthToHeightAspect)
         {
             try
             {
@@ -471,7 +471,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android
         }
 
         [Register("SetWidthAndAspectRatioProxy", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "")]
-        public unsafe void SetWidthAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit? width, float heightToWidthAspect)
+        public unsafe void SetWidthAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy? width, float heightToWidthAspect)
         {
             try
             {

@@ -83,7 +83,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.evsanix.datacapture.core.internal.sdk.ui.overlay']/class[@name='Transformation']/constructor[@name='Transformation' and count(parameter)=3 and parameter[1][@type='float'] and parameter[2][@type='com.evsanix.datacapture.core.common.geometry.Point'] and parameter[3][@type='int']]"
 		[Register (".ctor", "(FLcom/evsanix/datacapture/core/common/geometry/Point;I)V", "")]
-		public unsafe Transformation (float scale, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point rotationPivot, int rotationDegrees) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Transformation (float scale, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy rotationPivot, int rotationDegrees) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle means this peer is already bound to a Java instance, and creating
 			// another would orphan it.
@@ -109,7 +109,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.core.internal.sdk.ui.overlay']/class[@name='Transformation']/method[@name='transform' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.core.common.geometry.Point']]"
 		[Register ("transform", "(Lcom/evsanix/datacapture/core/common/geometry/Point;)Lcom/evsanix/datacapture/core/common/geometry/Point;", "")]
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point Transform (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point point)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy Transform (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy point)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -118,7 +118,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("transform.(Lcom/evsanix/datacapture/core/common/geometry/Point;)Lcom/evsanix/datacapture/core/common/geometry/Point;", this, __args);
 				// GetObject takes ownership of the returned local reference and reuses an existing
 				// peer for that Java object or creates one.
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 				global::System.GC.KeepAlive (point);
 			}
@@ -126,7 +126,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.core.internal.sdk.ui.overlay']/class[@name='Transformation']/method[@name='transform' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.core.common.geometry.Quadrilateral']]"
 		[Register ("transform", "(Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;)Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", "")]
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral Transform (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral quadrilateral)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy Transform (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy quadrilateral)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -134,7 +134,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("transform.(Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;)Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", this, __args);
 				// Same ownership rule as the point overload; the result is a separate wrapper from
 				// the argument.
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 			} finally {
 				global::System.GC.KeepAlive (quadrilateral);
 			}

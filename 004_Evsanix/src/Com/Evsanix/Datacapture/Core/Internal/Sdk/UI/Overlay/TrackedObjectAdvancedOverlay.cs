@@ -155,7 +155,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.core.internal.sdk.ui.overlay']/class[@name='TrackedObjectAdvancedOverlay']/method[@name='setAnchorForTrackedObject' and count(parameter)=2 and parameter[1][@type='T'] and parameter[2][@type='com.evsanix.datacapture.core.common.geometry.Anchor']]"
 		[global::Android.Runtime.Register ("setAnchorForTrackedObject", "(Ljava/lang/Object;Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V", "")]
-		protected unsafe void SetAnchorForTrackedObject (global::Java.Lang.Object trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor anchor)
+		protected unsafe void SetAnchorForTrackedObject (global::Java.Lang.Object trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy anchor)
 		{
 			// The tracked object may be any Java object (the generic T), so a fresh local
 			// reference is created and must be deleted in finally to avoid filling the JNI local
@@ -178,7 +178,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.core.internal.sdk.ui.overlay']/class[@name='TrackedObjectAdvancedOverlay']/method[@name='setOffsetForTrackedObject' and count(parameter)=2 and parameter[1][@type='T'] and parameter[2][@type='com.evsanix.datacapture.core.common.geometry.PointWithUnit']]"
 		[global::Android.Runtime.Register ("setOffsetForTrackedObject", "(Ljava/lang/Object;Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")]
-		protected unsafe void SetOffsetForTrackedObject (global::Java.Lang.Object trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit offset)
+		protected unsafe void SetOffsetForTrackedObject (global::Java.Lang.Object trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy offset)
 		{
 			var native_trackedObject = JNIEnv.ToLocalJniHandle (trackedObject);
 			try {

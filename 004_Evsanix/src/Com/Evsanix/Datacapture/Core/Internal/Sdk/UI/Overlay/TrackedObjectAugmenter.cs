@@ -441,7 +441,7 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 #pragma warning restore 0169
 
 		IntPtr id_anchorForTrackedObject_Ljava_lang_Object_;
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor? AnchorForTrackedObject (global::Java.Lang.Object? trackedObject)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy? AnchorForTrackedObject (global::Java.Lang.Object? trackedObject)
 		{
 			if (id_anchorForTrackedObject_Ljava_lang_Object_ == IntPtr.Zero)
 				id_anchorForTrackedObject_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "anchorForTrackedObject", "(Ljava/lang/Object;)Lcom/evsanix/datacapture/core/common/geometry/Anchor;");
@@ -452,7 +452,7 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 			__args [0] = new JValue (native_trackedObject);
 			// TransferLocalRef lets the returned wrapper own the result reference. A null result
 			// from Java yields null here.
-			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (JNIEnv.CallObjectMethod  (Handle, id_anchorForTrackedObject_Ljava_lang_Object_, __args), JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (JNIEnv.CallObjectMethod  (Handle, id_anchorForTrackedObject_Ljava_lang_Object_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_trackedObject);
 			return __ret;
 		}
@@ -469,14 +469,14 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 		static IntPtr n_MapFramePointToView_Lcom_evsanix_datacapture_core_common_geometry_Point_ (IntPtr jnienv, IntPtr native__this, IntPtr native_point)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay.TrackedObjectAugmenter.IHost> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			var point = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point> (native_point, JniHandleOwnership.DoNotTransfer);
+			var point = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy> (native_point, JniHandleOwnership.DoNotTransfer);
 			var __ret = JNIEnv.ToLocalJniHandle (__this.MapFramePointToView (point!));
 			return __ret;
 		}
 #pragma warning restore 0169
 
 		IntPtr id_mapFramePointToView_Lcom_evsanix_datacapture_core_common_geometry_Point_;
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point? MapFramePointToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point? point)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy? MapFramePointToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy? point)
 		{
 			if (id_mapFramePointToView_Lcom_evsanix_datacapture_core_common_geometry_Point_ == IntPtr.Zero)
 				id_mapFramePointToView_Lcom_evsanix_datacapture_core_common_geometry_Point_ = JNIEnv.GetMethodID (class_ref, "mapFramePointToView", "(Lcom/evsanix/datacapture/core/common/geometry/Point;)Lcom/evsanix/datacapture/core/common/geometry/Point;");
@@ -484,7 +484,7 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 			// A Point wrapper already holds a handle, so it is passed directly with no local
 			// reference to free.
 			__args [0] = new JValue (point == null ? IntPtr.Zero : ((global::Java.Lang.Object) point).Handle);
-			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point> (JNIEnv.CallObjectMethod  (Handle, id_mapFramePointToView_Lcom_evsanix_datacapture_core_common_geometry_Point_, __args), JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy> (JNIEnv.CallObjectMethod  (Handle, id_mapFramePointToView_Lcom_evsanix_datacapture_core_common_geometry_Point_, __args), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
 
@@ -500,20 +500,20 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 		static IntPtr n_MapFrameQuadrilateralToView_Lcom_evsanix_datacapture_core_common_geometry_Quadrilateral_ (IntPtr jnienv, IntPtr native__this, IntPtr native_quadrilateral)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay.TrackedObjectAugmenter.IHost> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			var quadrilateral = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral> (native_quadrilateral, JniHandleOwnership.DoNotTransfer);
+			var quadrilateral = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy> (native_quadrilateral, JniHandleOwnership.DoNotTransfer);
 			var __ret = JNIEnv.ToLocalJniHandle (__this.MapFrameQuadrilateralToView (quadrilateral!));
 			return __ret;
 		}
 #pragma warning restore 0169
 
 		IntPtr id_mapFrameQuadrilateralToView_Lcom_evsanix_datacapture_core_common_geometry_Quadrilateral_;
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral? MapFrameQuadrilateralToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral? quadrilateral)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy? MapFrameQuadrilateralToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy? quadrilateral)
 		{
 			if (id_mapFrameQuadrilateralToView_Lcom_evsanix_datacapture_core_common_geometry_Quadrilateral_ == IntPtr.Zero)
 				id_mapFrameQuadrilateralToView_Lcom_evsanix_datacapture_core_common_geometry_Quadrilateral_ = JNIEnv.GetMethodID (class_ref, "mapFrameQuadrilateralToView", "(Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;)Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (quadrilateral == null ? IntPtr.Zero : ((global::Java.Lang.Object) quadrilateral).Handle);
-			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral> (JNIEnv.CallObjectMethod  (Handle, id_mapFrameQuadrilateralToView_Lcom_evsanix_datacapture_core_common_geometry_Quadrilateral_, __args), JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy> (JNIEnv.CallObjectMethod  (Handle, id_mapFrameQuadrilateralToView_Lcom_evsanix_datacapture_core_common_geometry_Quadrilateral_, __args), JniHandleOwnership.TransferLocalRef);
 			return __ret;
 		}
 
@@ -537,7 +537,7 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 #pragma warning restore 0169
 
 		IntPtr id_offsetForTrackedObject_Ljava_lang_Object_Landroid_view_View_;
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit? OffsetForTrackedObject (global::Java.Lang.Object? trackedObject, global::Android.Views.View? view)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy? OffsetForTrackedObject (global::Java.Lang.Object? trackedObject, global::Android.Views.View? view)
 		{
 			if (id_offsetForTrackedObject_Ljava_lang_Object_Landroid_view_View_ == IntPtr.Zero)
 				id_offsetForTrackedObject_Ljava_lang_Object_Landroid_view_View_ = JNIEnv.GetMethodID (class_ref, "offsetForTrackedObject", "(Ljava/lang/Object;Landroid/view/View;)Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;");
@@ -547,7 +547,7 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (native_trackedObject);
 			__args [1] = new JValue (view == null ? IntPtr.Zero : ((global::Java.Lang.Object) view).Handle);
-			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit> (JNIEnv.CallObjectMethod  (Handle, id_offsetForTrackedObject_Ljava_lang_Object_Landroid_view_View_, __args), JniHandleOwnership.TransferLocalRef);
+			var __ret = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy> (JNIEnv.CallObjectMethod  (Handle, id_offsetForTrackedObject_Ljava_lang_Object_Landroid_view_View_, __args), JniHandleOwnership.TransferLocalRef);
 			JNIEnv.DeleteLocalRef (native_trackedObject);
 			return __ret;
 		}
@@ -737,28 +737,28 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 		/// Each read crosses into Java and wraps the result reference, which this property then
 		/// owns.
 		/// </summary>
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor? DEFAULT_ANCHOR {
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy? DEFAULT_ANCHOR {
 			[global::Android.Runtime.Register ("getDEFAULT_ANCHOR", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")] get {
 				const string __id = "getDEFAULT_ANCHOR.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		/// <summary>
 		/// Like DEFAULT_ANCHOR, each read is a separate call into Java.
 		/// </summary>
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit? DEFAULT_OFFSET {
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy? DEFAULT_OFFSET {
 			[global::Android.Runtime.Register ("getDEFAULT_OFFSET", "()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;", "")] get {
 				const string __id = "getDEFAULT_OFFSET.()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;";
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 	}
 
 	[global::Android.Runtime.Register ("setAnchorForTrackedObject", "(Ljava/lang/Object;Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V", "")]
-	public unsafe void SetAnchorForTrackedObject (global::Java.Lang.Object? trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor? anchor)
+	public unsafe void SetAnchorForTrackedObject (global::Java.Lang.Object? trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy? anchor)
 	{
 		const string __id = "setAnchorForTrackedObject.(Ljava/lang/Object;Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V";
 		var native_trackedObject = JNIEnv.ToLocalJniHandle (trackedObject);
@@ -799,7 +799,7 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 	}
 
 	[global::Android.Runtime.Register ("setOffsetForTrackedObject", "(Ljava/lang/Object;Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")]
-	public unsafe void SetOffsetForTrackedObject (global::Java.Lang.Object? trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit? offset)
+	public unsafe void SetOffsetForTrackedObject (global::Java.Lang.Object? trackedObject, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy? offset)
 	{
 		const string __id = "setOffsetForTrackedObject.(Ljava/lang/Object;Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V";
 		// The tracked object gets its own local reference, freed in the finally block even when
@@ -827,16 +827,16 @@ public abstract class TrackedObjectAugmenter : global::Java.Lang.Object {
 		void AddAugmentedView (global::Android.Views.View? view);
 
 		[global::Android.Runtime.Register ("anchorForTrackedObject", "(Ljava/lang/Object;)Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "GetAnchorForTrackedObject_Ljava_lang_Object_Handler:Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay.TrackedObjectAugmenter/IHostInvoker, SellaTra")]
-		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor? AnchorForTrackedObject (global::Java.Lang.Object? trackedObject);
+		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy? AnchorForTrackedObject (global::Java.Lang.Object? trackedObject);
 
 		[global::Android.Runtime.Register ("mapFramePointToView", "(Lcom/evsanix/datacapture/core/common/geometry/Point;)Lcom/evsanix/datacapture/core/common/geometry/Point;", "GetMapFramePointToView_Lcom_evsanix_datacapture_core_common_geometry_Point_Handler:Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay.TrackedObjectAugmenter/IHostInvoker, SellaTra")]
-		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point? MapFramePointToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point? point);
+		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy? MapFramePointToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy? point);
 
 		[global::Android.Runtime.Register ("mapFrameQuadrilateralToView", "(Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;)Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", "GetMapFrameQuadrilateralToView_Lcom_evsanix_datacapture_core_common_geometry_Quadrilateral_Handler:Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay.TrackedObjectAugmenter/IHostInvoker, SellaTra")]
-		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral? MapFrameQuadrilateralToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral? quadrilateral);
+		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy? MapFrameQuadrilateralToView (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy? quadrilateral);
 
 		[global::Android.Runtime.Register ("offsetForTrackedObject", "(Ljava/lang/Object;Landroid/view/View;)Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;", "GetOffsetForTrackedObject_Ljava_lang_Object_Landroid_view_View_Handler:Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay.TrackedObjectAugmenter/IHostInvoker, SellaTra")]
-		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit? OffsetForTrackedObject (global::Java.Lang.Object? trackedObject, global::Android.Views.View? view);
+		global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy? OffsetForTrackedObject (global::Java.Lang.Object? trackedObject, global::Android.Views.View? view);
 
 		[global::Android.Runtime.Register ("removeAugmentedView", "(Landroid/view/View;)V", "GetRemoveAugmentedView_Landroid_view_View_Handler:Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay.TrackedObjectAugmenter/IHostInvoker, SellaTra")]
 		void RemoveAugmentedView (global::Android.Views.View? view);

@@ -115,7 +115,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder {
 		}
 
 		[global::Android.Runtime.Register ("setHeightAndAspectRatio", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "GetSetHeightAndAspectRatio_Lcom_evsanix_datacapture_core_common_geometry_FloatWithUnit_FHandler")]
-		public override unsafe void SetHeightAndAspectRatio (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit p0, float p1)
+		public override unsafe void SetHeightAndAspectRatio (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy p0, float p1)
 		{
 			const string __id = "setHeightAndAspectRatio.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V";
 			try {
@@ -143,7 +143,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder {
 		}
 
 		[global::Android.Runtime.Register ("setWidthAndAspectRatio", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "GetSetWidthAndAspectRatio_Lcom_evsanix_datacapture_core_common_geometry_FloatWithUnit_FHandler")]
-		public override unsafe void SetWidthAndAspectRatio (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit p0, float p1)
+		public override unsafe void SetWidthAndAspectRatio (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy p0, float p1)
 		{
 			const string __id = "setWidthAndAspectRatio.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V";
 			try {
@@ -157,7 +157,7 @@ namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Viewfinder {
 		}
 
 		[global::Android.Runtime.Register ("setWidthAndHeight", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)V", "GetSetWidthAndHeight_Lcom_evsanix_datacapture_core_common_geometry_FloatWithUnit_Lcom_evsanix_datacapture_core_common_geometry_FloatWithUnit_Handler")]
-		public override unsafe void SetWidthAndHeight (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit p0, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit p1)
+		public override unsafe void SetWidthAndHeight (global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy p0, global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy p1)
 		{
 			const string __id = "setWidthAndHeight.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)V";
 			try {

@@ -1,0 +1,21 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+namespace Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay
+{
+    [Register("com/evsanix/datacapture/core/internal/sdk/ui/overlay/NativeDataCaptureOverlay", DoNotGenerateAcw = true)]
+    public sealed class NativeDataCaptureOverlay : Java.Lang.Object
+    {
+        private static readonly JniPeerMembers _members = new XAPeerMembers("com/evsanix/datacapture/core/internal/sdk/ui/overlay/NativeDataCaptureOverlay", typeof(NativeDataCaptureOverlay));
+
+        public override JniPeerMembers JniPeerMembers => _members;
+
+        protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        protected override Type ThresholdType => _members.ManagedPeerType;
+
+        internal NativeDataCaptureOverlay(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+}

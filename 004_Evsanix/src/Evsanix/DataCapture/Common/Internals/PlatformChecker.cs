@@ -1,0 +1,6 @@
+namespace Evsanix.DataCapture.Common.Internals
+{
+    internal sealed class PlatformChecker : IPlatformChecker
+    {
+    }
+}

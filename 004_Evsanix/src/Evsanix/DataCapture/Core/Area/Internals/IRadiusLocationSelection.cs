@@ -1,0 +1,11 @@
+using Evsanix.DataCapture.Common.Internals;
+using Evsanix.DataCapture.Core.Area.Platform.Android;
+using Evsanix.DataCapture.Core.Common.Geometry;
+
+namespace Evsanix.DataCapture.Core.Area.Internals
+{
+    internal interface IRadiusLocationSelection : IOwner<RadiusLocationSelection>
+    {
+        FloatWithUnit Radius { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Evsanix.DataCapture.Core.Common.Feedback.Internals
+{
+    public interface IFeedback
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Evsanix.DataCapture.Core.Common.Feedback.Internals
+{
+    internal enum VibrationType
+    {
+        Default
+    }
+}

@@ -1,0 +1,7 @@
+namespace Evsanix.DataCapture.Core.Common.Geometry
+{
+    /// <summary>
+    /// Margins on the four sides, in the order left, top, right, bottom; each side has its own unit.
+    /// </summary>
+    public readonly record struct MarginsWithUnit(FloatWithUnit Left, FloatWithUnit Top, FloatWithUnit Right, FloatWithUnit Bottom);
+}

@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.Common.Geometry
+{
+    public enum MeasureUnit
+    {
+        Dip,
+        Pixel,
+        Fraction
+    }
+}

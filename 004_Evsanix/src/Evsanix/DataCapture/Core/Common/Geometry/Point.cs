@@ -1,0 +1,7 @@
+namespace Evsanix.DataCapture.Core.Common.Geometry
+{
+    /// <summary>
+    /// A point without a unit, in the coordinates of the frame or of the view.
+    /// </summary>
+    public readonly record struct Point(float X, float Y);
+}

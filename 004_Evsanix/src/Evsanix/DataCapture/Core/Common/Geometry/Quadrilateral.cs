@@ -1,0 +1,7 @@
+namespace Evsanix.DataCapture.Core.Common.Geometry
+{
+    /// <summary>
+    /// Four corners, clockwise from the top left.
+    /// </summary>
+    public readonly record struct Quadrilateral(Point TopLeft, Point TopRight, Point BottomRight, Point BottomLeft);
+}

@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.Source
+{
+    public enum BatterySavingMode
+    {
+        Off,
+        On,
+        Auto
+    }
+}

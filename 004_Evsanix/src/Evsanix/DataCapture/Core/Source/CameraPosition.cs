@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.Source
+{
+    public enum CameraPosition
+    {
+        WorldFacing,
+        UserFacing,
+        Unspecified
+    }
+}

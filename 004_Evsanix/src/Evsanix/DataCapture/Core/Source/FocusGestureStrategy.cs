@@ -1,0 +1,10 @@
+namespace Evsanix.DataCapture.Core.Source
+{
+    public enum FocusGestureStrategy
+    {
+        None,
+        Manual,
+        ManualUntilCapture,
+        AutoOnLocation
+    }
+}

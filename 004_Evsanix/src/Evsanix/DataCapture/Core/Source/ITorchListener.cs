@@ -1,0 +1,7 @@
+namespace Evsanix.DataCapture.Core.Source
+{
+    public interface ITorchListener
+    {
+        void OnTorchStateChanged(TorchState state);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.Source
+{
+    public enum ScanIntention
+    {
+        Manual,
+        Smart,
+        SmartSelection
+    }
+}

@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.Source
+{
+    public enum TorchState
+    {
+        Off,
+        On,
+        Auto
+    }
+}

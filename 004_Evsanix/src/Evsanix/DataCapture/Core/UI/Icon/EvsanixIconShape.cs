@@ -1,0 +1,8 @@
+namespace Evsanix.DataCapture.Core.UI.Icon
+{
+    public enum EvsanixIconShape
+    {
+        Circle,
+        Square
+    }
+}

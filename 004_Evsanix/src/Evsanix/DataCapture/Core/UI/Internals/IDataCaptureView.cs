@@ -1,0 +1,9 @@
+namespace Evsanix.DataCapture.Core.UI.Internals
+{
+    /// <summary>
+    /// The platform view behind the data capture view.
+    /// </summary>
+    internal interface IDataCaptureView
+    {
+    }
+}

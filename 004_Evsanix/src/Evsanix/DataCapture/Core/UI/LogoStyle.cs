@@ -1,0 +1,8 @@
+namespace Evsanix.DataCapture.Core.UI
+{
+    public enum LogoStyle
+    {
+        Minimal,
+        Extended
+    }
+}

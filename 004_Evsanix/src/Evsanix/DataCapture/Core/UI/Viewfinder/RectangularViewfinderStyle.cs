@@ -1,0 +1,8 @@
+namespace Evsanix.DataCapture.Core.UI.Viewfinder
+{
+    public enum RectangularViewfinderStyle
+    {
+        Rounded,
+        Square
+    }
+}
