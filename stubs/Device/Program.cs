@@ -1,14 +1,10 @@
-// Stand-in for the Android device (see README): it does the Android host's part of starting the
-// app. It finds the [Application] class in the built app, as Android's build does; until that
-// class and the Android stand-in compile, it says so and stops.
+// Stand-in for the Android device (see README): starts the app the way Android does and shows its
+// screen as text; each line of standard input is a tap, typing or back press, until "quit".
 using System.Reflection;
+using Device;
 
-var app = Assembly.Load("Pelralix.Mobile.CALVIREL");
-var application = app.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(false).Any(a => a.GetType().FullName == "Android.App.ApplicationAttribute"));
-if (application is null)
-{
-    Console.Error.WriteLine("The app's [Application] class is not in the build yet.");
-    return 1;
-}
-Console.WriteLine(application.FullName);
-return 0;
+var phone = await Phone.Start(Assembly.Load("Pelralix.Mobile.CALVIREL"));
+Console.Write(await phone.Screen());
+while (Console.ReadLine() is string line && line.Trim() != "quit" && phone.Crash is null)
+    Console.Write(await phone.Send(line));
+return phone.Crash is null ? 0 : 1;

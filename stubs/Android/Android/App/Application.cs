@@ -21,4 +21,8 @@ public class Application : Content.Context
     }
 
     public static Content.Context Context => context;
+
+    public virtual void OnCreate()
+    {
+    }
 }

@@ -1,5 +1,7 @@
 // Stand-in for the Android platform (see README): the Android context that views are made in.
+// Its package is the one the host installed the app as, which MAUI's AppInfo reports.
 using Android.Runtime;
+using Microsoft.Maui.ApplicationModel;
 
 namespace Android.Content;
 
@@ -14,4 +16,13 @@ public abstract class Context : Java.Lang.Object
         : base(javaReference, transfer)
     {
     }
+
+    public const string NotificationService = "notification";
+
+    public virtual string PackageName => AppInfo.PackageName;
+
+    public virtual Res.Resources Resources => Res.Resources.Instance;
+
+    public virtual Java.Lang.Object GetSystemService(string name)
+        => name == NotificationService ? App.NotificationManager.Instance : null;
 }

@@ -1,0 +1,16 @@
+// Stand-in for the Android platform (see README): an activity's AppCompat settings, here its own
+// night mode.
+using Android.Runtime;
+
+namespace AndroidX.AppCompat.App;
+
+[Register("androidx/appcompat/app/AppCompatDelegate", DoNotGenerateAcw = true)]
+public sealed class AppCompatDelegate : Java.Lang.Object
+{
+    public const int ModeNightNo = 1;
+
+    /// <summary>Unset (-100) until the activity sets one.</summary>
+    public int LocalNightMode { get; private set; } = -100;
+
+    public void SetLocalNightMode(int mode) => LocalNightMode = mode;
+}

@@ -1,0 +1,154 @@
+// Stand-in for the Android device (see README): it does the Android host's part of running the
+// app and no more. It finds the app's [Application] class and its MainLauncher [Activity] as the
+// Android build does, installs the device services, creates the application and calls OnCreate,
+// then starts the activity through Android's lifecycle. It shows the screen as text and hands the
+// user's taps, typing and back presses to the app on its main thread.
+using System.Reflection;
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+using AndroidX.Activity;
+using Microsoft.Maui;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Hosting;
+using Microsoft.Maui.Platform;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace Device;
+
+public sealed class Phone
+{
+    const string Commands = "Commands: tap N, type N TEXT, back, quit";
+
+    readonly Looper looper;
+    Dialog dialog;
+    Screen screen;
+
+    Phone()
+    {
+        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || (looper.Working && dialog is not { Answered: false }));
+    }
+
+    public Android.App.Application Application { get; private set; }
+
+    public Activity Activity { get; private set; }
+
+    /// <summary>What ended the app, if it has crashed.</summary>
+    public Exception Crash { get; private set; }
+
+    /// <summary>Starts the app in the given assembly; the task ends with the phone once the first
+    /// screen has settled. The app keeps its data in dataDirectory (by default the device's folder
+    /// for the app's package, kept between runs).</summary>
+    public static async Task<Phone> Start(Assembly app, string dataDirectory = null)
+    {
+        var phone = new Phone();
+        await phone.looper.RunAndSettle(() => phone.Launch(app, dataDirectory), () => 0);
+        return phone;
+    }
+
+    void Launch(Assembly app, string dataDirectory)
+    {
+        DeviceServices.Install(app, dataDirectory, looper);
+        Dialog.Register(MauiApplication.HostServices, shown => dialog = shown);
+
+        var types = app.GetTypes();
+        var applicationType = types.SingleOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null)
+            ?? throw new InvalidOperationException($"{app.GetName().Name} has no [Application] class.");
+        var activityType = types.SingleOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
+            ?? throw new InvalidOperationException($"{app.GetName().Name} has no MainLauncher [Activity].");
+
+        Application = (Android.App.Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+        Application.OnCreate();
+        ((IPlatformApplication)Application).Services.GetRequiredService<IMauiHandlersFactory>().GetCollection().AddHandler<Page, ScreenPageHandler>();
+        Activity = (Activity)Activator.CreateInstance(activityType);
+        Lifecycle("OnCreate", (Bundle)null);
+        Lifecycle("OnPostCreate", (Bundle)null);
+        Lifecycle("OnResume");
+    }
+
+    /// <summary>Android calls an activity's lifecycle methods, which are protected, from Java.</summary>
+    void Lifecycle(string name, params object[] arguments)
+        => typeof(Activity).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Activity, arguments);
+
+    /// <summary>The page on screen: the top modal page, else the window's page, down to the page it
+    /// shows.</summary>
+    public Page CurrentPage
+    {
+        get
+        {
+            var page = ((Window)((IPlatformApplication)Application).Application.Windows[0]).Page;
+            page = page?.Navigation.ModalStack.LastOrDefault() ?? page;
+            while (true)
+            {
+                var shown = page switch
+                {
+                    Shell shell => shell.CurrentPage,
+                    NavigationPage navigation => navigation.CurrentPage,
+                    FlyoutPage flyout => flyout.IsPresented ? flyout.Flyout : flyout.Detail,
+                    TabbedPage tabs => tabs.CurrentPage,
+                    _ => null,
+                };
+                if (shown is null || shown == page)
+                    return page;
+                page = shown;
+            }
+        }
+    }
+
+    /// <summary>As a platform shows a page, the screen gives the current page its handler; MAUI
+    /// runs what a page asks of the platform, such as an alert, only once it has one.</summary>
+    bool ShowCurrentPage()
+    {
+        if (Crash != null || Activity?.IsFinishing != false || CurrentPage is not Page { Handler: null } page)
+            return false;
+        page.ToPlatform(page.Window.Handler.MauiContext);
+        return true;
+    }
+
+    /// <summary>The screen as text, read on the main thread.</summary>
+    public Task<string> Screen() => looper.RunAndSettle(() => { }, Render);
+
+    /// <summary>Hands one command to the app, and gives the screen once it has settled.</summary>
+    public Task<string> Send(string command)
+    {
+        var words = command.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        var number = words.Length > 1 && int.TryParse(words[1], out var n) ? n : 0;
+        Action input = words.FirstOrDefault() switch
+        {
+            "tap" => screen?.Tap(number),
+            "type" when words.Length == 3 => screen?.Type(number) is Action<string> type ? () => type(words[2]) : null,
+            "back" => Back,
+            _ => null,
+        };
+        if (input is null)
+            return Task.FromResult(Commands + Environment.NewLine);
+        return looper.RunAndSettle(() =>
+        {
+            Activity.OnUserInteraction();
+            input();
+        }, Render);
+    }
+
+    /// <summary>The system back: it closes a dialog, else goes to the activity's back dispatcher.</summary>
+    void Back()
+    {
+        if (dialog != null)
+        {
+            dialog.Choose(-1);
+            return;
+        }
+        ((ComponentActivity)Activity).OnBackPressedDispatcher.OnBackPressed();
+    }
+
+    string Render()
+    {
+        if (Crash != null)
+            return $"The app stopped: {Crash}{Environment.NewLine}";
+        if (Activity.IsFinishing)
+            return "The app has closed." + Environment.NewLine;
+        if (dialog?.Answered == true)
+            dialog = null;
+        screen = new Screen(CurrentPage, dialog);
+        return screen.ToString();
+    }
+}
