@@ -1,16 +1,18 @@
-// Stand-in for the Android platform (see README): the app's resources. Their ids are the app's
-// generated resource class, as Android's build makes it from the app's resource files.
+// Stand-in for the Android platform (see README): the resources of an app, held by Java. Their
+// ids are the app's generated resource class, as Android's build makes it from the app's resource
+// files.
 using System.Reflection;
 using Android.Runtime;
 
 namespace Android.Content.Res;
 
 [Register("android/content/res/Resources", DoNotGenerateAcw = true)]
-public sealed class Resources : Java.Lang.Object
+public class Resources : Java.Lang.Object
 {
-    internal static readonly Resources Instance = new Resources();
+    internal static readonly Resources Instance = new Resources(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
 
-    Resources()
+    protected Resources(IntPtr javaReference, JniHandleOwnership transfer)
+        : base(javaReference, transfer)
     {
     }
 
