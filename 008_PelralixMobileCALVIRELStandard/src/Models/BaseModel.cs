@@ -179,6 +179,14 @@ public class BaseModel : IEquatable<BaseModel>, INotifyPropertyChanged
         PropertyChanged?.Invoke(this, eventArgs);
     }
 
+    public class PropertyName : ModelsCode { }
+
+    protected void OnPropertyChanged([CallerMemberName] string propertyName = "") => OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
+
+    protected void NotifyPropertyChanged([CallerMemberName] string propertyName = "") => OnPropertyChanged(propertyName);
+
+    protected bool ChangeAndNotify<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "") => SetProperty(ref backingStore, value, propertyName);
+
     /// <summary>
     /// Returns false and raises nothing when the new value equals the current one.
     /// </summary>

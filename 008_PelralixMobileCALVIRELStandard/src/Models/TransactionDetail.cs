@@ -1,3 +1,4 @@
+using Pelralix.Mobile.CALVIREL.Standard.Models.Payments;
 using System;
 using System.Collections.Generic;
 using Microsoft.Maui.Controls;

@@ -1,3 +1,4 @@
+using Pelralix.Mobile.CALVIREL.Standard.Models.Payments;
 namespace Pelralix.Mobile.CALVIREL.Standard.Models.Order
 {
     /// <summary>

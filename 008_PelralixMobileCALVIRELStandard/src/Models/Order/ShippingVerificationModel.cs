@@ -1,3 +1,4 @@
+using Pelralix.Mobile.CALVIREL.Standard.Models.Payments;
 using System;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Models.Order;

@@ -5,5 +5,5 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Services.Content;
 /// </summary>
 public interface IContentService
 {
-    Task<string> GetContent(string siteKey, string contentKey);
+    Task<string> GetContent(string site, string name);
 }

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
 using Pelralix.Mobile.CALVIREL.Standard.Models.User;
-using Pelralix.Mobile.CALVIREL.Standard.Resources.Languages;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Cards

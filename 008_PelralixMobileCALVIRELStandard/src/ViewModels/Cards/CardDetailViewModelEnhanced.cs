@@ -11,7 +11,6 @@ using Microsoft.Maui.Graphics;
 using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Analytics;
 using Pelralix.Mobile.CALVIREL.Standard.Models.User;
-using Pelralix.Mobile.CALVIREL.Standard.Resources.Languages;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
 using Pelralix.Mobile.CALVIREL.Standard.Services.RestApi;

@@ -18,6 +18,7 @@ using Pelralix.Mobile.CALVIREL.Standard.Helpers;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order
 {
+    using Constants = Pelralix.Mobile.CALVIREL.Standard.Constants.Constants;
     public class UpdateAddressViewModel : BaseViewModel<ShippingVerificationModel>
     {
         private bool _showEmailErrorMessage;

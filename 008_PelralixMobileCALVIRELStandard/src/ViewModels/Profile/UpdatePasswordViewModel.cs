@@ -1,8 +1,8 @@
 using CommunityToolkit.Mvvm.Input;
 using System.Globalization;
 using System.Windows.Input;
-using AppResources = Pelralix.Mobile.CALVIREL.Resources.Strings.AppResources;
-using AccessibilityResources = Pelralix.Mobile.CALVIREL.Resources.Strings.Accessibility.AppResources;
+using AppResources = Pelralix.Mobile.CALVIREL.Standard.AppResources;
+using AccessibilityResources = Pelralix.Mobile.CALVIREL.Standard.AccessibilityResources;
 using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Validation;

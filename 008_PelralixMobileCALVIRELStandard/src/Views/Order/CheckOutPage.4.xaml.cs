@@ -1,7 +1,6 @@
 using Pelralix.Mobile.CALVIREL.Standard.Busines.Interface.Order;
 using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Order;
-using Pelralix.Mobile.CALVIREL.Standard.Resources.Languages;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
 using CommunityToolkit.Maui;

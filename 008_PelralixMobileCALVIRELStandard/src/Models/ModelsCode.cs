@@ -1,0 +1,90 @@
+namespace Pelralix.Mobile.CALVIREL.Standard.Models;
+
+/// <summary>
+/// The names of the models' properties, as their setters announce them in PropertyChanged
+/// (also reached as BaseModel.PropertyName).
+/// </summary>
+public class ModelsCode
+{
+    public const string AccessToken = nameof(AccessToken);
+    public const string AddressOne = nameof(AddressOne);
+    public const string AddressTwo = nameof(AddressTwo);
+    public const string BenefitType = nameof(BenefitType);
+    public const string CardNumber = nameof(CardNumber);
+    public const string Cards = nameof(Cards);
+    public const string City = nameof(City);
+    public const string ContentServerLocation = nameof(ContentServerLocation);
+    public const string ContentSiteKey = nameof(ContentSiteKey);
+    public const string CorrelationId = nameof(CorrelationId);
+    public const string Data = nameof(Data);
+    public const string DigitalCardEnabled = nameof(DigitalCardEnabled);
+    public const string DioLogin = nameof(DioLogin);
+    public const string DiscountTotal = nameof(DiscountTotal);
+    public const string EncryptedCardNumber = nameof(EncryptedCardNumber);
+    public const string Error = nameof(Error);
+    public const string ErrorDescription = nameof(ErrorDescription);
+    public const string ExpiresAt = nameof(ExpiresAt);
+    public const string ExpiresIn = nameof(ExpiresIn);
+    public const string ExpiryDate = nameof(ExpiryDate);
+    public const string ExpiryMonth = nameof(ExpiryMonth);
+    public const string ExpiryYear = nameof(ExpiryYear);
+    public const string FirstName = nameof(FirstName);
+    public const string GrantType = nameof(GrantType);
+    public const string GroupId = nameof(GroupId);
+    public const string GroupName = nameof(GroupName);
+    public const string HasFoodDelivery = nameof(HasFoodDelivery);
+    public const string HasRides = nameof(HasRides);
+    public const string HasTemporaryPassword = nameof(HasTemporaryPassword);
+    public const string Heading = nameof(Heading);
+    public const string HsidPaused = nameof(HsidPaused);
+    public const string Id = nameof(Id);
+    public const string IsContactUsEnabled = nameof(IsContactUsEnabled);
+    public const string IsDebitCardType = nameof(IsDebitCardType);
+    public const string IsEncrypted = nameof(IsEncrypted);
+    public const string IsInStore = nameof(IsInStore);
+    public const string IsPreferencesEnabled = nameof(IsPreferencesEnabled);
+    public const string IssuedAt = nameof(IssuedAt);
+    public const string IvrCardActivation = nameof(IvrCardActivation);
+    public const string JalvaviaCheckLocalAvailability = nameof(JalvaviaCheckLocalAvailability);
+    public const string LastName = nameof(LastName);
+    public const string LocationImageUrl = nameof(LocationImageUrl);
+    public const string LocationName = nameof(LocationName);
+    public const string LoginWithPassword = nameof(LoginWithPassword);
+    public const string MasterGroupId = nameof(MasterGroupId);
+    public const string MasterGroupName = nameof(MasterGroupName);
+    public const string MemberFirstName = nameof(MemberFirstName);
+    public const string MemberId = nameof(MemberId);
+    public const string MemberLastName = nameof(MemberLastName);
+    public const string MerchantLinkOtp = nameof(MerchantLinkOtp);
+    public const string MfaConsent = nameof(MfaConsent);
+    public const string ProductId = nameof(ProductId);
+    public const string ProgramId = nameof(ProgramId);
+    public const string ProgramName = nameof(ProgramName);
+    public const string ProgramType = nameof(ProgramType);
+    public const string PromotionId = nameof(PromotionId);
+    public const string Promotions = nameof(Promotions);
+    public const string PurseLockToggleActivation = nameof(PurseLockToggleActivation);
+    public const string QuickBalanceCheck = nameof(QuickBalanceCheck);
+    public const string RefreshToken = nameof(RefreshToken);
+    public const string RefreshTokenExpiration = nameof(RefreshTokenExpiration);
+    public const string RefreshTokenExpirationTime = nameof(RefreshTokenExpirationTime);
+    public const string RejectedLoggedOutCookies = nameof(RejectedLoggedOutCookies);
+    public const string RequireOtp = nameof(RequireOtp);
+    public const string RequirePhoneVerification = nameof(RequirePhoneVerification);
+    public const string S3MagStripe = nameof(S3MagStripe);
+    public const string ScannerUpcFromPartnerApi = nameof(ScannerUpcFromPartnerApi);
+    public const string SecurityCode = nameof(SecurityCode);
+    public const string SingleAccountAutoSelect = nameof(SingleAccountAutoSelect);
+    public const string State = nameof(State);
+    public const string Status = nameof(Status);
+    public const string StorePosition = nameof(StorePosition);
+    public const string Stores = nameof(Stores);
+    public const string TenderAmount = nameof(TenderAmount);
+    public const string TokenType = nameof(TokenType);
+    public const string TotalBenefitAmount = nameof(TotalBenefitAmount);
+    public const string TransactionColor = nameof(TransactionColor);
+    public const string TransactionDate = nameof(TransactionDate);
+    public const string Type = nameof(Type);
+    public const string UserName = nameof(UserName);
+    public const string Zip = nameof(Zip);
+}
