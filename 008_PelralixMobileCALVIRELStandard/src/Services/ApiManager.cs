@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.Models.RequestModel;
 using Pelralix.Mobile.CALVIREL.Standard.Models.User;
+using Pelralix.Mobile.CALVIREL.Services;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Services;
 

@@ -1,0 +1,13 @@
+namespace Pelralix.Mobile.CALVIREL
+{
+    /// <summary>
+    /// What every service reply carries: whether the request was accepted, and the server's
+    /// message (empty on success).
+    /// </summary>
+    public class BaseResponse
+    {
+        public bool IsValid { get; set; }
+
+        public string Message { get; set; }
+    }
+}
