@@ -1,4 +1,5 @@
 using Pelralix.Mobile.CALVIREL.Models;
+using DeviceInfo = Pelralix.Mobile.CALVIREL.Standard.Models.User.DeviceInfo;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

@@ -10,6 +10,7 @@ using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.Models.RequestModel;
 using Pelralix.Mobile.CALVIREL.Standard.Models.User;
 using Pelralix.Mobile.CALVIREL.Services;
+using DeviceInfo = Microsoft.Maui.Devices.DeviceInfo;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Services;
 
