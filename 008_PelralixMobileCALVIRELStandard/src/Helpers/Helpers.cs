@@ -55,7 +55,7 @@ public static class Helpers
     /// <summary>
     /// The text with everything but letters, digits and spaces taken out; empty for null.
     /// </summary>
-    public static string Sanitize(string text) =>
+    public static string Sanitize(this string text) =>
         text == null ? string.Empty : new string(text.Where(c => char.IsLetterOrDigit(c) || c == ' ').ToArray());
 
     /// <summary>
@@ -69,11 +69,11 @@ public static class Helpers
         }
     }
 
-    public static ObservableCollection<T> ToObservable<T>(IEnumerable<T> items) => new(items);
+    public static ObservableCollection<T> ToObservable<T>(this IEnumerable<T> items) => new(items);
 
     /// <summary>
     /// The value's [Description], or its name when it has none.
     /// </summary>
-    public static string GetDescription(Enum value) =>
+    public static string GetDescription(this Enum value) =>
         value.GetType().GetField(value.ToString())?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? value.ToString();
 }

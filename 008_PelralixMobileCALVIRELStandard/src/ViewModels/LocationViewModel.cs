@@ -1,3 +1,12 @@
+using System.Collections.ObjectModel;
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
+using Pelralix.Mobile.CALVIREL.Standard.Helpers;
+using Pelralix.Mobile.CALVIREL.Standard.Models;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
+using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
+
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
 /// <summary>

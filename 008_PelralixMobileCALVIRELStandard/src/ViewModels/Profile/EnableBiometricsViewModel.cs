@@ -27,7 +27,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
             if (BiometricType == AuthenticationType.Face)
                 message = AppResources.UseFaceId + " to login";
 
-            if (await Controls.UserDialogs.Maui.UserDialogs.Instance.ConfirmAsync(AppResources.Biometrics_reason, message, AppResources.Enable, AppResources.Skip))
+            if (await global::Controls.UserDialogs.Maui.UserDialogs.Instance.ConfirmAsync(AppResources.Biometrics_reason, message, AppResources.Enable, AppResources.Skip))
             {
                 // use fingerprint authentication
                 var request = new AuthenticationRequestConfiguration(message, AppResources.Biometrics_reason);
@@ -50,7 +50,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
                 }
                 else
                 {
-                    await Controls.UserDialogs.Maui.UserDialogs.Instance.AlertAsync(AppResources.UnableTo_Enroll_Biometric, AppResources.Error);
+                    await global::Controls.UserDialogs.Maui.UserDialogs.Instance.AlertAsync(AppResources.UnableTo_Enroll_Biometric, AppResources.Error);
                     // A failed or cancelled check is recorded the same way as a refusal, so both
                     // flags end up matching the decline path.
                     Settings.UserChoseNoToBiometrics = true;

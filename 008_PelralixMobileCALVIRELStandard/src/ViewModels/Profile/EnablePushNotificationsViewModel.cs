@@ -1,3 +1,12 @@
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
+using Controls.UserDialogs.Maui;
+using Pelralix.Mobile.CALVIREL.Standard.Models;
+using Pelralix.Mobile.CALVIREL.Standard.Models.User;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
+using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
+
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile;
 
 /// <summary>

@@ -1,4 +1,8 @@
 using ContentKeyType = Pelralix.Mobile.CALVIREL.Standard.Models.ContentKey;
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using Pelralix.Mobile.CALVIREL.Standard.Models;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile;
 
