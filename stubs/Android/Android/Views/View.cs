@@ -14,6 +14,13 @@ public class View : Java.Lang.Object
         : base(javaReference, transfer)
     {
     }
+
+    /// <summary>What an absent Java view answers: visible, Android's zero.</summary>
+    public virtual ViewStates Visibility => ViewStates.Visible;
+
+    public virtual void DispatchWindowVisibilityChanged(ViewStates visibility)
+    {
+    }
 }
 
 [Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
@@ -26,6 +33,14 @@ public abstract class ViewGroup : View
 
     protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer)
         : base(javaReference, transfer)
+    {
+    }
+
+    public virtual void AddView(View child)
+    {
+    }
+
+    public virtual void RemoveView(View view)
     {
     }
 }

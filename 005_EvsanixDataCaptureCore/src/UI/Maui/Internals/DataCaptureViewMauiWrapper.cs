@@ -7,6 +7,7 @@ using Evsanix.DataCapture.Core.Common.Geometry;
 using Evsanix.DataCapture.Core.UI.Internals;
 
 namespace Evsanix.DataCapture.Core.UI.Maui.Internals;
+using DataCaptureView = Evsanix.DataCapture.Core.UI.DataCaptureView;
 
 /// <summary>
 /// Hosts the owner view inside a CoordinatorLayout and forwards every IDataCaptureView member to

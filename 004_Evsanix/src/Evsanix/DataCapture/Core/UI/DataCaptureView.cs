@@ -275,6 +275,8 @@ namespace Evsanix.DataCapture.Core.UI
         /// installed. That way FocusGesture and ZoomGesture match the Java state instead of
         /// returning null.
         /// </summary>
+        public static DataCaptureView Create(DataCaptureContext dataCaptureContext) => Create(global::Android.App.Application.Context, dataCaptureContext);
+
         public static DataCaptureView Create(Context context, DataCaptureContext dataCaptureContext){
             var dataCaptureView = CreateProxy(context, dataCaptureContext?.Implementation as DataCaptureContextProxy);
 

@@ -3,7 +3,7 @@ namespace Evsanix.DataCapture.Core.UI.Internals
     /// <summary>
     /// The platform view behind the data capture view.
     /// </summary>
-    internal interface IDataCaptureView
+    public interface IDataCaptureView
     {
     }
 }
