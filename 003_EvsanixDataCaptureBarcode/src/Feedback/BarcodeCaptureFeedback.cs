@@ -3,7 +3,6 @@ using Evsanix.DataCapture.Barcode.Feedback.Internals;
 using Evsanix.DataCapture.Common.Internals;
 using Evsanix.DataCapture.Core.Common.Feedback;
 using Evsanix.DataCapture.Core.Common.Feedback.Internals;
-using Evsanix.DataCapture.Core.Internals.Serialization;
 
 namespace Evsanix.DataCapture.Barcode.Feedback
 {

@@ -9,6 +9,7 @@ using Evsanix.DataCapture.Barcode.Pick.UI;
 using Evsanix.DataCapture.Barcode.Selection.Capture.Platform.Android;
 using Evsanix.DataCapture.Barcode.Selection.UI.Overlay.Platform.Android;
 using Evsanix.DataCapture.Barcode.Spark.UI;
+using Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android;
 using PlatformChecksum = Evsanix.DataCapture.Barcode.Data.Platform.Android.Checksum;
 using PlatformCompositeFlag = Evsanix.DataCapture.Barcode.Data.Platform.Android.CompositeFlag;
 using PlatformCompositeType = Evsanix.DataCapture.Barcode.Data.Platform.Android.CompositeType;

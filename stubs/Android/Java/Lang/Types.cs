@@ -15,6 +15,9 @@ public sealed class Class : Object
         : base(javaReference, transfer)
     {
     }
+
+    /// <summary>The Java class bound to a managed type; no Java class is found here.</summary>
+    public static Class FromType(Type type) => null;
 }
 
 /// <summary>A boxed bool, as Java hands it over.</summary>
@@ -99,4 +102,20 @@ public sealed class String : Object
     }
 
     public override string ToString() => value;
+}
+
+/// <summary>A boxed short, as Java hands it over.</summary>
+[Register("java/lang/Short", DoNotGenerateAcw = true)]
+public sealed class Short : Object
+{
+    readonly short value;
+
+    public Short(short value)
+    {
+        this.value = value;
+    }
+
+    public static Short ValueOf(short value) => new Short(value);
+
+    public short ShortValue() => value;
 }

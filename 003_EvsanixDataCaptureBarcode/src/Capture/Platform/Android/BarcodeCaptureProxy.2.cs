@@ -77,7 +77,7 @@ partial class BarcodeCaptureProxy
     }
   }
 
-  public unsafe Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit PointOfInterestProxy {
+  public unsafe Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy PointOfInterestProxy {
     // See https://github.com/xamarin/xamarin-android/blob/0dc7014930245eed4f8fcca0ab35576f546d0331/src/Mono.Android/Android.Runtime/JNIEnv.cs##L1480
     // and https://github.com/xamarin/xamarin-android/blob/0dc7014930245eed4f8fcca0ab35576f546d0331/src/Mono.Android/Android.Runtime/JNIEnv.cs##L1418.
     [Register ("getPointOfInterest", "()Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;", "")]
@@ -86,7 +86,7 @@ partial class BarcodeCaptureProxy
       // An abstract invoke dispatches virtually on the Java object, unlike the nonvirtual feedback
       // accessors.
       var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-      return Java.Lang.Object.GetObject<Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+      return Java.Lang.Object.GetObject<Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
     }
     // See https://github.com/xamarin/xamarin-android/blob/0dc7014930245eed4f8fcca0ab35576f546d0331/src/Mono.Android/Android.Runtime/JNIEnv.cs##L1021.
     [Register ("setPointOfInterest", "(Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")]

@@ -200,13 +200,13 @@ internal sealed class BarcodeProxy : Java.Lang.Object, IBarcode, IOwner<Barcode>
     }
 
     [Register("getLocation", "()Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", "")]
-    public unsafe Quadrilateral LocationProxy
+    public unsafe QuadrilateralProxy LocationProxy
     {
         get
         {
             const string __id = "getLocation.()Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;";
             var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod(__id, this, null);
-            return GetObject<Quadrilateral>(__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+            return GetObject<QuadrilateralProxy>(__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
         }
     }
 

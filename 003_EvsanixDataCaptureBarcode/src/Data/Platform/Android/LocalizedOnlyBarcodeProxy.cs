@@ -74,7 +74,7 @@ internal sealed class LocalizedOnlyBarcodeProxy : Java.Lang.Object, ILocalizedOn
     }
 
     [Register("getLocation", "()Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", "")]
-    public unsafe Quadrilateral LocationProxy
+    public unsafe QuadrilateralProxy LocationProxy
     {
         get
         {
@@ -82,7 +82,7 @@ internal sealed class LocalizedOnlyBarcodeProxy : Java.Lang.Object, ILocalizedOn
             var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod(__id, this, null);
             // The native location is assumed non-null; the null-forgiving operator only hides the
             // compiler warning.
-            return GetObject<Quadrilateral>(__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+            return GetObject<QuadrilateralProxy>(__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
         }
     }
 

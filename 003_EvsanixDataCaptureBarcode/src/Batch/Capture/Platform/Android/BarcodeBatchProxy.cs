@@ -9,7 +9,6 @@ using Evsanix.DataCapture.Barcode.Batch.Data;
 using Evsanix.DataCapture.Common.Internals;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Capture.Platform.Android;
-using Evsanix.DataCapture.Core.Serialization;
 using Evsanix.DataCapture.Core.Source.Platform.Android;
 
 namespace Evsanix.DataCapture.Barcode.Batch.Capture.Platform.Android {

@@ -4,9 +4,9 @@ using Evsanix.DataCapture.Core.Common.Geometry;
 using Evsanix.DataCapture.Core.Extensions.Android;
 using Evsanix.DataCapture.Common.Internals;
 using BarcodeProxy = Evsanix.DataCapture.Barcode.Data.Platform.Android.BarcodeProxy;
-using AnchorProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor;
-using QuadrilateralProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral;
-using PointProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point;
+using AnchorProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy;
+using QuadrilateralProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy;
+using PointProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy;
 
 namespace Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android
 {
@@ -147,7 +147,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android
       get {
         const string __id = "getLocation.()Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;";
         var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-        return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
+        return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
       }
     }
 
@@ -164,7 +164,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android
         __args [0] = new global::Java.Interop.JniArgumentValue ((anchor == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) anchor).Handle);
         const string __id = "getAnchorPosition.(Lcom/evsanix/datacapture/core/common/geometry/Anchor;)Lcom/evsanix/datacapture/core/common/geometry/Point;";
         var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
-        return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Point> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
+        return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointProxy> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
       } finally {
         // Keeps the managed anchor reachable until the JNI call returns, so its handle stays valid
         // during the call.

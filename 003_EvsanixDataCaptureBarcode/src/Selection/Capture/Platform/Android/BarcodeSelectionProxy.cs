@@ -7,7 +7,7 @@ using Java.Interop;
 using Java.Lang;
 
 using Object = Java.Lang.Object;
-using PointWithUnitProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit;
+using PointWithUnitProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy;
 
 using Evsanix.DataCapture.Barcode.Data.Platform.Android;
 using Evsanix.DataCapture.Barcode.Selection.Capture.Internals;

@@ -11,9 +11,9 @@ using Com.Evsanix.Datacapture.Core.Internal.Sdk.UI.Overlay;
 
 using AndroidBarcodeCaptureProxy = Evsanix.DataCapture.Barcode.Capture.Platform.Android.BarcodeCaptureProxy;
 
-using AndroidConversion = Evsanix.DataCapture.Core.Extensions.Android.AndroidTypeConversion;
+using AndroidConversion = Evsanix.DataCapture.Common.Internals.AndroidTypeConversion;
 using AndroidDataCaptureView = Evsanix.DataCapture.Core.UI.DataCaptureView;
-using NativeBarcodeCaptureOverlayStyle = Com.Evsanix.Datacapture.Barcode.UI.Overlay.BarcodeCaptureOverlayStyle;
+using NativeBarcodeCaptureOverlayStyle = Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android.BarcodeCaptureOverlayStyle;
 
 using Evsanix.DataCapture.Barcode.Capture;
 using Evsanix.DataCapture.Barcode.Extensions.Android;
@@ -109,11 +109,11 @@ namespace Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android
             }
         }
 
-        public BarcodeCaptureOverlayStyle Style => StyleProxy.FromNative();
+        public UI.Overlay.BarcodeCaptureOverlayStyle Style => StyleProxy.FromNative();
 
         public static BarcodeCaptureOverlayProxy CreateProxy(BarcodeCapture barcodeCapture,
                                                              AndroidDataCaptureView view,
-                                                             BarcodeCaptureOverlayStyle? style)
+                                                             UI.Overlay.BarcodeCaptureOverlayStyle? style)
         {
             var overlay = style.HasValue
                           ? CreateProxy((AndroidBarcodeCaptureProxy)barcodeCapture.Implementation, view, style.Value.ToNative())

@@ -4,8 +4,8 @@ using Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android;
 using Evsanix.DataCapture.Core.Common.Geometry;
 using Evsanix.DataCapture.Core.Extensions.Android;
 using Evsanix.DataCapture.Common.Internals;
-using AnchorProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor;
-using PointWithUnitProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit;
+using AnchorProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy;
+using PointWithUnitProxy = Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy;
 
 namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
 {

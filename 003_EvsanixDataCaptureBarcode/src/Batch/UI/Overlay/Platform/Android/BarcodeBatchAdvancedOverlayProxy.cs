@@ -177,7 +177,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
 
 		// Metadata.xml XPath method reference: path="/android-metadata/class/method[@name='_anchorForTrackedObject' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.barcode.batch.data.TrackedBarcode']]"
 		[global::Android.Runtime.RegisterAttribute ("_anchorForTrackedObject", "(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;)Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")]
-		unsafe Anchor _anchorForTrackedObject (TrackedBarcodeProxy trackedObject)
+		unsafe AnchorProxy _anchorForTrackedObject (TrackedBarcodeProxy trackedObject)
 		{
 			try {
 				const string __id = "_anchorForTrackedObject.(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;)Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
@@ -188,7 +188,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 				// TransferLocalRef hands the returned local reference to the wrapper, which
 				// releases it; it must not be deleted here too.
-				return global::Java.Lang.Object.GetObject<Anchor>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<AnchorProxy>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				GC.KeepAlive (trackedObject);
 			}
@@ -205,7 +205,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
 
 		// Metadata.xml XPath method reference: path="/android-metadata/class/method[@name='_offsetForTrackedObject' and count(parameter)=2 and parameter[1][@type='com.evsanix.datacapture.barcode.batch.data.TrackedBarcode'] and parameter[2][@type='android.view.View']]"
 		[global::Android.Runtime.RegisterAttribute ("_offsetForTrackedObject", "(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;Landroid/view/View;)Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;", "")]
-		unsafe PointWithUnit _offsetForTrackedObject (TrackedBarcodeProxy trackedObject, global::Android.Views.View view)
+		unsafe PointWithUnitProxy _offsetForTrackedObject (TrackedBarcodeProxy trackedObject, global::Android.Views.View view)
 		{
 			try {
 				const string __id = "_offsetForTrackedObject.(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;Landroid/view/View;)Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;";
@@ -214,7 +214,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
 				// The view is cast to Java.Lang.Object only to read its JNI handle.
 				__args [1] = new JniArgumentValue ((view == null) ? IntPtr.Zero : ((global::Java.Lang.Object) view).Handle);
 				var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
-				return global::Java.Lang.Object.GetObject<PointWithUnit>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<PointWithUnitProxy>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				GC.KeepAlive (trackedObject);
 				GC.KeepAlive (view);
@@ -284,7 +284,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
 
 		// Metadata.xml XPath method reference: path="/android-metadata/class/method[@name='setAnchorForTrackedBarcode' and count(parameter)=2 and parameter[1][@type='com.evsanix.datacapture.barcode.batch.data.TrackedBarcode'] and parameter[2][@type='com.evsanix.datacapture.core.common.geometry.Anchor']]"
 		[global::Android.Runtime.RegisterAttribute ("setAnchorForTrackedBarcode", "(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V", "")]
-		public unsafe void SetAnchorForTrackedBarcodeProxy (TrackedBarcodeProxy trackedBarcode, Anchor anchor)
+		public unsafe void SetAnchorForTrackedBarcodeProxy (TrackedBarcodeProxy trackedBarcode, AnchorProxy anchor)
 		{
 			try {
 				const string __id = "setAnchorForTrackedBarcode.(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V";
@@ -301,7 +301,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
 
 		// Metadata.xml XPath method reference: path="/android-metadata/class/method[@name='setOffsetForTrackedBarcode' and count(parameter)=2 and parameter[1][@type='com.evsanix.datacapture.barcode.batch.data.TrackedBarcode'] and parameter[2][@type='com.evsanix.datacapture.core.common.geometry.PointWithUnit']]"
 		[global::Android.Runtime.RegisterAttribute ("setOffsetForTrackedBarcode", "(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V", "")]
-		public unsafe void SetOffsetForTrackedBarcodeProxy (TrackedBarcodeProxy trackedBarcode, PointWithUnit offset)
+		public unsafe void SetOffsetForTrackedBarcodeProxy (TrackedBarcodeProxy trackedBarcode, PointWithUnitProxy offset)
 		{
 			try {
 				const string __id = "setOffsetForTrackedBarcode.(Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;)V";

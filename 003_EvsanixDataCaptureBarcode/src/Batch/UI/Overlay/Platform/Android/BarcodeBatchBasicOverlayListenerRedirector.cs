@@ -3,7 +3,6 @@ using Android.Runtime;
 using Java.Lang;
 
 using Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android;
-using Evsanix.DataCapture.Barcode.Batch.UI.Internals;
 using Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
 using Evsanix.DataCapture.Core.UI.Platform.Android;
@@ -20,7 +19,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android
     /// Receives Java listener callbacks and forwards them to the app's cross-platform listener,
     /// substituting managed objects for the Java proxies.
     /// </summary>
-    internal sealed class BarcodeBatchBasicOverlayListenerRedirector : Object, IBarcodeBatchBasicOverlayListenerProxy
+    internal sealed class BarcodeBatchBasicOverlayListenerRedirector : Java.Lang.Object, IBarcodeBatchBasicOverlayListenerProxy
     {
         private readonly IBarcodeBatchBasicOverlayListener redirector;
         private readonly BarcodeBatchBasicOverlay overlay;

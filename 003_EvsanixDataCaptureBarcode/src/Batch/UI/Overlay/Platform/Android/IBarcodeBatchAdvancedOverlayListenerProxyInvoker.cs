@@ -114,7 +114,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android {
 #pragma warning restore 0169
 
 		IntPtr id_anchorForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_;
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor? AnchorForTrackedBarcode (BarcodeBatchAdvancedOverlayProxy overlay, global::Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android.TrackedBarcodeProxy trackedBarcode)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy? AnchorForTrackedBarcode (BarcodeBatchAdvancedOverlayProxy overlay, global::Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android.TrackedBarcodeProxy trackedBarcode)
 		{
 			// Method IDs are looked up lazily on first call and then reused; a 0 value means not
 			// yet resolved.
@@ -129,7 +129,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android {
 			// TransferLocalRef lets the managed wrapper take over and free the local reference
 			// returned by CallObjectMethod. Anchor is nullable here, so a null Java result yields
 			// null.
-			var __rm = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (JNIEnv.CallObjectMethod  (Handle, id_anchorForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_, __args), JniHandleOwnership.TransferLocalRef);
+			var __rm = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (JNIEnv.CallObjectMethod  (Handle, id_anchorForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_, __args), JniHandleOwnership.TransferLocalRef);
 			return __rm;
 		}
 
@@ -156,7 +156,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android {
 #pragma warning restore 0169
 
 		IntPtr id_offsetForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_Landroid_view_View_;
-		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit OffsetForTrackedBarcode (BarcodeBatchAdvancedOverlayProxy overlay, global::Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android.TrackedBarcodeProxy trackedBarcode, global::Android.Views.View view)
+		public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy OffsetForTrackedBarcode (BarcodeBatchAdvancedOverlayProxy overlay, global::Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android.TrackedBarcodeProxy trackedBarcode, global::Android.Views.View view)
 		{
 			if (id_offsetForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_Landroid_view_View_ == IntPtr.Zero)
 				id_offsetForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_Landroid_view_View_ = JNIEnv.GetMethodID (class_ref, "offsetForTrackedBarcode", "(Lcom/evsanix/datacapture/barcode/batch/ui/overlay/BarcodeBatchAdvancedOverlay;Lcom/evsanix/datacapture/barcode/batch/data/TrackedBarcode;Landroid/view/View;)Lcom/evsanix/datacapture/core/common/geometry/PointWithUnit;");
@@ -166,7 +166,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android {
 			__args [2] = new JValue (view == null ? IntPtr.Zero : ((global::Java.Lang.Object) view).Handle);
 			// Unlike the anchor and view calls, the result is asserted non-null; a null
 			// PointWithUnit from Java still comes back as null despite the declared type.
-			var __rm = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnit> (JNIEnv.CallObjectMethod  (Handle, id_offsetForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_Landroid_view_View_, __args), JniHandleOwnership.TransferLocalRef)!;
+			var __rm = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.PointWithUnitProxy> (JNIEnv.CallObjectMethod  (Handle, id_offsetForTrackedBarcode_Lcom_evsanix_datacapture_barcode_batch_ui_overlay_BarcodeBatchAdvancedOverlay_Lcom_evsanix_datacapture_barcode_batch_data_TrackedBarcode_Landroid_view_View_, __args), JniHandleOwnership.TransferLocalRef)!;
 			return __rm;
 		}
 

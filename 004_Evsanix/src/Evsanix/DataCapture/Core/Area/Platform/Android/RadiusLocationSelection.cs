@@ -7,8 +7,10 @@ namespace Evsanix.DataCapture.Core.Area.Platform.Android
     /// <summary>
     /// Selects the codes within a radius of the point of interest.
     /// </summary>
-    public class RadiusLocationSelection
+    public class RadiusLocationSelection : ILocationSelection
     {
+        ILocationSelectionProxy ILocationSelection.GetProxy() => (RadiusLocationSelectionProxy)Implementation;
+
         internal IRadiusLocationSelection Implementation { get; }
 
         internal RadiusLocationSelection(IRadiusLocationSelection implementation)

@@ -7,8 +7,10 @@ namespace Evsanix.DataCapture.Core.Area.Platform.Android
     /// <summary>
     /// Selects the codes within a rectangle around the point of interest.
     /// </summary>
-    public class RectangularLocationSelection
+    public class RectangularLocationSelection : ILocationSelection
     {
+        ILocationSelectionProxy ILocationSelection.GetProxy() => (RectangularLocationSelectionProxy)Implementation;
+
         internal IRectangularLocationSelection Implementation { get; }
 
         internal RectangularLocationSelection(IRectangularLocationSelection implementation)

@@ -99,7 +99,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Tracking.Internal.Module.Data {
 			return JNIEnv.ToLocalJniHandle (__this.LocationIgnoringLicense);
 		}
 
-		public abstract global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral LocationIgnoringLicense {
+		public abstract global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy LocationIgnoringLicense {
 			[global::Android.Runtime.Register ("getLocationIgnoringLicense", "()Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", "GetGetLocationIgnoringLicenseHandler")] get;
 		}
 

@@ -42,7 +42,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Tracking.Internal.Module.Data {
 			}
 		}
 
-		public override unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral LocationIgnoringLicense {
+		public override unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy LocationIgnoringLicense {
 			[global::Android.Runtime.Register ("getLocationIgnoringLicense", "()Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;", "GetGetLocationIgnoringLicenseHandler")]
 			get {
 				const string __id = "getLocationIgnoringLicense.()Lcom/evsanix/datacapture/core/common/geometry/Quadrilateral;";
@@ -50,7 +50,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Tracking.Internal.Module.Data {
 					var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
 					// Takes ownership of the local reference returned by the call so it is
 					// released after wrapping.
-					return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Quadrilateral> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
+					return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.QuadrilateralProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
 				} finally {
 				}
 			}
