@@ -25,11 +25,12 @@ using Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android;
 using Evsanix.DataCapture.Core.Data.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
 using Java.Util;
-using Java.Lang.Reflect;
 using Symbology = Evsanix.DataCapture.Barcode.Data.Platform.Android.Symbology;
 using CompositeFlag = Evsanix.DataCapture.Barcode.Data.Platform.Android.CompositeFlag;
 using CapturePreset = Evsanix.DataCapture.Barcode.Data.Platform.Android.CapturePreset;
 using ArucoDictionaryPreset = Evsanix.DataCapture.Barcode.Data.Platform.Android.ArucoDictionaryPreset;
+using BarcodeCountViewStyleProxy = Evsanix.DataCapture.Barcode.Count.UI.Platform.Android.BarcodeCountViewStyleProxy;
+using BarcodeCountStatusProxy = Evsanix.DataCapture.Barcode.Count.UI.Platform.Android.BarcodeCountStatusProxy;
 using BarcodeBatchBasicOverlayStyle = Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android.BarcodeBatchBasicOverlayStyle;
 using BarcodeSelectionFreezeBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.Platform.Android.BarcodeSelectionFreezeBehavior;
 using BarcodeSelectionTapBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.Platform.Android.BarcodeSelectionTapBehavior;
@@ -42,7 +43,7 @@ using BarcodeArCircleHighlightPresetProxy = Evsanix.DataCapture.Barcode.Ar.UI.Hi
 using BarcodeArInfoAnnotation = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.BarcodeArInfoAnnotation;
 using BarcodeArInfoAnnotationAnchor = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Info.BarcodeArInfoAnnotationAnchor;
 using BarcodeArInfoAnnotationAnchorProxy = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Info.Platform.Android.BarcodeArInfoAnnotationAnchorProxy;
-using BarcodeArInfoAnnotationProxy = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Info.Platform.Android.BarcodeArInfoAnnotationProxy;
+using BarcodeArInfoAnnotationProxy = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Platform.Android.BarcodeArInfoAnnotationProxy;
 using BarcodeArInfoAnnotationWidthPreset = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Info.BarcodeArInfoAnnotationWidthPreset;
 using BarcodeArInfoAnnotationWidthPresetProxy = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Info.Platform.Android.BarcodeArInfoAnnotationWidthPresetProxy;
 using BarcodeArPopoverAnnotation = Evsanix.DataCapture.Barcode.Ar.UI.Annotations.BarcodeArPopoverAnnotation;
@@ -66,15 +67,14 @@ namespace Evsanix.DataCapture.Barcode.Extensions
   internal static class Extensions
   {
     /// <summary>
-    /// Maps each cross-platform symbology to its Android value, even where the casing differs (for
-    /// example Ean13UpcA becomes Ean13Upca). A member added to the cross-platform enum hits the
+    /// Maps each cross-platform symbology to its Android value. A member added to the cross-platform enum hits the
     /// throwing arm until it gets its own arm here and in the matching FromNative.
     /// </summary>
     public static Symbology ToNative(this Data.Symbology convertible)
     {
       return convertible switch
       {
-        Data.Symbology.Ean13UpcA => Symbology.Ean13Upca,
+        Data.Symbology.Ean13Upca => Symbology.Ean13Upca,
         Data.Symbology.Upce => Symbology.Upce,
         Data.Symbology.Ean8 => Symbology.Ean8,
         Data.Symbology.Code39 => Symbology.Code39,
@@ -91,7 +91,7 @@ namespace Evsanix.DataCapture.Barcode.Extensions
         Data.Symbology.MaxiCode => Symbology.MaxiCode,
         Data.Symbology.DotCode => Symbology.DotCode,
         Data.Symbology.Kix => Symbology.Kix,
-        Data.Symbology.RoyalMail4State => Symbology.RoyalMail4state,
+        Data.Symbology.Rm4scc => Symbology.Rm4scc,
         Data.Symbology.Gs1Databar => Symbology.Gs1Databar,
         Data.Symbology.Gs1DatabarExpanded => Symbology.Gs1DatabarExpanded,
         Data.Symbology.Gs1DatabarLimited => Symbology.Gs1DatabarLimited,
@@ -99,11 +99,11 @@ namespace Evsanix.DataCapture.Barcode.Extensions
         Data.Symbology.MicroPdf417 => Symbology.MicroPdf417,
         Data.Symbology.MicroQr => Symbology.MicroQr,
         Data.Symbology.Code32 => Symbology.Code32,
-        Data.Symbology.Lapa4SC => Symbology.Lapa4sc,
+        Data.Symbology.Lapa4sc => Symbology.Lapa4sc,
         Data.Symbology.IataTwoOfFive => Symbology.IataTwoOfFive,
         Data.Symbology.MatrixTwoOfFive => Symbology.MatrixTwoOfFive,
         Data.Symbology.UspsIntelligentMail => Symbology.UspsIntelligentMail,
-        Data.Symbology.Aruco => Symbology.ArUco,
+        Data.Symbology.ArUco => Symbology.ArUco,
         Data.Symbology.Upu4State => Symbology.Upu4State,
         Data.Symbology.AustralianPost => Symbology.AustralianPost,
         Data.Symbology.FrenchPost => Symbology.FrenchPost,
@@ -448,19 +448,19 @@ namespace Evsanix.DataCapture.Barcode.Extensions
     {
       return convertible switch
         {
-          Data.ArucoDictionaryPreset.Aruco5x550 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
+          Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_50 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
             .ArucoDictionaryPreset.ArucoDictionaryPreset5x550,
-          Data.ArucoDictionaryPreset.Aruco5x5100 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
+          Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_100 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
             .ArucoDictionaryPreset.ArucoDictionaryPreset5x5100,
-          Data.ArucoDictionaryPreset.Aruco5x5250 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
+          Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_250 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
             .ArucoDictionaryPreset.ArucoDictionaryPreset5x5250,
-          Data.ArucoDictionaryPreset.Aruco5x51000 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
+          Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_1000 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
             .ArucoDictionaryPreset.ArucoDictionaryPreset5x51000,
-          Data.ArucoDictionaryPreset.Aruco5x51023 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
+          Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_1023 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
             .ArucoDictionaryPreset.ArucoDictionaryPreset5x51023,
-          Data.ArucoDictionaryPreset.Aruco4x4250 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
+          Data.ArucoDictionaryPreset.ArucoDictionaryPreset_4X4_250 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
             .ArucoDictionaryPreset.ArucoDictionaryPreset4x4250,
-          Data.ArucoDictionaryPreset.Aruco6x6250 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
+          Data.ArucoDictionaryPreset.ArucoDictionaryPreset_6X6_250 => global::Evsanix.DataCapture.Barcode.Data.Platform.Android
             .ArucoDictionaryPreset.ArucoDictionaryPreset6x6250,
           _ => throw new ArgumentException(null, nameof(convertible))
         };
@@ -584,7 +584,7 @@ namespace Evsanix.DataCapture.Barcode.Extensions
     {
       if (convertible == Symbology.Ean13Upca)
       {
-        return Data.Symbology.Ean13UpcA;
+        return Data.Symbology.Ean13Upca;
       }
       if (convertible == Symbology.Upce)
       {
@@ -650,9 +650,9 @@ namespace Evsanix.DataCapture.Barcode.Extensions
       {
         return Data.Symbology.Kix;
       }
-      if (convertible == Symbology.RoyalMail4state)
+      if (convertible == Symbology.Rm4scc)
       {
-        return Data.Symbology.RoyalMail4State;
+        return Data.Symbology.Rm4scc;
       }
       if (convertible == Symbology.Gs1Databar)
       {
@@ -684,7 +684,7 @@ namespace Evsanix.DataCapture.Barcode.Extensions
       }
       if (convertible == Symbology.Lapa4sc)
       {
-        return Data.Symbology.Lapa4SC;
+        return Data.Symbology.Lapa4sc;
       }
       if (convertible == Symbology.IataTwoOfFive)
       {
@@ -700,7 +700,7 @@ namespace Evsanix.DataCapture.Barcode.Extensions
       }
       if (convertible == Symbology.ArUco)
       {
-        return Data.Symbology.Aruco;
+        return Data.Symbology.ArUco;
       }
       if (convertible == Symbology.Upu4State)
       {
@@ -1037,31 +1037,31 @@ namespace Evsanix.DataCapture.Barcode.Extensions
     {
       if (convertible == ArucoDictionaryPreset.ArucoDictionaryPreset5x550)
       {
-        return Data.ArucoDictionaryPreset.Aruco5x550;
+        return Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_50;
       }
       if (convertible == ArucoDictionaryPreset.ArucoDictionaryPreset5x5100)
       {
-        return Data.ArucoDictionaryPreset.Aruco5x5100;
+        return Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_100;
       }
       if (convertible == ArucoDictionaryPreset.ArucoDictionaryPreset5x5250)
       {
-        return Data.ArucoDictionaryPreset.Aruco5x5250;
+        return Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_250;
       }
       if (convertible == ArucoDictionaryPreset.ArucoDictionaryPreset5x51000)
       {
-        return Data.ArucoDictionaryPreset.Aruco5x51000;
+        return Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_1000;
       }
       if (convertible == ArucoDictionaryPreset.ArucoDictionaryPreset5x51023)
       {
-        return Data.ArucoDictionaryPreset.Aruco5x51023;
+        return Data.ArucoDictionaryPreset.ArucoDictionaryPreset_5X5_1023;
       }
       if (convertible == ArucoDictionaryPreset.ArucoDictionaryPreset4x4250)
       {
-        return Data.ArucoDictionaryPreset.Aruco4x4250;
+        return Data.ArucoDictionaryPreset.ArucoDictionaryPreset_4X4_250;
       }
       if (convertible == ArucoDictionaryPreset.ArucoDictionaryPreset6x6250)
       {
-        return Data.ArucoDictionaryPreset.Aruco6x6250;
+        return Data.ArucoDictionaryPreset.ArucoDictionaryPreset_6X6_250;
       }
       throw new ArgumentException(null, nameof(convertible));
     }

@@ -1,5 +1,4 @@
 using System;
-using Com.Evsanix.Datacapture.Barcode.Ar.Capture;
 using Android.Views;
 using Evsanix.DataCapture.Barcode.Ar.UI.Internals;
 using Evsanix.DataCapture.Barcode.Ar.UI.Platform.Android;

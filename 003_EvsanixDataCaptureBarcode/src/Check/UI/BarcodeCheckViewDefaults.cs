@@ -140,12 +140,12 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
 		/// managed type lives in a Platform.Android namespace. The JNI descriptor must follow the
 		/// Java package, not the C# namespace.
 		/// </summary>
-		public static unsafe global::Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition DefaultCameraPosition {
+		public static unsafe global::Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy DefaultCameraPosition {
 			[global::Android.Runtime.Register ("getDefaultCameraPosition", "()Lcom/evsanix/datacapture/core/source/CameraPosition;", "")]
 			get {
 				const string __id = "getDefaultCameraPosition.()Lcom/evsanix/datacapture/core/source/CameraPosition;";
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -153,12 +153,12 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
 		/// Camera switch, torch and zoom positions all come back as the same Anchor type, each from
 		/// its own getter.
 		/// </summary>
-		public static unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor DefaultCameraSwitchControlPosition {
+		public static unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy DefaultCameraSwitchControlPosition {
 			[global::Android.Runtime.Register ("getDefaultCameraSwitchControlPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")]
 			get {
 				const string __id = "getDefaultCameraSwitchControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
@@ -695,21 +695,21 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
 		/// Each control position is a new JNI call, and the returned Anchor wrapper owns its
 		/// reference.
 		/// </summary>
-		public static unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor DefaultTorchControlPosition {
+		public static unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy DefaultTorchControlPosition {
 			[global::Android.Runtime.Register ("getDefaultTorchControlPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")]
 			get {
 				const string __id = "getDefaultTorchControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
-		public static unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor DefaultZoomControlPosition {
+		public static unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy DefaultZoomControlPosition {
 			[global::Android.Runtime.Register ("getDefaultZoomControlPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")]
 			get {
 				const string __id = "getDefaultZoomControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

@@ -69,7 +69,7 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
             _members.InstanceMethods.FinishCreateInstance("()V", this, null);
         }
 
-        public unsafe Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition DefaultCameraPositionProxy
+        public unsafe Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy DefaultCameraPositionProxy
         {
             [Register("getDefaultCameraPosition", "()Lcom/evsanix/datacapture/core/source/CameraPosition;", "")]
             get {
@@ -77,7 +77,7 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
                 var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod(__id, this, null);
                 // TransferLocalRef hands the returned local reference to the wrapper so it is
                 // released once, not leaked.
-                return global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             [Register("setDefaultCameraPosition", "(Lcom/evsanix/datacapture/core/source/CameraPosition;)V", "")]
             set {

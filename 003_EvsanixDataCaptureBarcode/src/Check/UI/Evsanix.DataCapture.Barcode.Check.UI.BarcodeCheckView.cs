@@ -350,13 +350,13 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
         /// This is the platform binding type for `Anchor`. Public code reaches it only through
         /// `CameraSwitchControlPosition`, which converts in both directions.
         /// </summary>
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor CameraSwitchControlPositionProxy {
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy CameraSwitchControlPositionProxy {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.check.ui']/class[@name='BarcodeCheckView']/method[@name='getCameraSwitchControlPosition' and count(parameter)=0]"
             [Register ("getCameraSwitchControlPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")]
             get {
                 // Returns a fresh wrapper around the Java result, which the public getter then
                 // converts.
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getCameraSwitchControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getCameraSwitchControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
             }
             
             // Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.check.ui']/class[@name='BarcodeCheckView']/method[@name='setCameraSwitchControlPosition' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.core.common.geometry.Anchor']]"
@@ -449,11 +449,11 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
             }
         }
         
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor TorchControlPositionProxy {
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy TorchControlPositionProxy {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.check.ui']/class[@name='BarcodeCheckView']/method[@name='getTorchControlPosition' and count(parameter)=0]"
             [Register ("getTorchControlPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")]
             get {
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getTorchControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getTorchControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
             }
             
             // Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.check.ui']/class[@name='BarcodeCheckView']/method[@name='setTorchControlPosition' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.core.common.geometry.Anchor']]"
@@ -497,11 +497,11 @@ namespace Evsanix.DataCapture.Barcode.Check.UI
             }
         }
         
-        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor ZoomControlPositionProxy {
+        internal unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy ZoomControlPositionProxy {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.check.ui']/class[@name='BarcodeCheckView']/method[@name='getZoomControlPosition' and count(parameter)=0]"
             [Register ("getZoomControlPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")]
             get {
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getZoomControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getZoomControlPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
             }
             
             // Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.check.ui']/class[@name='BarcodeCheckView']/method[@name='setZoomControlPosition' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.core.common.geometry.Anchor']]"

@@ -23,6 +23,9 @@ public abstract class Context : Java.Lang.Object
 
     public virtual Res.Resources Resources => Res.Resources.Instance;
 
+    /// <summary>The main thread's message loop, which every app has.</summary>
+    public virtual OS.Looper MainLooper => OS.Looper.MainLooper;
+
     public virtual Java.Lang.Object GetSystemService(string name)
         => name == NotificationService ? App.NotificationManager.Instance : null;
 }

@@ -22,4 +22,10 @@ public struct JniObjectReference
     public JniObjectReferenceType Type { get; }
 
     public bool IsValid => Handle != IntPtr.Zero;
+
+    /// <summary>Deletes the reference; none is ever made here, so there is nothing to delete.</summary>
+    public static void Dispose(ref JniObjectReference reference)
+    {
+        reference = default;
+    }
 }

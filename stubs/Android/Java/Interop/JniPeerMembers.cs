@@ -66,6 +66,10 @@ public class JniPeerMembers
 
         public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
 
+        public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+
+        public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+
         public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
 
         public float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
@@ -84,6 +88,10 @@ public class JniPeerMembers
         public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default;
 
         public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
+
+        public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => 0;
+
+        public float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => 0;
     }
 
     public sealed class JniStaticFields

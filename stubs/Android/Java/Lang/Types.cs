@@ -46,6 +46,8 @@ public sealed class Integer : Object
     }
 
     public int IntValue() => value;
+
+    public static Integer ValueOf(int value) => new Integer(value);
 }
 
 /// <summary>A boxed long, as Java hands it over.</summary>

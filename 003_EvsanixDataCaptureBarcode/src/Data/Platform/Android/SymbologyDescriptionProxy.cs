@@ -9,7 +9,6 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 
 using Evsanix.DataCapture.Barcode.Data.Internals;
-using Evsanix.DataCapture.Barcode.Extensions;
 using Evsanix.DataCapture.Barcode.Extensions.Android;
 using Evsanix.DataCapture.Common.Internals; // IOwner
 using Evsanix.DataCapture.Core.Data;

@@ -4,7 +4,6 @@ namespace Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android
 
     using Evsanix.DataCapture.Barcode.Ar.Capture;
     using Evsanix.DataCapture.Barcode.Ar.Capture.Internals;
-    using Evsanix.DataCapture.Barcode.Capture.Platform.Internals;
     using Evsanix.DataCapture.Common;
     using Evsanix.DataCapture.Common.Internals;
     using Evsanix.DataCapture.Core.Data;

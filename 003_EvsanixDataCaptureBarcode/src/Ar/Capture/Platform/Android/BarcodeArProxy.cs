@@ -8,7 +8,6 @@ using Evsanix.DataCapture.Barcode.Ar.Capture.Internals;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Source.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
-using Evsanix.DataCapture.Common.Impl_.EventArgs;
 using Evsanix.DataCapture.Core.Capture.Platform.Android;
 using Evsanix.DataCapture.Core.Source.Internals;
 using Evsanix.DataCapture.Common.Impl_;
@@ -21,7 +20,6 @@ using Java.Lang;
 namespace Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android
 {
   // Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.barcode.ar.capture']/class[@name='BarcodeAr']"
-  [global::Android.Runtime.Register("com/evsanix/datacapture/barcode/ar/capture/BarcodeAr", DoNotGenerateAcw=true)]
   internal sealed partial class BarcodeArProxy : Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Ar.Capture.Internals.IBarcodeAr
   {
     /// <summary>

@@ -18,7 +18,6 @@ using Java.Util;
 namespace Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android
 {
   // Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.barcode.ar.capture']/class[@name='BarcodeArSession']"
-  [global::Android.Runtime.Register("com/evsanix/datacapture/barcode/ar/capture/BarcodeArSession", DoNotGenerateAcw=true)]
   internal sealed partial class BarcodeArSessionProxy : Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Ar.Capture.Internals.IBarcodeArSession
   {
     private readonly OwnershipHandler<BarcodeArSession> ownershipHandler = new OwnershipHandler<BarcodeArSession>();

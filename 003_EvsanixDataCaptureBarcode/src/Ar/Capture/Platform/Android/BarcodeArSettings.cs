@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.barcode.ar.capture']/class[@name='BarcodeArSettings']"
 	[global::Android.Runtime.Register ("com/evsanix/datacapture/barcode/ar/capture/BarcodeArSettings", DoNotGenerateAcw=true)]
-	internal sealed partial class BarcodeArSettingsProxy : global::Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Ar.Capture.Internals.IBarcodeArSettings, global::Evsanix.DataCapture.Common.Internals.IOwnedBy<global::Evsanix.DataCapture.Barcode.Ar.Capture.BarcodeArSettings> {
+	internal sealed unsafe partial class BarcodeArSettingsProxy : global::Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Ar.Capture.Internals.IBarcodeArSettings, global::Evsanix.DataCapture.Common.Internals.IOwnedBy<global::Evsanix.DataCapture.Barcode.Ar.Capture.BarcodeArSettings> {
 		/// <summary>
 		/// Handle of the Java class, looked up once through the shared peer-members table.
 		/// </summary>

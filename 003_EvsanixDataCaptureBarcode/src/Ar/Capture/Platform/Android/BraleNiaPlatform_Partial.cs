@@ -130,7 +130,7 @@ namespace Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android
                 return false;
             }
 
-            return retrievedValue.TryConvertFromNative(ref result);
+            return retrievedValue.TryConvertFromNative(out result);
         }
     }
 

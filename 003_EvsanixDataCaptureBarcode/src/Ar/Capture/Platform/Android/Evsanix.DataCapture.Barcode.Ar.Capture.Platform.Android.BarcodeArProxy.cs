@@ -174,7 +174,7 @@ namespace Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.ar.capture']/class[@name='BarcodeAr']/method[@name='setBarcodeFilter' and count(parameter)=1 and parameter[1][@type='com.evsanix.datacapture.barcode.ar.capture.BarcodeArFilter']]"
 		[Register ("setBarcodeFilter", "(Lcom/evsanix/datacapture/barcode/ar/capture/BarcodeArFilter;)V", "")]
-		public unsafe void SetBarcodeFilter (global::Evsanix.DataCapture.Barcode.Ar.Capture.Internals.IBarcodeArFilter? filter)
+		public unsafe void SetBarcodeFilter (global::Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android.IBarcodeArFilter? filter)
 		{
 			const string __id = "setBarcodeFilter.(Lcom/evsanix/datacapture/barcode/ar/capture/BarcodeArFilter;)V";
 			try {

@@ -6,7 +6,6 @@ using Evsanix.DataCapture.Barcode.Ar.Capture.Platform.Android;
 using Evsanix.DataCapture.Core.Common.Geometry;
 using Evsanix.DataCapture.Core.Data;
 using Evsanix.DataCapture.Core.Data.Platform.Android;
-using Evsanix.DataCapture.Core.Platform.Android;
 using Evsanix.DataCapture.Core.Source;
 using System;
 using System.ComponentModel;

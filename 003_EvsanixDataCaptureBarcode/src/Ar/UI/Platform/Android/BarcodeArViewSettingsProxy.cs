@@ -12,7 +12,7 @@ namespace Evsanix.DataCapture.Barcode.Ar.UI.Platform.Android
     /// already exists in the native library.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("com/evsanix/datacapture/barcode/ar/ui/BarcodeArViewSettings", DoNotGenerateAcw=true)]
-    internal sealed class BarcodeArViewSettingsProxy : global::Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Ar.UI.Internals.IBarcodeArViewSettings, IOwnedBy<BarcodeArViewSettings>
+    internal sealed unsafe class BarcodeArViewSettingsProxy : global::Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Ar.UI.Internals.IBarcodeArViewSettings, IOwnedBy<BarcodeArViewSettings>
     {
         /// <summary>
         /// The owner is the managed settings object this proxy serves, as set through SetOwner.

@@ -113,7 +113,7 @@ namespace Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android
     // The following are method wrappers from: com.evsanix.datacapture.barcode.batch.data.TrackedBarcode
 
     // Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.batch.data']/class[@name='TrackedBarcode']/method[@name='getBarcode' and count(parameter)=0]"
-    public BarcodeProxy BarcodeProxy
+    public unsafe BarcodeProxy BarcodeProxy
     {
       [global::Android.Runtime.Register ("getBarcode", "()Lcom/evsanix/datacapture/barcode/data/Barcode;", "")]
       get {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
-using Java.IO;
 using Java.Lang;
 using Java.Nio;
 using BarcodeCheckFeedbackProxy = Evsanix.DataCapture.Barcode.Check.Feedback.Platform.Android.BarcodeCheckFeedbackProxy;

@@ -19,7 +19,7 @@ namespace Evsanix.DataCapture.Barcode.Check.Capture.Platform.Android
     /// Java class named here.
     /// </summary>
     [global::Android.Runtime.Register("com/evsanix/datacapture/barcode/check/capture/BarcodeCheckSettings", DoNotGenerateAcw = true)]
-    internal sealed class BarcodeCheckSettingsProxy : global::Java.Lang.Object, IBarcodeCheckSettings, IOwner<BarcodeCheckSettings>
+    internal sealed unsafe class BarcodeCheckSettingsProxy : global::Java.Lang.Object, IBarcodeCheckSettings, IOwner<BarcodeCheckSettings>
     {
         /// <summary>
         /// One peer-members table is shared by all instances and caches the Java method IDs it

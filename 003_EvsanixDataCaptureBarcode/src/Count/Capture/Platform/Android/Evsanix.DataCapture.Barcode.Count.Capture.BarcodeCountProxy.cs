@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
-using Java.Util.Concurrent;
 using Evsanix.DataCapture.Barcode.Count.Capture.List.Platform.Android;
 using Evsanix.DataCapture.Barcode.Count.Feedback.Platform.Android;
 using Evsanix.DataCapture.Barcode.Data.Platform.Android;

@@ -2,12 +2,10 @@ using System;
 using System.ComponentModel;
 using Java.Interop;
 
-using Evsanix.DataCapture.Common.Extensions;
 using Evsanix.DataCapture.Core.Extensions;
 
 using Evsanix.DataCapture.Common.Internals;
 
-using Evsanix.DataCapture.Common.Version;
 
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Capture.Platform.Android;
@@ -20,14 +18,11 @@ using Evsanix.DataCapture.Barcode.Filter.UI.Overlay;
 using Evsanix.DataCapture.Barcode.Filter.UI.Overlay.Platform.Android;
 using Evsanix.DataCapture.Core.Common.Geometry;
 using Evsanix.DataCapture.Core.Common.Geometry.Platform.Android;
-using Evsanix.DataCapture.Barcode.Common.UI.Statuses.Platform.Android;
 using Evsanix.DataCapture.Core.UI.Control.Platform.Android;
 using Evsanix.DataCapture.Barcode.Count.Capture.Platform.Android;
 using Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android;
-using Com.Evsanix.Datacapture.Barcode.Count.UI;
 using Evsanix.DataCapture.Barcode.Count.UI.Platform.Android;
 using Android.Runtime;
-using Com.Evsanix.Datacapture.Core.Internal.Module.Common;
 
 #nullable enable
 
@@ -1148,7 +1143,7 @@ namespace Evsanix.DataCapture.Barcode.Count.UI.Platform.Android
 	/// Used by the runtime to wrap an existing Java object; transfer says whether the reference
 	/// passed in becomes owned by this peer.
 	/// </summary>
-	[global::System.Runtime.CompilerServices.RequiresUnreferencedCode ("Types preserved by the MarshalMemberBuilder can't be statically determined.")]
+	[global::System.Diagnostics.CodeAnalysis.RequiresUnreferencedCode ("Types preserved by the MarshalMemberBuilder can't be statically determined.")]
 	internal BarcodeCountViewProxy (global::System.IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer)
 	{
 	}
@@ -1191,7 +1186,7 @@ namespace Evsanix.DataCapture.Barcode.Count.UI.Platform.Android
 
 		static readonly global::Android.Runtime.XAPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/evsanix/datacapture/barcode/count/ui/view/BarcodeCountView$WhenMappings", typeof (global::Evsanix.DataCapture.Barcode.Count.UI.Platform.Android.BarcodeCountViewProxy.WhenMappings));
 
-		[global::System.Runtime.CompilerServices.RequiresUnreferencedCode ("Types preserved by the MarshalMemberBuilder can't be statically determined.")]
+		[global::System.Diagnostics.CodeAnalysis.RequiresUnreferencedCode ("Types preserved by the MarshalMemberBuilder can't be statically determined.")]
 		internal WhenMappings (global::System.IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}

@@ -2,14 +2,12 @@ using System;
 
 using Java.Interop;
 
-using Evsanix.DataCapture.Common.Extensions;
 using Evsanix.DataCapture.Core.Extensions;
 using Evsanix.DataCapture.Barcode.Extensions;
 
 using Evsanix.DataCapture.Barcode.Count.UI.Internals;
 using Evsanix.DataCapture.Common.Internals;
 
-using Evsanix.DataCapture.Common.Version;
 
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Capture.Platform.Android;
@@ -23,12 +21,10 @@ using Evsanix.DataCapture.Barcode.Filter.UI.Overlay;
 using Evsanix.DataCapture.Barcode.Filter.UI.Overlay.Platform.Android;
 using Evsanix.DataCapture.Core.Common.Geometry;
 using Evsanix.DataCapture.Core.Common.Geometry.Platform.Android;
-using Evsanix.DataCapture.Barcode.Common.UI.Statuses.Platform.Android;
 using Evsanix.DataCapture.Core.UI.Control.Platform.Android;
 
 using Evsanix.DataCapture.Barcode.Count.Capture.Platform.Android;
 using Evsanix.DataCapture.Barcode.Batch.Data.Platform.Android;
-using Com.Evsanix.Datacapture.Barcode.Count.UI;
 using Evsanix.DataCapture.Barcode.Count.UI.Platform.Android;
 
 #nullable enable

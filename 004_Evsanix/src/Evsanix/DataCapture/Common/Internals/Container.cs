@@ -62,12 +62,12 @@ namespace Evsanix.DataCapture.Common.Internals
             return Resolve<T>(name, null);
         }
 
-        public static T Resolve<T>(IDictionary<string, object> parameters)
+        public static T Resolve<T>(IDictionary<string, object> paramsDictionary)
         {
-            return Resolve<T>(DefaultName, parameters);
+            return Resolve<T>(DefaultName, paramsDictionary);
         }
 
-        public static T Resolve<T>(string name, IDictionary<string, object> parameters)
+        public static T Resolve<T>(string name, IDictionary<string, object> paramsDictionary)
         {
             ArgumentValidation.RequireNotNull(name, nameof(name));
             if (!Registrations.TryGetValue((typeof(T), name), out var factory))
@@ -76,7 +76,7 @@ namespace Evsanix.DataCapture.Common.Internals
             }
             try
             {
-                return (T)factory(new ParameterDictionary(parameters));
+                return (T)factory(new ParameterDictionary(paramsDictionary));
             }
             catch (Exception e) when (e is not TinyIoCResolutionException)
             {

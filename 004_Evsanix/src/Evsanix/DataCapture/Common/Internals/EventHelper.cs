@@ -23,6 +23,18 @@ namespace Evsanix.DataCapture.Common.Internals
             add(implementor);
         }
 
+        /// <summary>
+        /// The same, for callers that hand over the registration as a method of the listener's
+        /// interface, which then takes the implementor.
+        /// </summary>
+        public static void AddEventHandler<TImplementor>(
+            ref TImplementor implementor,
+            Func<TImplementor> creator,
+            Action<TImplementor> setListener,
+            Action<TImplementor> add)
+            where TImplementor : class
+            => AddEventHandler<TImplementor, TImplementor>(ref implementor, creator, setListener, add);
+
         public static void RemoveEventHandler<TInterface, TImplementor>(
             ref TImplementor implementor,
             Func<TImplementor, bool> empty,
@@ -42,5 +54,13 @@ namespace Evsanix.DataCapture.Common.Internals
                 implementor = null;
             }
         }
+
+        public static void RemoveEventHandler<TImplementor>(
+            ref TImplementor implementor,
+            Func<TImplementor, bool> empty,
+            Action<TImplementor> unsetListener,
+            Action<TImplementor> remove)
+            where TImplementor : class
+            => RemoveEventHandler<TImplementor, TImplementor>(ref implementor, empty, unsetListener, remove);
     }
 }

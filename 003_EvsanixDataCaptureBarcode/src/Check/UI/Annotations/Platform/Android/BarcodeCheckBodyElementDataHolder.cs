@@ -14,7 +14,7 @@ namespace Evsanix.DataCapture.Barcode.Check.UI.Annotations.Platform.Android
   /// shape, with no generated Java wrapper.
   /// </summary>
   [Register("com/evsanix/datacapture/barcode/check/ui/annotations/BarcodeCheckBodyElementDataHolder", DoNotGenerateAcw=true)]
-  internal sealed class BarcodeCheckBodyElementDataHolder : Object
+  internal sealed unsafe class BarcodeCheckBodyElementDataHolder : Object
   {
     [Register(".ctor", "(ILcom/evsanix/datacapture/barcode/check/ui/annotations/info/BarcodeCheckInfoAnnotationWidthPreset;Ljava/util/List;)V", "")]
     public unsafe BarcodeCheckBodyElementDataHolder (int backgroundColor, BarcodeCheckInfoAnnotationWidthPresetProxy width, global::System.Collections.Generic.IList<BarcodeCheckBodyElementRowDataHolder> bodyElements) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)

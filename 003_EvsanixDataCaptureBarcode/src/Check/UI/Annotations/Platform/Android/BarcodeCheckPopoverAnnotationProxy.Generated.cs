@@ -4,7 +4,7 @@ namespace Evsanix.DataCapture.Barcode.Check.UI.Annotations.Platform.Android;
 
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using Android.Runtime;
+using global::Android.Runtime;
 using Java.Interop;
 using Evsanix.DataCapture.Barcode.Check.UI.Annotations;
 using Evsanix.DataCapture.Barcode.Check.UI.Annotations.Platform.Android;

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
-using Android.Runtime;
+using global::Android.Runtime;
 using Evsanix.DataCapture.Barcode.Data;
 using Evsanix.DataCapture.Barcode.Check.UI.Annotations.Internals;
 using Evsanix.DataCapture.Barcode.Check.UI.Annotations.Popover;
@@ -15,7 +15,6 @@ using Evsanix.DataCapture.Barcode.Data.Platform.Android;
 using Evsanix.DataCapture.Barcode.Extensions.Android;
 using Evsanix.DataCapture.Common.Internals;
 
-[global::Android.Runtime.Register("com/evsanix/datacapture/barcode/check/ui/annotations/BarcodeCheckPopoverAnnotation", DoNotGenerateAcw = true)]
 internal sealed partial class BarcodeCheckPopoverAnnotationProxy : global::Java.Lang.Object, IBarcodeCheckPopoverAnnotation, IOwner<BarcodeCheckPopoverAnnotation>, IBarcodeCheckAnnotationProxy {
   #pragma warning disable CS0169, CS0649, CA1823
   /// <summary>

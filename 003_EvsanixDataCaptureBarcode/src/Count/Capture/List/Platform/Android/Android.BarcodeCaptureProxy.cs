@@ -5,9 +5,6 @@ using System.Linq;
 
 using Android.Runtime;
 using Java.Interop;
-using Evsanix.DataCapture.Barcode.Internal.Platform.Android;
-using Evsanix.DataCapture.Common.Capture;
-using Evsanix.DataCapture.Common.Internal.Platform.Android;
 
 namespace Evsanix.DataCapture.Barcode.Count.Capture.List.Platform.Android {
 	/// <summary>
@@ -15,7 +12,7 @@ namespace Evsanix.DataCapture.Barcode.Count.Capture.List.Platform.Android {
 	/// already exists in the native library.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("com/evsanix/datacapture/barcode/count/capture/list/BarcodeCountCaptureListSession", DoNotGenerateAcw=true)]
-	internal sealed class BarcodeCountCaptureListSessionProxy : Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Count.Capture.List.Internals.IBarcodeCountCaptureListSession, global::Evsanix.DataCapture.Common.Internals.IOwner<global::Evsanix.DataCapture.Barcode.Count.Capture.List.BarcodeCountCaptureListSession> {
+	internal sealed unsafe class BarcodeCountCaptureListSessionProxy : Java.Lang.Object, global::Evsanix.DataCapture.Barcode.Count.Capture.List.Internals.IBarcodeCountCaptureListSession, global::Evsanix.DataCapture.Common.Internals.IOwner<global::Evsanix.DataCapture.Barcode.Count.Capture.List.BarcodeCountCaptureListSession> {
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.evsanix.datacapture.barcode.count.capture.list']/class[@name='BarcodeCountCaptureListSession']"
 		internal BarcodeCountCaptureListSessionProxy (global::System.IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer)
 		{

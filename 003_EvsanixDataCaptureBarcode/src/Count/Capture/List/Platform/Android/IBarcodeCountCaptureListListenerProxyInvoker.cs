@@ -1,12 +1,9 @@
 using System;
 using Android.Runtime;
-using Java.Lang.Reflect;
 using Java.Interop;
 using Java.Lang;
 using _Evsanix = Evsanix.DataCapture.Barcode.Count.Capture.List;
 
-using _JniMarshal_PPLL_V = Android.Runtime.JniMarshal<System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr>;
-using _JniMarshal_PPL_V = Android.Runtime.JniMarshal<System.IntPtr, System.IntPtr, System.IntPtr>;
 
 namespace Evsanix.DataCapture.Barcode.Count.Capture.List.Platform.Android {
 	/// <summary>

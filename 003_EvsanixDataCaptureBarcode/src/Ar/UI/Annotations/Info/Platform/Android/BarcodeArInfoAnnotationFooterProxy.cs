@@ -14,7 +14,7 @@ namespace Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Info.Platform.Android
     /// wrapper class from being generated, so the Java type must already ship with the SDK.
     /// </summary>
     [Register("com/evsanix/datacapture/barcode/ar/ui/annotations/info/BarcodeArInfoAnnotationFooter", DoNotGenerateAcw = true)]
-    internal sealed class BarcodeArInfoAnnotationFooterProxy : Java.Lang.Object, IBarcodeArInfoAnnotationFooter
+    internal sealed unsafe class BarcodeArInfoAnnotationFooterProxy : Java.Lang.Object, IBarcodeArInfoAnnotationFooter
     {
         /// <summary>
         /// Links this proxy back to the managed footer that wraps it, so code holding only the

@@ -14,7 +14,7 @@ namespace Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Info.Platform.Android
     /// wrapper class from being generated, so the Java type must already ship with the SDK.
     /// </summary>
     [Register("com/evsanix/datacapture/barcode/ar/ui/annotations/info/BarcodeArInfoAnnotationHeader", DoNotGenerateAcw = true)]
-    internal sealed class BarcodeArInfoAnnotationHeaderProxy : Java.Lang.Object, IBarcodeArInfoAnnotationHeader
+    internal sealed unsafe class BarcodeArInfoAnnotationHeaderProxy : Java.Lang.Object, IBarcodeArInfoAnnotationHeader
     {
         /// <summary>
         /// Links this proxy back to the managed header that wraps it, so code holding only the

@@ -1,0 +1,17 @@
+using Evsanix.DataCapture.Common.Internals;
+using Evsanix.DataCapture.Core.UI.Icon;
+using Evsanix.DataCapture.Core.UI.Style;
+
+namespace Evsanix.DataCapture.Barcode.Ar.UI.Highlight.Internals
+{
+    /// <summary>
+    /// The platform side of <see cref="BarcodeArCircleHighlight"/>.
+    /// </summary>
+    internal interface IBarcodeArCircleHighlight : IOwnedBy<BarcodeArCircleHighlight>
+    {
+        Data.Barcode Barcode { get; }
+        Brush Brush { get; set; }
+        EvsanixIcon Icon { get; set; }
+        float Size { get; set; }
+    }
+}

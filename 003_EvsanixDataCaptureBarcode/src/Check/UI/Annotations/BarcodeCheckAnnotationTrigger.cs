@@ -1,0 +1,12 @@
+namespace Evsanix.DataCapture.Barcode.Check.UI.Annotations
+{
+    /// <summary>
+    /// What shows an annotation: a tap on the barcode's highlight, or that tap and the scan of the
+    /// barcode.
+    /// </summary>
+    public enum BarcodeCheckAnnotationTrigger
+    {
+        HighlightTapAndBarcodeScan,
+        HighlightTap
+    }
+}

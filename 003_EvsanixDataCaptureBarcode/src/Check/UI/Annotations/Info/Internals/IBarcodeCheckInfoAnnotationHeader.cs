@@ -1,0 +1,11 @@
+using Evsanix.DataCapture.Common.Internals;
+
+namespace Evsanix.DataCapture.Barcode.Check.UI.Annotations.Info.Internals
+{
+    /// <summary>
+    /// The platform side of <see cref="BarcodeCheckInfoAnnotationHeader"/>.
+    /// </summary>
+    internal interface IBarcodeCheckInfoAnnotationHeader : IOwner<BarcodeCheckInfoAnnotationHeader>
+    {
+    }
+}

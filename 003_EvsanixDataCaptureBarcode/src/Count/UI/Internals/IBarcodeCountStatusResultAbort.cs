@@ -1,0 +1,11 @@
+using Evsanix.DataCapture.Common.Internals;
+
+namespace Evsanix.DataCapture.Barcode.Count.UI.Internals
+{
+    /// <summary>
+    /// The platform side of <see cref="BarcodeCountStatusResultAbort"/>.
+    /// </summary>
+    internal interface IBarcodeCountStatusResultAbort : IOwner<BarcodeCountStatusResultAbort>
+    {
+    }
+}
