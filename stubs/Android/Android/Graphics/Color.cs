@@ -12,7 +12,7 @@ public struct Color : IEquatable<Color>
 
     public int ToArgb() => argb;
 
-    public static explicit operator int(Color color) => color.argb;
+    public static implicit operator int(Color color) => color.argb;
 
     public bool Equals(Color other) => argb == other.argb;
 

@@ -4,6 +4,7 @@ using Android.Runtime;
 using Java.Interop;
 using Evsanix.DataCapture.Barcode.Extensions.Android;
 using Evsanix.DataCapture.Core.Extensions.Android;
+using Evsanix.DataCapture.Common.Internals;
 
 namespace Evsanix.DataCapture.Barcode.Batch.Capture.Platform.Android {
 

@@ -1,6 +1,7 @@
 using BrushProxy = Evsanix.DataCapture.Core.UI.Style.Brush;
 using Evsanix.DataCapture.Barcode.Batch.Data;
 using Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android;
+using Evsanix.DataCapture.Barcode.Extensions.Android;
 using Evsanix.DataCapture.Common.Internals;
 using Evsanix.DataCapture.Core.UI.Style;
 
@@ -20,10 +21,9 @@ namespace Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Internals
     BarcodeBatchBasicOverlayStyle Style { get; }
 
     /// <summary>
-    /// Passes the enum's integer value to the native call, so the enum values must line up with the
-    /// native style constants.
+    /// Passes the style's native constant to the native call and wraps the brush it returns.
     /// </summary>
     public static System.Func<BarcodeBatchBasicOverlayStyle, BrushProxy> DefaultBrushForStyle { get; } =
-      (style) => BarcodeBatchBasicOverlayProxy.DefaultBrushForStyle((int)style);
+      (style) => new BrushProxy(BarcodeBatchBasicOverlayProxy.DefaultBrushForStyleProxy(style.ToNative()));
   }
 }

@@ -9,6 +9,7 @@ using Evsanix.DataCapture.Barcode.Capture;
 using Evsanix.DataCapture.Barcode.Data;
 using Evsanix.DataCapture.Barcode.Extensions.Android;
 using Evsanix.DataCapture.Core.Extensions.Android;
+using Evsanix.DataCapture.Common.Internals;
 using Convert = System.Convert;
 using TimeSpan = System.TimeSpan;
 

@@ -174,14 +174,14 @@ namespace Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android
             }
         }
 
-        public unsafe NativeBarcodeCaptureOverlayStyle StyleProxy
+        public unsafe BarcodeCaptureOverlayStyle StyleProxy
         {
             [Register("getStyle", "()Lcom/evsanix/datacapture/barcode/ui/overlay/BarcodeCaptureOverlayStyle;", "")]
             get
             {
                 var result = _members.InstanceMethods.InvokeAbstractObjectMethod(
                     "getStyle.()Lcom/evsanix/datacapture/barcode/ui/overlay/BarcodeCaptureOverlayStyle;", this, null);
-                return GetObject<NativeBarcodeCaptureOverlayStyle>(result.Handle, JniHandleOwnership.TransferLocalRef);
+                return GetObject<BarcodeCaptureOverlayStyle>(result.Handle, JniHandleOwnership.TransferLocalRef);
             }
         }
 
@@ -222,7 +222,7 @@ namespace Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android
         }
 
         [Register("defaultBrush", "(Lcom/evsanix/datacapture/barcode/ui/overlay/BarcodeCaptureOverlayStyle;)Lcom/evsanix/datacapture/core/ui/style/Brush;", "")]
-        public static unsafe BrushProxy DefaultBrushForStyleProxy(NativeBarcodeCaptureOverlayStyle style)
+        public static unsafe BrushProxy DefaultBrushForStyleProxy(BarcodeCaptureOverlayStyle style)
         {
             try
             {
@@ -307,7 +307,7 @@ namespace Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android
         [Register("newInstance", "(Lcom/evsanix/datacapture/barcode/capture/BarcodeCapture;Lcom/evsanix/datacapture/core/ui/DataCaptureView;Lcom/evsanix/datacapture/barcode/ui/overlay/BarcodeCaptureOverlayStyle;)Lcom/evsanix/datacapture/barcode/ui/overlay/BarcodeCaptureOverlay;", "")]
         public static unsafe BarcodeCaptureOverlayProxy CreateProxy(AndroidBarcodeCaptureProxy mode,
                                                                     AndroidDataCaptureView view,
-                                                                    NativeBarcodeCaptureOverlayStyle style)
+                                                                    BarcodeCaptureOverlayStyle style)
         {
             try
             {
