@@ -42,7 +42,7 @@ public class Pin : Element
     }
 }
 
-public class Map : View
+public class Map : View, Microsoft.Maui.Maps.IMap
 {
     public static readonly BindableProperty MapTypeProperty = BindableProperty.Create(nameof(MapType), typeof(MapType), typeof(Map), MapType.Street);
     public static readonly BindableProperty IsShowingUserProperty = BindableProperty.Create(nameof(IsShowingUser), typeof(bool), typeof(Map), false);

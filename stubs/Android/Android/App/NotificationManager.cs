@@ -1,6 +1,7 @@
 // Stand-in for the Android platform (see README): the device's notification service. It keeps the
-// channels the app creates; as on Android, creating an existing channel again keeps the first one's
-// importance.
+// channels the app creates and the notifications it posts; as on Android, creating an existing
+// channel again keeps the first one's importance, and a notification replaces the one posted under
+// its id.
 using Android.Runtime;
 
 namespace Android.App;
@@ -11,6 +12,7 @@ public sealed class NotificationManager : Java.Lang.Object
     internal static readonly NotificationManager Instance = new NotificationManager();
 
     readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel>();
+    readonly Dictionary<int, Notification> notifications = new Dictionary<int, Notification>();
 
     NotificationManager()
     {
@@ -19,5 +21,10 @@ public sealed class NotificationManager : Java.Lang.Object
     public void CreateNotificationChannel(NotificationChannel channel)
     {
         channels.TryAdd(channel.Id, channel);
+    }
+
+    public void Notify(int id, Notification notification)
+    {
+        notifications[id] = notification;
     }
 }

@@ -19,10 +19,17 @@ public abstract class Context : Java.Lang.Object
 
     public const string NotificationService = "notification";
 
+    public const string AccessibilityService = "accessibility";
+
     public virtual string PackageName => AppInfo.PackageName;
 
     public virtual Res.Resources Resources => Res.Resources.Instance;
 
     public virtual Java.Lang.Object GetSystemService(string name)
-        => name == NotificationService ? App.NotificationManager.Instance : null;
+        => name switch
+        {
+            NotificationService => App.NotificationManager.Instance,
+            AccessibilityService => Views.Accessibility.AccessibilityManager.Instance,
+            _ => null,
+        };
 }

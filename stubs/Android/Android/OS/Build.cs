@@ -4,6 +4,10 @@ namespace Android.OS;
 
 public static class Build
 {
+    public static string Manufacturer => "stubs";
+
+    public static string Model => "Device";
+
     public static class VERSION
     {
         public static BuildVersionCodes SdkInt => BuildVersionCodes.Baklava;

@@ -1,5 +1,6 @@
-// Stand-in for the Android platform (see README): the state Android hands an activity it recreates.
-// The device never recreates one, so an activity here always starts with none.
+// Stand-in for the Android platform (see README): a set of values under string keys, as the app
+// fills one (an activity's saved state, an analytics event's parameters). The device never
+// recreates an activity, so an activity here always starts with none.
 using Android.Runtime;
 
 namespace Android.OS;
@@ -7,4 +8,11 @@ namespace Android.OS;
 [Register("android/os/Bundle", DoNotGenerateAcw = true)]
 public sealed class Bundle : Java.Lang.Object
 {
+    readonly Dictionary<string, string> strings = new Dictionary<string, string>();
+
+    public void PutString(string key, string value) => strings[key] = value;
+
+    public string GetString(string key) => strings.GetValueOrDefault(key);
+
+    public ICollection<string> KeySet() => strings.Keys.ToList();
 }

@@ -21,6 +21,22 @@ public class View : Java.Lang.Object
     public virtual void DispatchWindowVisibilityChanged(ViewStates visibility)
     {
     }
+
+    public virtual bool VerticalScrollBarEnabled { get; set; }
+
+    public virtual bool HorizontalScrollBarEnabled { get; set; }
+
+    /// <summary>What an absent Java view answers: no view with that id.</summary>
+    public T FindViewById<T>(int id)
+        where T : View
+        => null;
+}
+
+/// <summary>Makes views from a layout resource. No Java runs, so it makes none.</summary>
+[Register("android/view/LayoutInflater", DoNotGenerateAcw = true)]
+public abstract class LayoutInflater : Java.Lang.Object
+{
+    public virtual View Inflate(int resource, ViewGroup root) => null;
 }
 
 [Register("android/view/ViewGroup", DoNotGenerateAcw = true)]

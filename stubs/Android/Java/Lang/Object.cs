@@ -43,6 +43,9 @@ public class Object : IJavaObject, IJavaPeerable
         where T : class, IJavaObject
         => GetObject<T>(handle, transfer);
 
+    /// <summary>A .NET string handed to Java becomes a Java string.</summary>
+    public static implicit operator Object(string value) => value is null ? null : new String(value);
+
     public void Dispose()
     {
         Dispose(true);

@@ -9,6 +9,8 @@ public class Thread : Object
 {
     public static IUncaughtExceptionHandler DefaultUncaughtExceptionHandler { get; set; }
 
+    public string Name { get; set; }
+
     [Register("java/lang/Thread$UncaughtExceptionHandler", "", "Java.Lang.Thread/IUncaughtExceptionHandlerInvoker")]
     public interface IUncaughtExceptionHandler : IJavaObject
     {

@@ -1,11 +1,13 @@
 // Stand-in for the Android platform (see README): MAUI's Android activity. Its OnCreate creates the
 // application's window with its handler, as MAUI's Android build does, and it tells the window of
-// its lifecycle as MAUI's Android lifecycle events do. A back press goes to the window first.
+// its lifecycle as MAUI's Android lifecycle events do, and raises the app's Android OnCreate
+// lifecycle events. A back press goes to the window first.
 using Android.OS;
 using AndroidX.Activity;
 using AndroidX.AppCompat.App;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Hosting;
+using Microsoft.Maui.LifecycleEvents;
 using Microsoft.Maui.Platform;
 
 namespace Microsoft.Maui;
@@ -27,6 +29,9 @@ public class MauiAppCompatActivity : AppCompatActivity
             mauiContext.Handlers.GetCollection().AddHandler(window.GetType(), typeof(PlatformWindowHandler));
             this.SetWindowHandler(window, mauiContext);
         }
+
+        IPlatformApplication.Current?.Services.GetService<ILifecycleEventService>()?
+            .InvokeEvents<AndroidLifecycle.OnCreate>(nameof(AndroidLifecycle.OnCreate), del => del(this, savedInstanceState));
 
         OnBackPressedDispatcher.AddCallback(new WindowBackCallback(this));
     }

@@ -1,6 +1,6 @@
 // Stand-in for the Android platform (see README): the resources of an app, held by Java. Their
-// ids are the app's generated resource class, as Android's build makes it from the app's resource
-// files.
+// ids are the app's generated resource constants, as Android's build makes them from the app's
+// resource files (AndroidResources.targets).
 using System.Reflection;
 using Android.Runtime;
 
@@ -20,7 +20,7 @@ public class Resources : Java.Lang.Object
     public int GetIdentifier(string name, string defType, string defPackage)
     {
         var table = AppDomain.CurrentDomain.GetAssemblies()
-            .Select(assembly => assembly.GetType("_Microsoft.Android.Resource.Designer.Resource"))
+            .Select(assembly => assembly.GetType("_Microsoft.Android.Resource.Designer.ResourceConstant"))
             .FirstOrDefault(type => type != null);
         var group = table?.GetNestedTypes().FirstOrDefault(type => string.Equals(type.Name, defType, StringComparison.OrdinalIgnoreCase));
         return group?.GetField(name, BindingFlags.Public | BindingFlags.Static)?.GetValue(null) as int? ?? 0;

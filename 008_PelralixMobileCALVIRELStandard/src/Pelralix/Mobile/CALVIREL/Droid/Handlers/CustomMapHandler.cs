@@ -310,7 +310,7 @@ public class CustomMapHandler : MapHandler
             if (!string.IsNullOrWhiteSpace(customPin.Address) &&
                 !string.IsNullOrWhiteSpace(customPin.Label))
             {
-                var locations = await Helpers.SafeGetLocationsAsync(customPin.Address);
+                var locations = await Standard.Helpers.Helpers.SafeGetLocationsAsync(customPin.Address);
                 if (locations != null && locations.Any())
                 {
                     try

@@ -16,7 +16,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Handlers
         
         private void InitializeEmojiCompat()
         {
-            EmojiCompat.Init(Context);
+            EmojiCompat.Init(this.Context);
         }
 
         protected override WebView CreatePlatformView()
