@@ -57,7 +57,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard
                     fonts.AddFont("FontAwesomeBrandsRegular400.otf", "FontAwesomeBrandsRegular");
                     fonts.AddFont("FontAwesomeRegular400.otf", "FontAwesomeRegular");
                     fonts.AddFont("FontAwesomeSolid900.otf", "FontAwesomeSolid");
-                });
+                }).Build();
 
             string regularFont = "EnterpriseSans-Regular.otf";
 

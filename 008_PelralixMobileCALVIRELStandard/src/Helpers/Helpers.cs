@@ -14,11 +14,11 @@ public static class Helpers
     /// <summary>
     /// The places matching an address or zip code; null when the lookup fails.
     /// </summary>
-    public static async Task<IEnumerable<Location>> SafeGetLocationsAsync(string address)
+    public static async Task<IList<Location>> SafeGetLocationsAsync(string address)
     {
         try
         {
-            return await Geocoding.Default.GetLocationsAsync(address);
+            return (await Geocoding.Default.GetLocationsAsync(address))?.ToList();
         }
         catch (Exception ex)
         {

@@ -384,12 +384,12 @@ public class ApiManager : IApiManager
     }
 
     public async Task<T> GetSingleAsync<T>(string url = null, object body = null, string optionalCacheKey = null,
-        bool isAnonymous = false)
+        bool isAnonymous = false, CancellationToken token = default)
     {
         try
         {
             var message = CreateHttpRequest(HttpMethod.Get, url, body is null ? null : CreateJsonContent(body));
-            var data = await SendCachedRequestAsync(message, optionalCacheKey, isAnonymous: isAnonymous);
+            var data = await SendCachedRequestAsync(message, optionalCacheKey, token, isAnonymous);
             var model = JsonConvert.DeserializeObject<T>(data);
 
             return model;

@@ -16,7 +16,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Services
         /// optionalCacheKey allows a cached result, and isAnonymous allows a call made without the
         /// user's token.
         /// </summary>
-        Task<T> GetSingleAsync<T>(string url = null, object body = null, string optionalCacheKey = null, bool isAnonymous = false);
+        Task<T> GetSingleAsync<T>(string url = null, object body = null, string optionalCacheKey = null, bool isAnonymous = false, CancellationToken token = default);
         Task<IEnumerable<T>> GetMultipleAsync<T>(string url = null);
         Task<T> PostAsync<T>(object item, string url = null, string optionalCacheKey = null);
         Task<IEnumerable<T>> PostMultiple<T>(object item, string url = null);

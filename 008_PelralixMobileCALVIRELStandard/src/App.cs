@@ -1,0 +1,46 @@
+using System.Globalization;
+using Pelralix.Mobile.CALVIREL.Standard.Resources.Styles;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
+using Pelralix.Mobile.CALVIREL.Standard.Themes;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
+
+namespace Pelralix.Mobile.CALVIREL.Standard;
+
+/// <summary>
+/// The app: its shared styles with the default theme, the shell as its window's page, and the
+/// language the user chose on the localization page (which asks for a restart to apply it).
+/// Until the member has signed in, the login page shows over the shell's first page.
+/// </summary>
+public class App : Application
+{
+    public static App AppInstance { get; private set; }
+
+    public App()
+    {
+        AppInstance = this;
+        CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture =
+            new CultureInfo(Preferences.Get("LanguageCodePreference", "en-us"));
+
+        Resources.MergedDictionaries.Add(new BaseStyle());
+        Resources.MergedDictionaries.Add(new LightTheme());
+    }
+
+    protected override Window CreateWindow(IActivationState activationState) => new Window(new AppShell());
+
+    protected override void OnStart()
+    {
+        base.OnStart();
+        if (!AppData.IsAuthenticated)
+        {
+            ShowLogin();
+        }
+    }
+
+    /// <summary>
+    /// Shows the login page on the shell's current page; signing in goes on to the landing page.
+    /// </summary>
+    public void ShowLogin()
+    {
+        Shell.Current?.Navigation.PushAsync(new LoginPage());
+    }
+}
