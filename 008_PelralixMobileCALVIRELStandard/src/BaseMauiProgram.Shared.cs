@@ -38,7 +38,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard
                 .UsePlatformConfiguration()
                 .RegisterAppServices()
                 .ConfigureMopups()
-                .ConfigureHandlers(h => 
+                .ConfigureMauiHandlers(h => 
                 {
                     // DataCaptureView is in Evsanix.DataCapture.Core assembly and doesn't get registered via Evsanix.DataCapture.Barcode assembly
                     h.AddHandler(typeof(DataCaptureView), typeof(DataCaptureViewHandler));

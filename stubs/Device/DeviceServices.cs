@@ -1,5 +1,6 @@
 // Stand-in for the Android device (see README): the device services that MAUI's net10.0 build
-// leaves unimplemented, installed where MAUI's Android build has its own. MAUI's setters for them
+// leaves unimplemented, installed where MAUI's Android build has its own (the named font sizes
+// too). MAUI's setters for them
 // are internal, so they are set by reflection. What Android keeps in the app's private storage
 // (preferences, secure storage, files) is kept in the device's data folder for the app; its
 // package name, name and version come from the app's Android manifest when it ships one beside
@@ -9,6 +10,8 @@ using System.Reflection;
 using System.Text.Json;
 using System.Xml.Linq;
 using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Devices;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Networking;
@@ -30,6 +33,7 @@ static class DeviceServices
         Set(typeof(FileSystem), "SetCurrent", new AppFileSystem(app, dataDirectory));
         Set(typeof(Preferences), "SetDefault", new FilePreferences(Path.Combine(dataDirectory, "shared_prefs"), appInfo.PackageName));
         Set(typeof(SecureStorage), "SetDefault", new FileSecureStorage(new FilePreferences(Path.Combine(dataDirectory, "secure_prefs"), appInfo.PackageName)));
+        DependencyService.RegisterSingleton<IFontNamedSizeService>(new PhoneFontSizes());
     }
 
     static void Set(Type service, string setter, object implementation)
@@ -66,6 +70,24 @@ static class DeviceServices
         public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
 
         public void ShowSettingsUI() => Console.WriteLine($"(the device shows the settings of {Name})");
+    }
+
+    /// <summary>The text sizes that named font sizes stand for on an Android phone.</summary>
+    sealed class PhoneFontSizes : IFontNamedSizeService
+    {
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10,
+            NamedSize.Small => 14,
+            NamedSize.Medium => 17,
+            NamedSize.Large => 22,
+            NamedSize.Body => 16,
+            NamedSize.Header => 96,
+            NamedSize.Title => 24,
+            NamedSize.Subtitle => 16,
+            NamedSize.Caption => 12,
+            _ => 14,
+        };
     }
 
     /// <summary>The phone the device stands in for: Android 16 (Android.OS.Build says the same).</summary>

@@ -25,7 +25,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Helpers
         /// The host prefix depends on whether the app package name contains "healthysavings"; every
         /// other package gets the second host.
         /// </summary>
-        private static string? MultipleAccountsRedirectUrl
+        internal static string? MultipleAccountsRedirectUrl
         {
             get
             {

@@ -1,6 +1,7 @@
 // Stand-in for the Controls.UserDialogs.Maui package (see README): alerts, confirms and action
 // sheets are shown on the app's current page with MAUI's own dialogs, and their answers returned;
-// the loading indicator is the current page's busy indicator.
+// a toast, which the app does not wait for, is an alert there too; the loading indicator is the
+// current page's busy indicator.
 namespace Controls.UserDialogs.Maui;
 
 public class UserDialogs
@@ -40,6 +41,8 @@ public class UserDialogs
     public Task<string> ActionSheetAsync(string message, string title, string cancel, string destructive = null, string icon = null,
         bool useBottomSheet = true, CancellationToken? cancelToken = null, params string[] buttons)
         => CurrentPage?.DisplayActionSheetAsync(string.IsNullOrEmpty(title) ? message : title, cancel, destructive, buttons) ?? Task.FromResult(cancel);
+
+    public void ShowToast(string message) => _ = AlertAsync(message);
 
     public void ShowLoading()
     {
