@@ -38,7 +38,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard
                 .UsePlatformConfiguration()
                 .RegisterAppServices()
                 .ConfigureMopups()
-                .ConfigureHandlers(h => 
+                .ConfigureMauiHandlers(h => 
                 {
                     // DataCaptureView is in Evsanix.DataCapture.Core assembly and doesn't get registered via Evsanix.DataCapture.Barcode assembly
                     h.AddHandler(typeof(DataCaptureView), typeof(DataCaptureViewHandler));
@@ -57,7 +57,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard
                     fonts.AddFont("FontAwesomeBrandsRegular400.otf", "FontAwesomeBrandsRegular");
                     fonts.AddFont("FontAwesomeRegular400.otf", "FontAwesomeRegular");
                     fonts.AddFont("FontAwesomeSolid900.otf", "FontAwesomeSolid");
-                });
+                }).Build();
 
             string regularFont = "EnterpriseSans-Regular.otf";
 

@@ -19,6 +19,8 @@ public abstract class Context : Java.Lang.Object
 
     public const string NotificationService = "notification";
 
+    public const string AccessibilityService = "accessibility";
+
     public virtual string PackageName => AppInfo.PackageName;
 
     public virtual Res.Resources Resources => Res.Resources.Instance;
@@ -27,5 +29,10 @@ public abstract class Context : Java.Lang.Object
     public virtual OS.Looper MainLooper => OS.Looper.MainLooper;
 
     public virtual Java.Lang.Object GetSystemService(string name)
-        => name == NotificationService ? App.NotificationManager.Instance : null;
+        => name switch
+        {
+            NotificationService => App.NotificationManager.Instance,
+            AccessibilityService => Views.Accessibility.AccessibilityManager.Instance,
+            _ => null,
+        };
 }
