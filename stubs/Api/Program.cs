@@ -19,7 +19,9 @@ public static class Program
         var builder = WebApplication.CreateBuilder();
         builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
         var app = builder.Build();
-        app.MapAccountRoutes(new Store(Path.Combine(AppContext.BaseDirectory, "data.json")));
+        var store = new Store(Path.Combine(AppContext.BaseDirectory, "data.json"));
+        app.MapAccountRoutes(store);
+        app.MapScannerRoutes(store);
         return app;
     }
 }

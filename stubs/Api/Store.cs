@@ -48,6 +48,7 @@ public class Seed
 {
     public List<Member> Members { get; set; } = [];
     public Dictionary<string, bool> Features { get; set; } = [];
+    public List<Product> Products { get; set; } = [];
 }
 
 /// <summary>

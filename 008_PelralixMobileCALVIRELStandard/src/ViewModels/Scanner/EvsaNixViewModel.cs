@@ -4,16 +4,15 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Microsoft.AppCenter.Crashes;
-using Rg.Plugins.Popup.Services;
-using Evsanix.DataCapture.Barcode.Capture.Unified;
-using Evsanix.DataCapture.Barcode.Data.Unified;
-using Evsanix.DataCapture.Core.Capture.Unified;
-using Evsanix.DataCapture.Core.Data.Unified;
-using Evsanix.DataCapture.Core.Source.Unified;
-using Evsanix.DataCapture.Core.UI.Viewfinder.Unified;
-using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.Forms;
-using Pelralix.Mobile.CALVIREL.Standard.Enums;
+using CommunityToolkit.Mvvm.Messaging;
+using Evsanix.DataCapture.Barcode.Capture;
+using Evsanix.DataCapture.Barcode.Data;
+using Evsanix.DataCapture.Core.Capture;
+using Evsanix.DataCapture.Core.Data;
+using Evsanix.DataCapture.Core.Source;
+using Evsanix.DataCapture.Core.UI.Viewfinder;
+using CommunityToolkit.Mvvm.Input;
+using ScannerModel = DebugAppMaui.Models.DataCaptureManager;
 using Pelralix.Mobile.CALVIREL.Standard.Helpers;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
@@ -91,11 +90,11 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
 
             // On session timeout any modal scanner page is closed, and the handler unsubscribes
             // itself so it runs only once.
-            MessagingCenter.Subscribe<TimerService>(this, "TerminateScanner", obj =>
+            WeakReferenceMessenger.Default.Register<EvsaNixViewModel, string, string>(this, "TerminateScanner", (r, obj) =>
             {
                 if (Shell.Current.Navigation.ModalStack?.Count > 0)
                     _ = Shell.Current.Navigation.PopModalAsync(false);
-                MessagingCenter.Unsubscribe<TimerService>(this, "TerminateScanner");
+                WeakReferenceMessenger.Default.Unregister<string, string>(this, "TerminateScanner");
             });
             TimerService.Instance.StartTrackSession();
         }
@@ -110,9 +109,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
         /// Turns off capture and the camera and ends session tracking; IsScanning is cleared so a
         /// late callback is ignored.
         /// </summary>
-        public override void ShutDownScanner()
+        public override async Task ShutDownScanner()
         {
-            base.ShutDownScanner();
+            await base.ShutDownScanner();
             IsScanning = false;
             ScannerModel.Instance.BarcodeCapture.Enabled = false;
             Camera?.SwitchToDesiredStateAsync(FrameSourceState.Off);
@@ -124,7 +123,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
         /// not left running behind it.
         /// </summary>
         public override ICommand ManualCodeEntryCommand =>
-            new AsyncCommand(() =>
+            new AsyncRelayCommand(() =>
             {
                 ShutDownScanner();
                 base.ManualCodeEntryCommand.Execute(null);
@@ -135,7 +134,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
         /// allowsMultipleExecutions false stops repeated taps from starting the camera several
         /// times at once.
         /// </summary>
-        public override ICommand ScanNowCommand => new AsyncCommand(ResumeFrameSource, allowsMultipleExecutions: false);
+        public override ICommand ScanNowCommand => new AsyncRelayCommand(ResumeFrameSource);
 
         private void InitializeScanner()
         {
@@ -173,7 +172,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
         /// </summary>
         public void OnBarcodeScanned(BarcodeCapture barcodeCapture, BarcodeCaptureSession session, IFrameData frameData)
         {
-            if (!session.NewlyRecognizedBarcodes.Any())
+            if (session.NewlyRecognizedBarcode == null)
                 return;
 
             // A scan that arrives after ShutDownScanner or before ScanNow is discarded, and the
@@ -185,14 +184,14 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
                 return;
             }
 
-            var barcode = session.NewlyRecognizedBarcodes[0];
+            var barcode = session.NewlyRecognizedBarcode;
             barcodeCapture.Enabled = false;
             IsScanning = false;
             var symbology = new SymbologyDescription(barcode.Symbology);
 
 
             System.Console.WriteLine("Scanned: " + barcode.Data + " (" + symbology.ReadableName + ")" ?? "");
-            NextCommand?.Execute(new Tuple<IDataCaptureMode, Result>(barcodeCapture, new Result
+            NextCommand?.Execute(new Tuple<BarcodeCapture, Result>(barcodeCapture, new Result
             {
                 Text = barcode.Data
             }));
@@ -209,7 +208,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
         /// disabled it; leaving it off would stop scanning for good.
         /// </summary>
         public override ICommand NextCommand =>
-            new Command<Tuple<IDataCaptureMode, Result>>(async x =>
+            new Command<Tuple<BarcodeCapture, Result>>(async x =>
             {
                 // IsBusy drops a second scan that arrives while a lookup is still running.
                 if (IsBusy)
@@ -258,7 +257,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
                     ItemStatusTitle = Status ? AppResources.Item_Qualifies : AppResources.Item_Not_Qualifies;
                     StatusDescription = Status ? AppResources.Item_Qualifies_Under : AppResources.Item_Not_Qualifies_Detail;
                     StatusImage = Status ? "done" : "close_white";
-                    StatusColor = Status ? (Color)Application.Current.Resources["CalvirelGreen"] : Color.Red;
+                    StatusColor = Status ? (Color)Application.Current.Resources["CalvirelGreen"] : Colors.Red;
                 }
                 catch (Exception exception)
                 {
@@ -272,7 +271,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
                     IsBusy = false;
                 }
 
-                await PopupNavigationService.PushAsync(new ScannerResultPopup(this,
+                await PopupNavigationService.Instance.PushAsync(new ScannerResultPopup(this,
                     async () => await ScanNowInternal((BarcodeCapture)x.Item1)));
             });
 

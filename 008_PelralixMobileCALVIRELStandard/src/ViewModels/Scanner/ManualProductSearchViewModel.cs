@@ -98,7 +98,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
 
             var memberId = await SecureSettings.GetMemberIdAsync();
             
-            request.MemberId = memberId;
+            request = new BenefitBarcodeRequest { UpcPlu = request.UpcPlu, MemberId = memberId };
             
             var response = await api.PostMultiple<MemberPromotionBenefit>(request, apiUrl);
             

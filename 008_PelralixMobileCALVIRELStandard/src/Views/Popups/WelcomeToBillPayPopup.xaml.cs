@@ -1,7 +1,6 @@
 using Mopups.Pages;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay;
-using Pelralix.Mobile.CALVIREL.Standard.Views.Cells;
 using System;
 using static Microsoft.Maui.ApplicationModel.Permissions;
 using Pelralix.Mobile.CALVIREL.Standard.Services;

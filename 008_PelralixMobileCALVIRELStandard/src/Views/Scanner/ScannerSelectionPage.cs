@@ -2,12 +2,10 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Scanner {
     using System;
     using System.CodeDom.Compiler;
     using Pelralix.Mobile.CALVIREL.Standard.Controls;
-    using Xamarin.Forms;
-    using Xamarin.Forms.Xaml;
+    using Microsoft.Maui.Controls.Xaml;
     using System.Diagnostics.CodeAnalysis;
     
     
-    [XamlFilePathAttribute("Views/Scanner/ScannerSelectionPage.xaml")]
     [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
     public partial class ScannerSelectionPage : BaseContentPage {
 
