@@ -22,6 +22,7 @@ public static class Program
         var store = new Store(Path.Combine(AppContext.BaseDirectory, "data.json"));
         app.MapAccountRoutes(store);
         app.MapScannerRoutes(store);
+        app.MapBillPayRoutes(store);
         return app;
     }
 }

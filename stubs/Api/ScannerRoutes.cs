@@ -21,12 +21,8 @@ public static class ScannerRoutes
     {
         // The signed-in member's benefit for the product with this UPC or PLU: "1" when the
         // member's program covers it, "3" when it doesn't; an unknown code gives no benefit.
-        app.MapPost("/api/benefit/memberpromotionbenefitbybarcode", (HttpRequest request, BarcodeRequest body) =>
+        app.MapPost("/api/benefit/memberpromotionbenefitbybarcode", (HttpRequest request, BarcodeRequest body) => BillPayRoutes.Signed(store, request, member =>
         {
-            var token = store.Bearer(request, TokenKind.Access);
-            var member = token is null ? null : store.FindMember(token.MemberId);
-            if (member is null)
-                return Results.Json(new { error = "invalid_token" }, statusCode: StatusCodes.Status401Unauthorized);
             var product = store.Data.Products.FirstOrDefault(p => p.Upc == body?.UpcPlu?.Trim());
             if (product is null)
                 return Results.Json(Array.Empty<object>());
@@ -40,6 +36,6 @@ public static class ScannerRoutes
                     EligibilityResponseCode = product.ProgramIds.Contains(member.ProgramId) ? "1" : "3",
                 },
             });
-        });
+        }));
     }
 }

@@ -33,6 +33,9 @@ public class Member
     public bool IsContactUsEnabled { get; set; }
     public bool IsPreferencesEnabled { get; set; }
     public List<Card> Cards { get; set; } = [];
+    public List<PayeeAddress> ServiceAddresses { get; set; } = [];
+    public List<Payee> Payees { get; set; } = [];
+    public List<Payment> Payments { get; set; } = [];
 }
 
 public class Card
@@ -49,6 +52,7 @@ public class Seed
     public List<Member> Members { get; set; } = [];
     public Dictionary<string, bool> Features { get; set; } = [];
     public List<Product> Products { get; set; } = [];
+    public BillPayProgram BillPay { get; set; } = new();
 }
 
 /// <summary>
