@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Evsanix.DataCapture.Barcode.Find.Capture.Internals;
 using Evsanix.DataCapture.Barcode.Find.Feedback;
 using Evsanix.DataCapture.Common.Internals;
+using Container = Evsanix.DataCapture.Common.Internals.Container;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Source;
 
@@ -42,6 +43,7 @@ namespace Evsanix.DataCapture.Barcode.Find.Capture
                 return new Platform.Android.BarcodeFindProxy(
                     (Platform.Android.BarcodeFindSettingsProxy)settings.Implementation);
             });
+            IBarcodeFind.RecommendedCameraSettings = () => new CameraSettings(Platform.Android.BarcodeFindProxy.RecommendedCameraSettingsProxy);
         }
 
         internal IBarcodeFind Implementation { get; private set; }

@@ -1,5 +1,6 @@
 using Evsanix.DataCapture.Barcode.Find.Capture.Internals;
 using Evsanix.DataCapture.Common.Internals;
+using Container = Evsanix.DataCapture.Common.Internals.Container;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,6 +6,7 @@ using Evsanix.DataCapture.Barcode.Capture;
 using Evsanix.DataCapture.Barcode.Data;
 using Evsanix.DataCapture.Barcode.Find.Capture.Internals;
 using Evsanix.DataCapture.Common.Internals;
+using Container = Evsanix.DataCapture.Common.Internals.Container;
 
 namespace Evsanix.DataCapture.Barcode.Find.Capture
 {

@@ -35,6 +35,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.Capture
         var productProvider = (IBarcodePickProductProvider)parameters["productProvider"];
         return BarcodePickProxy.Create(dataCaptureContext, settings, productProvider);
       });
+      IBarcodePick.RecommendedCameraSettings = () => new CameraSettings(BarcodePickProxy.RecommendedCameraSettingsProxy);
     }
 
     public BarcodePick(

@@ -67,7 +67,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			internal CustomView (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
-			public CustomView () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe CustomView () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// A non-zero handle here means the Java side is already constructing this object
 				// and activated the wrapper. Creating a second Java instance would split the pair,
@@ -89,7 +89,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.pick.ui']/class[@name='BarcodePickViewHighlightStyle.CustomView']/method[@name='getAsyncCustomViewProvider' and count(parameter)=0]"
-			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.IBarcodePickViewHighlightStyleCustomViewProvider? AsyncCustomViewProvider {
+			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewProviderProxy? AsyncCustomViewProvider {
 				[global::Android.Runtime.Register ("getAsyncCustomViewProvider", "()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyleCustomViewProvider;", "")]
 				get {
 					// The id string is the JNI name plus signature and serves as the cache key. It
@@ -101,7 +101,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 				global::Java.Interop.JniObjectReference __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
 				// A null Java result gives a null provider. Otherwise the local reference is
 				// handed to the wrapper lookup and released by it.
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.IBarcodePickViewHighlightStyleCustomViewProvider> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewProviderProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 				}
@@ -314,7 +314,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			internal Dot (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
-			public Dot () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Dot () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Skipped when the Java side created the object first and then activated this
 				// wrapper.
@@ -483,7 +483,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			internal DotWithIcons (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
-			public DotWithIcons () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe DotWithIcons () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Guards against a second Java allocation when the wrapper is being activated from
 				// Java.
@@ -525,14 +525,14 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.pick.ui']/class[@name='BarcodePickViewHighlightStyle.DotWithIcons']/method[@name='getAsyncStyleProvider' and count(parameter)=0]"
-			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleAsyncProviderProxy? AsyncStyleProvider {
+			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncProviderProxy? AsyncStyleProvider {
 				[global::Android.Runtime.Register ("getAsyncStyleProvider", "()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyleAsyncProvider;", "")]
 				get {
 					const string __id = "getAsyncStyleProvider.()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyleAsyncProvider;";
 			try {
 				// Null means no asynchronous style provider is set.
 				global::Java.Interop.JniObjectReference __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleAsyncProviderProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncProviderProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 				}
@@ -805,7 +805,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			internal Rectangular (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
-			public Rectangular () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe Rectangular () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Prevents a duplicate Java object when construction began on the Java side.
 				if (Handle != IntPtr.Zero) return;
@@ -1008,7 +1008,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			internal RectangularWithIcons (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			[global::Android.Runtime.Register (".ctor", "()V", "")]
-			public RectangularWithIcons () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public unsafe RectangularWithIcons () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				// Stops a second Java allocation during activation from Java.
 				if (Handle != IntPtr.Zero) return;
@@ -1042,13 +1042,13 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
 			}
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.pick.ui']/class[@name='BarcodePickViewHighlightStyle.RectangularWithIcons']/method[@name='getAsyncStyleProvider' and count(parameter)=0]"
-			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleAsyncProviderProxy? AsyncStyleProvider {
+			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncProviderProxy? AsyncStyleProvider {
 				[global::Android.Runtime.Register ("getAsyncStyleProvider", "()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyleAsyncProvider;", "")]
 				get {
 					const string __id = "getAsyncStyleProvider.()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyleAsyncProvider;";
 			try {
 				global::Java.Interop.JniObjectReference __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleAsyncProviderProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncProviderProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 				}

@@ -5,6 +5,7 @@ using Android.Graphics;
 using Java.Interop;
 
 using Evsanix.DataCapture.Barcode.Pick.UI.Internals;
+using Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android;
 using Evsanix.DataCapture.Common;
 
 using BrushProxy = Evsanix.DataCapture.Core.UI.Style.Platform.Android.BrushProxy;

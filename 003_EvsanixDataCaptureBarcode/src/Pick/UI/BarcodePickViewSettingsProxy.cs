@@ -40,7 +40,7 @@ internal sealed class BarcodePickViewSettingsProxy : Object, Evsanix.DataCapture
         // previous style in place.
         set
         {
-            BarcodePickViewHighlightStyleProxy handle = value switch
+            Platform.Android.BarcodePickViewHighlightStyleProxy handle = value switch
             {
                 BarcodePickViewHighlightStyleRectangular v => ((BarcodePickViewHighlightStyleRectangularProxy)v.Implementation).NativeInstance,
                 BarcodePickViewHighlightStyleRectangularWithIcons v => ((BarcodePickViewHighlightStyleRectangularWithIconsProxy)v.Implementation).NativeInstance,
@@ -185,10 +185,10 @@ internal sealed class BarcodePickViewSettingsProxy : Object, Evsanix.DataCapture
     /// Raw native style. HighlightStyle should be used instead so that its managed copy stays in
     /// sync.
     /// </summary>
-    public unsafe BarcodePickViewHighlightStyleProxy? HighlightStyleProxy {
+    public unsafe Platform.Android.BarcodePickViewHighlightStyleProxy? HighlightStyleProxy {
         [Register ("getHighlightStyle", "()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyle;", "")] get {
             global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.InvokeNonvirtualObjectMethod ("getHighlightStyle.()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyle;", this, null);
-            return global::Java.Lang.Object.GetObject<BarcodePickViewHighlightStyleProxy> (__result.Handle, JniHandleOwnership.TransferLocalRef);
+            return global::Java.Lang.Object.GetObject<Platform.Android.BarcodePickViewHighlightStyleProxy> (__result.Handle, JniHandleOwnership.TransferLocalRef);
         }
         [Register ("setHighlightStyle", "(Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyle;)V", "")] set {
             const string __id = "setHighlightStyle.(Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickViewHighlightStyle;)V";
@@ -479,11 +479,11 @@ internal sealed class BarcodePickViewSettingsProxy : Object, Evsanix.DataCapture
     /// <summary>
     /// Corner or edge the torch button is anchored to on screen.
     /// </summary>
-    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor TorchButtonPosition {
+    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy TorchButtonPosition {
         [Register ("getTorchButtonPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")] get {
             const string __id = "getTorchButtonPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
             global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (__result.Handle, JniHandleOwnership.TransferLocalRef);
+            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (__result.Handle, JniHandleOwnership.TransferLocalRef);
         }
         [Register ("setTorchButtonPosition", "(Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V", "")] set {
             const string __id = "setTorchButtonPosition.(Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V";
@@ -501,11 +501,11 @@ internal sealed class BarcodePickViewSettingsProxy : Object, Evsanix.DataCapture
     /// Distance in the given unit that shifts the on-screen buttons. Get and set use non-virtual
     /// JNI calls, unlike the anchor properties next to it.
     /// </summary>
-    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit UiButtonsOffset {
+    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy UiButtonsOffset {
         [Register ("getUiButtonsOffset", "()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;", "")] get {
             const string __id = "getUiButtonsOffset.()Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;";
             global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnit> (__result.Handle, JniHandleOwnership.TransferLocalRef);
+            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy> (__result.Handle, JniHandleOwnership.TransferLocalRef);
         }
         [Register ("setUiButtonsOffset", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)V", "")] set {
             const string __id = "setUiButtonsOffset.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;)V";
@@ -522,11 +522,11 @@ internal sealed class BarcodePickViewSettingsProxy : Object, Evsanix.DataCapture
     /// <summary>
     /// Corner or edge the zoom button is anchored to on screen.
     /// </summary>
-    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor ZoomButtonPosition {
+    public unsafe global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy ZoomButtonPosition {
         [Register ("getZoomButtonPosition", "()Lcom/evsanix/datacapture/core/common/geometry/Anchor;", "")] get {
             const string __id = "getZoomButtonPosition.()Lcom/evsanix/datacapture/core/common/geometry/Anchor;";
             global::Java.Interop.JniObjectReference __result = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null);
-            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.Anchor> (__result.Handle, JniHandleOwnership.TransferLocalRef);
+            return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.AnchorProxy> (__result.Handle, JniHandleOwnership.TransferLocalRef);
         }
         [Register ("setZoomButtonPosition", "(Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V", "")] set {
             const string __id = "setZoomButtonPosition.(Lcom/evsanix/datacapture/core/common/geometry/Anchor;)V";

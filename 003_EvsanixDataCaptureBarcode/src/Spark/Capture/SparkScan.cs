@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Evsanix.DataCapture.Barcode.Spark.Capture.Internals;
 using Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
+using Container = Evsanix.DataCapture.Common.Internals.Container;
 
 namespace Evsanix.DataCapture.Barcode.Spark.Capture
 {

@@ -104,7 +104,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
             /// behavior and a preview behavior.
             /// </summary>
             [global::Android.Runtime.Register (".ctor", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;)V", "")]
-            public unsafe Default (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy previewBehavior) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+            public unsafe Default (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy previewBehavior) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
             {
                 // If the Java side has already attached a handle, for example when Java constructs
                 // the object, no second Java instance is created.
@@ -136,21 +136,21 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
             /// Getters call the Java method non-virtually on this exact class and wrap the returned
             /// local reference, which the wrapper then owns.
             /// </summary>
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy PreviewBehaviorProxy {
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy PreviewBehaviorProxy {
                 [global::Android.Runtime.Register ("getPreviewBehavior", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;", "")]
                 get {
                     const string __id = "getPreviewBehavior.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;";
             		var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
                 }
             }
             
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy ScanningBehaviorProxy {
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy ScanningBehaviorProxy {
                 [global::Android.Runtime.Register ("getScanningBehavior", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;", "")]
                 get {
                     const string __id = "getScanningBehavior.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;";
             		var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
                 }
             }
             
@@ -159,19 +159,19 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
             /// scanning behavior and the preview behavior in that order.
             /// </summary>
             [global::Android.Runtime.Register ("component1", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;", "")]
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy Component1 ()
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy Component1 ()
             {
                 const string __id = "component1.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;";
             	var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             
             [global::Android.Runtime.Register ("component2", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;", "")]
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy Component2 ()
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy Component2 ()
             {
                 const string __id = "component2.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;";
             	var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             
             /// <summary>
@@ -179,7 +179,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
             /// changed.
             /// </summary>
             [global::Android.Runtime.Register ("copy", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;)Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode$Default;", "")]
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy.Default Copy (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy previewBehavior)
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy.Default Copy (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy previewBehavior)
             {
                 try {
                     JniArgumentValue* __args = stackalloc JniArgumentValue [2];
@@ -234,7 +234,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
             static readonly JniPeerMembers _members =  new XAPeerMembers ("com/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode$Target", typeof (Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy.Target));
             
             [global::Android.Runtime.Register (".ctor", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;)V", "")]
-            public unsafe Target (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy previewBehavior) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+            public unsafe Target (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy previewBehavior) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
             {
                 // Skips native creation when a Java handle is already attached.
                 if (Handle != IntPtr.Zero)
@@ -255,45 +255,45 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
                 }
             }
             
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy PreviewBehaviorProxy {
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy PreviewBehaviorProxy {
                 [global::Android.Runtime.Register ("getPreviewBehavior", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;", "")]
                 get {
                     const string __id = "getPreviewBehavior.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;";
             		var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
                 }
             }
             
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy ScanningBehaviorProxy {
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy ScanningBehaviorProxy {
                 [global::Android.Runtime.Register ("getScanningBehavior", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;", "")]
                 get {
                     const string __id = "getScanningBehavior.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;";
             		var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                    return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
                 }
             }
             
             [global::Android.Runtime.Register ("component1", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;", "")]
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy Component1 ()
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy Component1 ()
             {
                 const string __id = "component1.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;";
             	var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             
             [global::Android.Runtime.Register ("component2", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;", "")]
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy Component2 ()
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy Component2 ()
             {
                 const string __id = "component2.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;";
             	var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
-                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
             }
             
             /// <summary>
             /// Returns a new Target built from the given behaviors; the original is left unchanged.
             /// </summary>
             [global::Android.Runtime.Register ("copy", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningBehavior;Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanPreviewBehavior;)Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode$Target;", "")]
-            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy.Target Copy (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanPreviewBehaviorProxy previewBehavior)
+            public unsafe global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy.Target Copy (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningBehaviorProxy scanningBehavior, global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanPreviewBehaviorProxy previewBehavior)
             {
                 try {
                     JniArgumentValue* __args = stackalloc JniArgumentValue [2];

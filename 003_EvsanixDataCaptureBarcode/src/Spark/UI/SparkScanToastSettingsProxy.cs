@@ -184,7 +184,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
 		/// Calls the Java getter without virtual dispatch and takes over the returned local
 		/// reference, so it is freed after being turned into a managed string.
 		/// </summary>
-		private string GetStringValue (string signature)
+		private unsafe string GetStringValue (string signature)
 		{
 			var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod (signature, this, null);
 			// A null Java string comes back as a null managed string.
@@ -207,7 +207,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
 			}
 		}
 
-		private Java.Lang.Integer GetIntegerValue (string signature)
+		private unsafe Java.Lang.Integer GetIntegerValue (string signature)
 		{
 			var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod (signature, this, null);
 			// Takes over the returned local reference; a null Java Integer gives null.
@@ -341,7 +341,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
 		/// the colours, 4 to 14 the messages, so Component4 is the target mode enabled text.
 		/// </summary>
 		[Register ("component1", "()Z", "")]
-		public bool Component1 ()
+		public unsafe bool Component1 ()
 		{
 			return _members.InstanceMethods.InvokeNonvirtualBooleanMethod ("component1.()Z", this, null);
 		}

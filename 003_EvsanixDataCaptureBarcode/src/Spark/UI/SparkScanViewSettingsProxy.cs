@@ -159,7 +159,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
         /// Creates a new Java instance through its no-argument constructor.
         /// </summary>
         [Register(".ctor", "()V", "")]
-        public SparkScanViewSettingsProxy()
+        public unsafe SparkScanViewSettingsProxy()
             : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A handle is already set when the runtime is building the peer for an object that was
@@ -181,14 +181,14 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
         /// Raw JNI accessors below mirror the Java getters and setters one to one; the public
         /// wrapper properties above convert their results to managed types.
         /// </summary>
-        public unsafe Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition DefaultCameraPositionProxy
+        public unsafe Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy DefaultCameraPositionProxy
         {
             [Register("getDefaultCameraPosition", "()Lcom/evsanix/datacapture/core/source/CameraPosition;", "")]
             get
             {
                 // The returned local reference is handed to GetObject, which then owns and
                 // releases it.
-                return GetObject<Evsanix.DataCapture.Core.Source.Platform.Android.CameraPosition>(
+                return GetObject<Evsanix.DataCapture.Core.Source.Platform.Android.CameraPositionProxy>(
                     _members.InstanceMethods.InvokeNonvirtualObjectMethod("getDefaultCameraPosition.()Lcom/evsanix/datacapture/core/source/CameraPosition;", this, null).Handle,
                     JniHandleOwnership.TransferLocalRef);
             }
@@ -236,12 +236,12 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
             }
         }
 
-        public unsafe SparkScanScanningModeProxy DefaultScanningModeProxy
+        public unsafe Platform.Android.SparkScanScanningModeProxy DefaultScanningModeProxy
         {
             [Register("getDefaultScanningMode", "()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;", "")]
             get
             {
-                return GetObject<SparkScanScanningModeProxy>(
+                return GetObject<Platform.Android.SparkScanScanningModeProxy>(
                     _members.InstanceMethods.InvokeNonvirtualObjectMethod("getDefaultScanningMode.()Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;", this, null).Handle,
                     JniHandleOwnership.TransferLocalRef);
             }
@@ -504,7 +504,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
         }
 
         [Register("toJson", "()Ljava/lang/String;", "")]
-        public string ToJson()
+        public unsafe string ToJson()
         {
             // Converts the Java string to a managed string and releases the local reference; a
             // null Java result yields null.

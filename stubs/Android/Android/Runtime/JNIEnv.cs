@@ -44,6 +44,8 @@ public static unsafe class JNIEnv
 
     public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => false;
 
+    public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod) => 0;
+
     public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => false;
 
     public static IntPtr NewArray<T>(T[] array) => IntPtr.Zero;

@@ -1,5 +1,6 @@
 // Stand-in for the Android platform (see README): the signatures of the callbacks that Java would
-// call into bound code (P: pointer, L: object reference, Z: boolean, V: void; before and after _).
+// call into bound code (P: pointer, L: object reference, Z: boolean, I: int, F: float, V: void;
+// before and after _).
 public delegate void _JniMarshal_PP_V(IntPtr jnienv, IntPtr klass);
 public delegate bool _JniMarshal_PP_Z(IntPtr jnienv, IntPtr klass);
 public delegate IntPtr _JniMarshal_PP_L(IntPtr jnienv, IntPtr klass);
@@ -9,3 +10,9 @@ public delegate bool _JniMarshal_PPL_Z(IntPtr jnienv, IntPtr klass, IntPtr p0);
 public delegate IntPtr _JniMarshal_PPL_L(IntPtr jnienv, IntPtr klass, IntPtr p0);
 public delegate void _JniMarshal_PPLL_V(IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
 public delegate IntPtr _JniMarshal_PPLL_L(IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+public delegate int _JniMarshal_PP_I(IntPtr jnienv, IntPtr klass);
+public delegate float _JniMarshal_PP_F(IntPtr jnienv, IntPtr klass);
+public delegate void _JniMarshal_PPI_V(IntPtr jnienv, IntPtr klass, int p0);
+public delegate void _JniMarshal_PPF_V(IntPtr jnienv, IntPtr klass, float p0);
+public delegate void _JniMarshal_PPII_V(IntPtr jnienv, IntPtr klass, int p0, int p1);
+public delegate void _JniMarshal_PPLLL_V(IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2);

@@ -69,6 +69,8 @@ public class JniPeerMembers
         public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
 
         public float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+
+        public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
     }
 
     public sealed unsafe class JniStaticMethods
@@ -84,6 +86,8 @@ public class JniPeerMembers
         public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default;
 
         public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
+
+        public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => 0;
     }
 
     public sealed class JniStaticFields

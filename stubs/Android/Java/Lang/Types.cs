@@ -36,7 +36,7 @@ public sealed class Boolean : Object
 
 /// <summary>A boxed int, as Java hands it over.</summary>
 [Register("java/lang/Integer", DoNotGenerateAcw = true)]
-public sealed class Integer : Object
+public sealed class Integer : Number
 {
     readonly int value;
 
@@ -45,7 +45,9 @@ public sealed class Integer : Object
         this.value = value;
     }
 
-    public int IntValue() => value;
+    public static Integer ValueOf(int value) => new Integer(value);
+
+    public override int IntValue() => value;
 }
 
 /// <summary>A boxed long, as Java hands it over.</summary>

@@ -22,6 +22,8 @@ internal sealed class BarcodeFindItemProxy : Java.Lang.Object, IBarcodeFindItem,
 
     public BarcodeFindItem? Owner { get; set; }
 
+    public bool HasOwner => Owner != null;
+
     /// <summary>
     /// Builds the Java object from the wrappers' proxies and keeps the given wrappers, so
     /// SearchOptions and Content return these same instances instead of fresh wrappers.

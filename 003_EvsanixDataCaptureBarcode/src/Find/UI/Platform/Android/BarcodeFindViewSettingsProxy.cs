@@ -15,7 +15,7 @@ namespace Evsanix.DataCapture.Barcode.Find.UI.Platform.Android {
 		/// </summary>
 		private readonly Evsanix.DataCapture.Common.Internals.OwnershipHandler<global::Evsanix.DataCapture.Barcode.Find.UI.BarcodeFindViewSettings> ownershipHandler = new Evsanix.DataCapture.Common.Internals.OwnershipHandler<global::Evsanix.DataCapture.Barcode.Find.UI.BarcodeFindViewSettings>();
 
-		public Evsanix.DataCapture.Barcode.Find.UI.BarcodeFindViewSettings Owner => ownershipHandler.Owner;
+		public Evsanix.DataCapture.Barcode.Find.UI.BarcodeFindViewSettings Owner { get => ownershipHandler.Owner; set => ownershipHandler.SetOwner(value); }
 
 		void Evsanix.DataCapture.Common.Internals.IOwnedBy<Evsanix.DataCapture.Barcode.Find.UI.BarcodeFindViewSettings>.SetOwner(Evsanix.DataCapture.Barcode.Find.UI.BarcodeFindViewSettings owner) {
 			ownershipHandler.SetOwner(owner);

@@ -3,9 +3,7 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 using Evsanix.DataCapture.Barcode.Extensions.Android;
-using Evsanix.DataCapture.Barcode.Internals;
 using Evsanix.DataCapture.Barcode.Pick.Capture.Internals;
-using Evsanix.DataCapture.Barcode.Pick.Capture.Unified;
 using Evsanix.DataCapture.Common.Internals;
 using Object = Java.Lang.Object;
 

@@ -10,6 +10,7 @@ using Evsanix.DataCapture.Barcode.Extensions.Android;
 using Evsanix.DataCapture.Barcode.Filter.Capture.Platform.Android;
 using Evsanix.DataCapture.Barcode.Pick.Capture.Internals;
 using Evsanix.DataCapture.Core.Extensions.Android;
+using Evsanix.DataCapture.Common.Internals;
 using Extensions = Evsanix.DataCapture.Barcode.Extensions.Android.Extensions;
 using Symbology = Evsanix.DataCapture.Barcode.Data.Symbology;
 using Type = System.Type;
@@ -188,7 +189,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.Capture.Platform.Android
         }
 
         [Register (".ctor", "()V", "")]
-        public BarcodePickSettingsProxy () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe BarcodePickSettingsProxy () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A peer created through an existing handle already has one, so no second Java
             // instance is built.

@@ -74,7 +74,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android {
 			// All three handles are borrowed from the Java frame, so none of the wrappers may
 			// release them.
 			global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncProviderProxy __this = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncProviderProxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleRequestProxy request = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleRequestProxy> (native_request, JniHandleOwnership.DoNotTransfer)!;
+			global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleRequestProxy request = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleRequestProxy> (native_request, JniHandleOwnership.DoNotTransfer)!;
 			global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncCallbackProxy callback = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncCallbackProxy> (native__callback, JniHandleOwnership.DoNotTransfer)!;
 			// The callback is passed through unchanged; the provider answers by calling it,
 			// possibly later, not by returning a value.
@@ -82,7 +82,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.pick.ui']/interface[@name='BarcodePickViewHighlightStyleAsyncProvider']/method[@name='styleForRequest' and count(parameter)=2 and parameter[1][@type='com.evsanix.datacapture.barcode.pick.ui.BarcodePickViewHighlightStyleRequest'] and parameter[2][@type='com.evsanix.datacapture.barcode.pick.ui.BarcodePickViewHighlightStyleAsyncCallback']]"
-		public unsafe void StyleForRequest (global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleRequestProxy? request, global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncCallbackProxy? callback)
+		public unsafe void StyleForRequest (global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleRequestProxy? request, global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleAsyncCallbackProxy? callback)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];

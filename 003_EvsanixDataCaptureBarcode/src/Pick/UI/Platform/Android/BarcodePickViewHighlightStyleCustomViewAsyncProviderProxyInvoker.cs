@@ -73,7 +73,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android {
 			// Peers are looked up from borrowed handles, so the Java references stay owned by the
 			// caller.
 			global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewProviderProxy __this = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewProviderProxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleRequestProxy request = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleRequestProxy> (native_request, JniHandleOwnership.DoNotTransfer)!;
+			global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleRequestProxy request = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleRequestProxy> (native_request, JniHandleOwnership.DoNotTransfer)!;
 			global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewAsyncCallback callback = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewAsyncCallback> (native__callback, JniHandleOwnership.DoNotTransfer)!;
 			// The provider replies through the callback, which may be called after this method
 			// returns.
@@ -81,7 +81,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android {
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.pick.ui']/interface[@name='BarcodePickViewHighlightStyleCustomViewProvider']/method[@name='customViewForRequest' and count(parameter)=2 and parameter[1][@type='com.evsanix.datacapture.barcode.pick.ui.BarcodePickViewHighlightStyleRequest'] and parameter[2][@type='com.evsanix.datacapture.barcode.pick.ui.BarcodePickViewHighlightStyleCustomViewAsyncCallback']]"
-		public unsafe void CustomViewForRequest (global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleRequestProxy? request, global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewAsyncCallback? callback)
+		public unsafe void CustomViewForRequest (global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewHighlightStyleRequestProxy? request, global::Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.IBarcodePickViewHighlightStyleCustomViewAsyncCallback? callback)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];

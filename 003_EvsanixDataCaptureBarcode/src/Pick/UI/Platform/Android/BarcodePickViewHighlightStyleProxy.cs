@@ -492,6 +492,32 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android {
 				SetHandle (o.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			}
+
+			[global::Android.Runtime.RegisterAttribute (".ctor", "(Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;)V", "")]
+			public unsafe DotWithIcons (global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickIconStyleProxy iconStyle) : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+			{
+				if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+					return;
+
+				const string __id = "(Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;)V";
+				try {
+					global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
+					__args [0] = new global::Java.Interop.JniArgumentValue ((iconStyle == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) iconStyle).Handle);
+					var o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					SetHandle (o.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (iconStyle);
+				}
+			}
+
+			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickIconStyleProxy IconStyle {
+				[global::Android.Runtime.RegisterAttribute ("getIconStyle", "()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;", "")] get {
+					const string __id = "getIconStyle.()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;";
+					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
+					return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickIconStyleProxy> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				}
+			}
 			/// <summary>
 			/// Async provider for per-item styles. Calls are nonvirtual, and null clears nothing on
 			/// this side; it is simply passed to Java as a null reference.
@@ -978,6 +1004,32 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android {
 				o = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
 				SetHandle (o.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+			}
+
+			[global::Android.Runtime.RegisterAttribute (".ctor", "(Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;)V", "")]
+			public unsafe RectangularWithIcons (global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickIconStyleProxy iconStyle) : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+			{
+				if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+					return;
+
+				const string __id = "(Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;)V";
+				try {
+					global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
+					__args [0] = new global::Java.Interop.JniArgumentValue ((iconStyle == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) iconStyle).Handle);
+					var o = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					SetHandle (o.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
+				} finally {
+					global::System.GC.KeepAlive (iconStyle);
+				}
+			}
+
+			public unsafe global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickIconStyleProxy IconStyle {
+				[global::Android.Runtime.RegisterAttribute ("getIconStyle", "()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;", "")] get {
+					const string __id = "getIconStyle.()Lcom/evsanix/datacapture/barcode/pick/ui/BarcodePickIconStyle;";
+					var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
+					return global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickIconStyleProxy> (__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				}
 			}
 			/// <summary>
 			/// Same contract as DotWithIcons.AsyncStyleProvider: nonvirtual calls, null passed

@@ -52,7 +52,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
         private readonly OwnershipHandler<BarcodePickViewHighlightStyleResponse> ownershipHandler =
             new OwnershipHandler<BarcodePickViewHighlightStyleResponse>();
 
-        public BarcodePickViewHighlightStyleResponse Owner => ownershipHandler.Owner;
+        public BarcodePickViewHighlightStyleResponse Owner { get => ownershipHandler.Owner; set => ownershipHandler.SetOwner(value); }
 
         /// <summary>
         /// Records the managed response that owns this proxy, so Owner can hand it back later.

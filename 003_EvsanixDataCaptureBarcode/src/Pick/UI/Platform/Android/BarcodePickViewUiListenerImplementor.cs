@@ -1,7 +1,5 @@
 using Android.Runtime;
 using Android.Views;
-using Evsanix.DataCapture.Barcode.Pick.Internal.Module.Pick.UI.Listeners;
-using Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.Internal;
 using Evsanix.DataCapture.Common.Internals;
 
 namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android;

@@ -66,7 +66,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
 		/// Creates a new native settings object with the default constructor.
 		/// </summary>
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public BarcodePickViewSettingsProxy () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe BarcodePickViewSettingsProxy () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			const string signature = "()V";
 			// When a handle is already attached, construction stops here so that a second native
@@ -83,7 +83,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
 		/// <summary>
 		/// Null until an owner has been assigned through IOwnedBy.SetOwner.
 		/// </summary>
-		public global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewSettings? Owner => ownershipHandler.Owner;
+		public global::Evsanix.DataCapture.Barcode.Pick.UI.BarcodePickViewSettings? Owner { get => ownershipHandler.Owner; set => ownershipHandler.SetOwner (value); }
 
 		/// <summary>
 		/// Implemented explicitly, so owner assignment is reachable only through the interface and
@@ -103,10 +103,10 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
 				// type, including null, falls through to the discard arm and throws, so the setter
 				// never passes null to the native side.
 				BarcodePickViewHighlightStyleProxy value2 = value switch {
-					BarcodePickViewHighlightStyleRectangular highlightStyleRectangularImpl => ((BarcodePickViewHighlightStyleRectangularProxy)highlightStyleRectangularImpl.Implementation).ProxyInstance,
-					BarcodePickViewHighlightStyleRectangularWithIcons highlightStyleRectangularWithIconsImpl => ((BarcodePickViewHighlightStyleRectangularWithIconsProxy)highlightStyleRectangularWithIconsImpl.Implementation).ProxyInstance,
-					BarcodePickViewHighlightStyleDot highlightStyleDotImpl => ((BarcodePickViewHighlightStyleDotProxy)highlightStyleDotImpl.Implementation).ProxyInstance,
-					BarcodePickViewHighlightStyleDotWithIcons highlightStyleDotWithIconsImpl => ((BarcodePickViewHighlightStyleDotWithIconsProxy)highlightStyleDotWithIconsImpl.Implementation).ProxyInstance,
+					BarcodePickViewHighlightStyleRectangular highlightStyleRectangularImpl => ((BarcodePickViewHighlightStyleRectangularProxy)highlightStyleRectangularImpl.Implementation).NativeInstance,
+					BarcodePickViewHighlightStyleRectangularWithIcons highlightStyleRectangularWithIconsImpl => ((BarcodePickViewHighlightStyleRectangularWithIconsProxy)highlightStyleRectangularWithIconsImpl.Implementation).NativeInstance,
+					BarcodePickViewHighlightStyleDot highlightStyleDotImpl => ((BarcodePickViewHighlightStyleDotProxy)highlightStyleDotImpl.Implementation).NativeInstance,
+					BarcodePickViewHighlightStyleDotWithIcons highlightStyleDotWithIconsImpl => ((BarcodePickViewHighlightStyleDotWithIconsProxy)highlightStyleDotWithIconsImpl.Implementation).NativeInstance,
 					_ => throw new InvalidOperationException(message)
 				};
 				// The native value is set before the managed field. If the cast or the native call
@@ -235,6 +235,20 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
 			get => GetString ("getInitialGuidelineText.()Ljava/lang/String;");
 			[global::Android.Runtime.Register ("setInitialGuidelineText", "(Ljava/lang/String;)V", "")]
 			set => SetString ("setInitialGuidelineText.(Ljava/lang/String;)V", value);
+		}
+
+		public string? LoadingDialogText {
+			[global::Android.Runtime.Register ("getLoadingDialogText", "()Ljava/lang/String;", "")]
+			get => GetString ("getLoadingDialogText.()Ljava/lang/String;");
+			[global::Android.Runtime.Register ("setLoadingDialogText", "(Ljava/lang/String;)V", "")]
+			set => SetString ("setLoadingDialogText.(Ljava/lang/String;)V", value);
+		}
+
+		public string? OnStatusIconShownWhilePausedHintText {
+			[global::Android.Runtime.Register ("getOnStatusIconShownWhilePausedHintText", "()Ljava/lang/String;", "")]
+			get => GetString ("getOnStatusIconShownWhilePausedHintText.()Ljava/lang/String;");
+			[global::Android.Runtime.Register ("setOnStatusIconShownWhilePausedHintText", "(Ljava/lang/String;)V", "")]
+			set => SetString ("setOnStatusIconShownWhilePausedHintText.(Ljava/lang/String;)V", value);
 		}
 
 		public string? LoadingDialogTextForPicking {
@@ -412,7 +426,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
 		/// Shared helpers for the boolean and string properties. Each id must be the name followed
 		/// by the JNI signature, matching the Register attribute on that accessor.
 		/// </summary>
-		bool GetBoolean (string id)
+		unsafe bool GetBoolean (string id)
 			=> _members.InstanceMethods.InvokeAbstractBooleanMethod (id, this, null);
 
 		/// <summary>
@@ -425,7 +439,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
 			_members.InstanceMethods.InvokeAbstractVoidMethod (id, this, args);
 		}
 
-		string? GetString (string id)
+		unsafe string? GetString (string id)
 		{
 			var result = _members.InstanceMethods.InvokeAbstractObjectMethod (id, this, null);
 			// Takes over the returned local reference and releases it once it has been converted

@@ -28,10 +28,10 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android {
 		/// the signature string must keep the Java name.
 		/// </summary>
 		[global::Android.Runtime.Register ("onScanningModeChange", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;)V", "GetOnScanningModeChange_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanScanningMode_Handler:Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxyInvoker, BraleNia")]
-		void OnScanningModeChange (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy newScanningMode);
+		void OnScanningModeChange (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningModeProxy newScanningMode);
 
 		[global::Android.Runtime.Register ("onViewStateChanged", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanViewState;)V", "GetOnViewStateChanged_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanViewState_Handler:Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxyInvoker, BraleNia")]
-		void OnViewStateChanged (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanViewStateProxy newState);
+		void OnViewStateChanged (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewStateProxy newState);
 
 		/// <summary>
 		/// DoNotGenerateAcw keeps the build from emitting a Java callable wrapper, because this
@@ -142,7 +142,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android {
 			}
 
 			[global::Android.Runtime.Register ("onScanningModeChange", "(Lcom/evsanix/datacapture/barcode/spark/capture/SparkScanViewUiListener;Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;)V", "")]
-			public static unsafe void OnScanningModeChange (global::Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxy _this, global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy newScanningMode)
+			public static unsafe void OnScanningModeChange (global::Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxy _this, global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningModeProxy newScanningMode)
 			{
 				try {
 					var __args = stackalloc JniArgumentValue [2];
@@ -157,7 +157,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android {
 			}
 
 			[global::Android.Runtime.Register ("onViewStateChanged", "(Lcom/evsanix/datacapture/barcode/spark/capture/SparkScanViewUiListener;Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanViewState;)V", "")]
-			public static unsafe void OnViewStateChanged (global::Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxy _this, global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanViewStateProxy newState)
+			public static unsafe void OnViewStateChanged (global::Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxy _this, global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewStateProxy newState)
 			{
 				try {
 					var __args = stackalloc JniArgumentValue [2];

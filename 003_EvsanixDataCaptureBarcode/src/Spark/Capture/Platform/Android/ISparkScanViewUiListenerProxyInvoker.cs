@@ -229,7 +229,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android
     static void n_OnScanningModeChange_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanScanningMode_ (IntPtr jnienv, IntPtr native__this, IntPtr native_newScanningMode)
     {
         var __this = global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-        var newScanningMode = global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy> (native_newScanningMode, JniHandleOwnership.DoNotTransfer)!;
+        var newScanningMode = global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningModeProxy> (native_newScanningMode, JniHandleOwnership.DoNotTransfer)!;
         __this.OnScanningModeChange (newScanningMode);
     }
 #pragma warning disable 0169
@@ -240,7 +240,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android
     /// The descriptor type is SparkScanScanningMode, not SparkScanView. Passing a proxy of another
     /// Java type would not match the declared parameter.
     /// </summary>
-    public unsafe void OnScanningModeChange (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanScanningModeProxy newScanningMode)
+    public unsafe void OnScanningModeChange (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanScanningModeProxy newScanningMode)
     {
         if (id_onScanningModeChange_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanScanningMode_ == IntPtr.Zero)
             id_onScanningModeChange_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanScanningMode_ = JNIEnv.GetMethodID (class_ref, "onScanningModeChange", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanScanningMode;)V");
@@ -265,7 +265,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android
     static void n_OnViewStateChanged_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanViewState_ (IntPtr jnienv, IntPtr native__this, IntPtr native_newState)
     {
         var __this = global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android.ISparkScanViewUiListenerProxy> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-        var newState = global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Barcode.Spark.UI.SparkScanViewStateProxy> (native_newState, JniHandleOwnership.DoNotTransfer)!;
+        var newState = global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewStateProxy> (native_newState, JniHandleOwnership.DoNotTransfer)!;
         __this.OnViewStateChanged (newState);
     }
 #pragma warning disable 0169
@@ -276,7 +276,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android
     /// The descriptor expects SparkScanViewState. The handle is taken from the proxy, and null
     /// becomes a JNI null.
     /// </summary>
-    public unsafe void OnViewStateChanged (global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanViewStateProxy newState)
+    public unsafe void OnViewStateChanged (global::Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewStateProxy newState)
     {
         if (id_onViewStateChanged_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanViewState_ == IntPtr.Zero)
             id_onViewStateChanged_Lcom_evsanix_datacapture_barcode_spark_ui_SparkScanViewState_ = JNIEnv.GetMethodID (class_ref, "onViewStateChanged", "(Lcom/evsanix/datacapture/barcode/spark/ui/SparkScanViewState;)V");

@@ -146,8 +146,8 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android {
 			// Java stores an optional colour as java.lang.Integer. AndroidTypeConversion maps
 			// between that and a nullable Android Color in both directions, so null can be both
 			// read and written.
-			get => global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetColor (TriggerButtonAnimationColorProxy);
-			set => TriggerButtonAnimationColorProxy = global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetInteger (value);
+			get => global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetColor (TriggerButtonAnimationColorProxy);
+			set => TriggerButtonAnimationColorProxy = global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetInteger (value);
 		}
 
 		public bool TriggerButtonVisible {
@@ -175,18 +175,18 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android {
 
 
 		public global::Android.Graphics.Color? ToolbarBackgroundColor {
-			get => global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetColor (ToolbarBackgroundColorProxy);
-			set => ToolbarBackgroundColorProxy = global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetInteger (value);
+			get => global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetColor (ToolbarBackgroundColorProxy);
+			set => ToolbarBackgroundColorProxy = global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetInteger (value);
 		}
 
 		public global::Android.Graphics.Color? ToolbarIconActiveTintColor {
-			get => global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetColor (ToolbarIconActiveTintColorProxy);
-			set => ToolbarIconActiveTintColorProxy = global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetInteger (value);
+			get => global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetColor (ToolbarIconActiveTintColorProxy);
+			set => ToolbarIconActiveTintColorProxy = global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetInteger (value);
 		}
 
 		public global::Android.Graphics.Color? ToolbarIconInactiveTintColor {
-			get => global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetColor (ToolbarIconInactiveTintColorProxy);
-			set => ToolbarIconInactiveTintColorProxy = global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetInteger (value);
+			get => global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetColor (ToolbarIconInactiveTintColorProxy);
+			set => ToolbarIconInactiveTintColorProxy = global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetInteger (value);
 		}
 
 		public bool TorchControlVisible {
@@ -196,13 +196,13 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android {
 
 
 		public global::Android.Graphics.Color? TriggerButtonCollapsedColor {
-			get => global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetColor (TriggerButtonCollapsedColorProxy);
-			set => TriggerButtonCollapsedColorProxy = global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetInteger (value);
+			get => global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetColor (TriggerButtonCollapsedColorProxy);
+			set => TriggerButtonCollapsedColorProxy = global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetInteger (value);
 		}
 
 		public global::Android.Graphics.Color? TriggerButtonExpandedColor {
-			get => global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetColor (TriggerButtonExpandedColorProxy);
-			set => TriggerButtonExpandedColorProxy = global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetInteger (value);
+			get => global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetColor (TriggerButtonExpandedColorProxy);
+			set => TriggerButtonExpandedColorProxy = global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetInteger (value);
 		}
 
 		public global::Android.Graphics.Bitmap? TriggerButtonImage {
@@ -224,8 +224,8 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android {
 		}
 
 		public global::Android.Graphics.Color? TriggerButtonTintColor {
-			get => global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetColor (TriggerButtonTintColorProxy);
-			set => TriggerButtonTintColorProxy = global::Evsanix.DataCapture.Core.Extensions.AndroidTypeConversion.GetInteger (value);
+			get => global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetColor (TriggerButtonTintColorProxy);
+			set => TriggerButtonTintColorProxy = global::Evsanix.DataCapture.Common.Internals.AndroidTypeConversion.GetInteger (value);
 		}
 
 		public bool ZoomSwitchControlVisible {

@@ -19,7 +19,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android {
 		/// <summary>
 		/// Reads whatever the handler currently holds. The proxy never sets it itself.
 		/// </summary>
-		public global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanToastSettings Owner => ownershipHandler.Owner;
+		public global::Evsanix.DataCapture.Barcode.Spark.UI.SparkScanToastSettings Owner { get => ownershipHandler.Owner; set => ownershipHandler.SetOwner (value); }
 
 		/// <summary>
 		/// Explicit so that only code holding the proxy as IOwnedBy can attach an owner.
@@ -94,7 +94,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/constructor[@name='SparkScanToastSettings' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
-		public SparkScanToastSettingsProxy () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe SparkScanToastSettingsProxy () : base (IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means the Java object already exists and this managed peer is
 			// being attached to it. Creating another instance here would orphan that one.
@@ -561,7 +561,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component1' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component1", "()Z", "")]
-		public bool Component1 ()
+		public unsafe bool Component1 ()
 		{
 			// The boolean return type matches the first constructor parameter. No reference is
 			// created.
@@ -572,7 +572,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component10' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component10", "()Ljava/lang/String;", "")]
-		public string Component10 ()
+		public unsafe string Component10 ()
 		{
 			// The String return type matches the tenth constructor parameter.
 			const string __id = "component10.()Ljava/lang/String;";
@@ -582,7 +582,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component11' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component11", "()Ljava/lang/String;", "")]
-		public string Component11 ()
+		public unsafe string Component11 ()
 		{
 			// The String return type matches the eleventh constructor parameter.
 			const string __id = "component11.()Ljava/lang/String;";
@@ -592,7 +592,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component12' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component12", "()Ljava/lang/String;", "")]
-		public string Component12 ()
+		public unsafe string Component12 ()
 		{
 			// The String return type matches the twelfth constructor parameter.
 			const string __id = "component12.()Ljava/lang/String;";
@@ -602,7 +602,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component13' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component13", "()Ljava/lang/String;", "")]
-		public string Component13 ()
+		public unsafe string Component13 ()
 		{
 			// The String return type matches the thirteenth constructor parameter.
 			const string __id = "component13.()Ljava/lang/String;";
@@ -612,7 +612,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component14' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component14", "()Ljava/lang/String;", "")]
-		public string Component14 ()
+		public unsafe string Component14 ()
 		{
 			// The String return type matches the fourteenth and last constructor parameter.
 			const string __id = "component14.()Ljava/lang/String;";
@@ -622,7 +622,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component2' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component2", "()Ljava/lang/Integer;", "")]
-		public global::Java.Lang.Integer? Component2 ()
+		public unsafe global::Java.Lang.Integer? Component2 ()
 		{
 			// The Integer return type matches the second constructor parameter. A null Java result
 			// gives null.
@@ -633,7 +633,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component3' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component3", "()Ljava/lang/Integer;", "")]
-		public global::Java.Lang.Integer? Component3 ()
+		public unsafe global::Java.Lang.Integer? Component3 ()
 		{
 			// The Integer return type matches the third constructor parameter. A null result gives
 			// null.
@@ -644,7 +644,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component4' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component4", "()Ljava/lang/String;", "")]
-		public string Component4 ()
+		public unsafe string Component4 ()
 		{
 			// The String return type matches the fourth constructor parameter.
 			const string __id = "component4.()Ljava/lang/String;";
@@ -654,7 +654,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component5' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component5", "()Ljava/lang/String;", "")]
-		public string Component5 ()
+		public unsafe string Component5 ()
 		{
 			// The String return type matches the fifth constructor parameter.
 			const string __id = "component5.()Ljava/lang/String;";
@@ -664,7 +664,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component6' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component6", "()Ljava/lang/String;", "")]
-		public string Component6 ()
+		public unsafe string Component6 ()
 		{
 			// The String return type matches the sixth constructor parameter.
 			const string __id = "component6.()Ljava/lang/String;";
@@ -674,7 +674,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component7' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component7", "()Ljava/lang/String;", "")]
-		public string Component7 ()
+		public unsafe string Component7 ()
 		{
 			// The String return type matches the seventh constructor parameter.
 			const string __id = "component7.()Ljava/lang/String;";
@@ -684,7 +684,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component8' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component8", "()Ljava/lang/String;", "")]
-		public string Component8 ()
+		public unsafe string Component8 ()
 		{
 			// The String return type matches the eighth constructor parameter.
 			const string __id = "component8.()Ljava/lang/String;";
@@ -694,7 +694,7 @@ GC.KeepAlive (toastTextColor);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.evsanix.datacapture.barcode.spark.ui']/class[@name='SparkScanToastSettings']/method[@name='component9' and count(parameter)=0]"
 		[global::Android.Runtime.RegisterAttribute ("component9", "()Ljava/lang/String;", "")]
-		public string Component9 ()
+		public unsafe string Component9 ()
 		{
 			// The String return type matches the ninth constructor parameter.
 			const string __id = "component9.()Ljava/lang/String;";

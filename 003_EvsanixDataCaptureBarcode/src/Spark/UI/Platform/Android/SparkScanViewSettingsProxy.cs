@@ -78,7 +78,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android
 
         private readonly global::Evsanix.DataCapture.Common.Internals.OwnershipHandler<SparkScanViewSettings> ownershipHandler =
             new global::Evsanix.DataCapture.Common.Internals.OwnershipHandler<SparkScanViewSettings>();
-        public SparkScanViewSettings Owner => ownershipHandler.Owner;
+        public SparkScanViewSettings Owner { get => ownershipHandler.Owner; set => ownershipHandler.SetOwner(value); }
 
         void global::Evsanix.DataCapture.Common.Internals.IOwnedBy<SparkScanViewSettings>.SetOwner(SparkScanViewSettings owner) =>
             ownershipHandler.SetOwner(owner);
@@ -243,10 +243,10 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android
             }
         }
 
-        public unsafe Core.Source.Platform.Android.TorchStateProxy DefaultTorchStateProxy
+        public unsafe Core.Source.Platform.Android.TorchState DefaultTorchStateProxy
         {
             [global::Android.Runtime.RegisterAttribute("getDefaultTorchState", "()Lcom/evsanix/datacapture/core/source/TorchState;", "")]
-            get => global::Java.Lang.Object.GetObject<Core.Source.Platform.Android.TorchStateProxy>(
+            get => global::Java.Lang.Object.GetObject<Core.Source.Platform.Android.TorchState>(
                 _members.InstanceMethods.InvokeNonvirtualObjectMethod("getDefaultTorchState.()Lcom/evsanix/datacapture/core/source/TorchState;", this, null).Handle,
                 JniHandleOwnership.TransferLocalRef)!;
             [global::Android.Runtime.RegisterAttribute("setDefaultTorchState", "(Lcom/evsanix/datacapture/core/source/TorchState;)V", "")]

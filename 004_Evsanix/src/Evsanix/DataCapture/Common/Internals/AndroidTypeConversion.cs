@@ -13,7 +13,7 @@ namespace Evsanix.DataCapture.Common.Internals
         public static Java.Lang.Integer GetInteger(Color? color)
             => color.HasValue ? new Java.Lang.Integer(color.Value.ToArgb()) : null;
 
-        public static Color GetColor(this Java.Lang.Integer value) => new Color(value.IntValue());
+        public static Color? GetColor(this Java.Lang.Integer value) => value == null ? null : new Color(value.IntValue());
 
         public static DateTime ToUniversalDateTime(this Java.Util.Date date)
             => DateTimeOffset.FromUnixTimeMilliseconds(date.Time).UtcDateTime;

@@ -23,10 +23,10 @@ namespace Evsanix.DataCapture.Common.Internals
             Register<T>(DefaultName, factory);
         }
 
-        public static void Register<T>(string name, Func<T> factory)
+        public static void Register<T>(string registrarName, Func<T> factory)
         {
             ArgumentValidation.RequireNotNull(factory, nameof(factory));
-            Register<T>(name, (ParameterDictionary _) => factory());
+            Register<T>(registrarName, (ParameterDictionary _) => factory());
         }
 
         public static void Register<T>(Func<ParameterDictionary, T> factory)
@@ -39,17 +39,17 @@ namespace Evsanix.DataCapture.Common.Internals
             Register<T>(DefaultName, factory);
         }
 
-        public static void Register<T>(string name, Func<IDictionary<string, object>, T> factory)
+        public static void Register<T>(string registrarName, Func<IDictionary<string, object>, T> factory)
         {
             ArgumentValidation.RequireNotNull(factory, nameof(factory));
-            Register<T>(name, (ParameterDictionary p) => factory(p));
+            Register<T>(registrarName, (ParameterDictionary p) => factory(p));
         }
 
-        public static void Register<T>(string name, Func<ParameterDictionary, T> factory)
+        public static void Register<T>(string registrarName, Func<ParameterDictionary, T> factory)
         {
-            ArgumentValidation.RequireNotNull(name, nameof(name));
+            ArgumentValidation.RequireNotNull(registrarName, nameof(registrarName));
             ArgumentValidation.RequireNotNull(factory, nameof(factory));
-            Registrations[(typeof(T), name)] = p => factory(p);
+            Registrations[(typeof(T), registrarName)] = p => factory(p);
         }
 
         public static T Resolve<T>()

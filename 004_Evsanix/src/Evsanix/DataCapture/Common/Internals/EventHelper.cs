@@ -23,6 +23,25 @@ namespace Evsanix.DataCapture.Common.Internals
             add(implementor);
         }
 
+        /// <summary>
+        /// The same, for callers whose listener setter takes the implementor's own type.
+        /// </summary>
+        public static void AddEventHandler<TImplementor>(
+            ref TImplementor implementor,
+            Func<TImplementor> creator,
+            Action<TImplementor> setListener,
+            Action<TImplementor> add)
+            where TImplementor : class
+            => AddEventHandler<TImplementor, TImplementor>(ref implementor, creator, setListener, add);
+
+        public static void RemoveEventHandler<TImplementor>(
+            ref TImplementor implementor,
+            Func<TImplementor, bool> empty,
+            Action<TImplementor> unsetListener,
+            Action<TImplementor> remove)
+            where TImplementor : class
+            => RemoveEventHandler<TImplementor, TImplementor>(ref implementor, empty, unsetListener, remove);
+
         public static void RemoveEventHandler<TInterface, TImplementor>(
             ref TImplementor implementor,
             Func<TImplementor, bool> empty,

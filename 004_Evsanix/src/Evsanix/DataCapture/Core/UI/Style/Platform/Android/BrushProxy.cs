@@ -17,6 +17,9 @@ namespace Evsanix.DataCapture.Core.UI.Style.Platform.Android
 
         public Brush Owner { get; set; }
 
+        /// <summary>The brush that wraps this proxy, made now if none does yet.</summary>
+        public Brush GetOrCreateOwner() => Owner ?? new Brush(this);
+
         public override JniPeerMembers JniPeerMembers => _members;
 
         protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;

@@ -353,7 +353,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Internal.Module.Find.Capture {
 		static void n_SetSymbologyEnabled_Lcom_evsanix_datacapture_barcode_data_Symbology_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, bool p1)
 		{
 			var __this = global::Java.Lang.Object.GetObject<Com.Evsanix.Datacapture.Barcode.Internal.Module.Find.Capture.NativeBarcodeFindSettings> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			var p0 = global::Java.Lang.Object.GetObject<Evsanix.DataCapture.Barcode.Data.Platform.Android.Symbology> (native_p0, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::Evsanix.DataCapture.Barcode.Data.Platform.Android.Symbology> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetSymbologyEnabled (p0, p1);
 		}
 #pragma warning restore 0169

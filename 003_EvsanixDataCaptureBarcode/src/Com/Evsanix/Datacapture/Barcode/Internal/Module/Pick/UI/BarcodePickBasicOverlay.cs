@@ -107,7 +107,7 @@ namespace Com.Evsanix.Datacapture.Barcode.Internal.Module.Pick.UI {
 		}
 
 		[Register ("_setDataCaptureView", "(Lcom/evsanix/datacapture/core/ui/DataCaptureView;)V", "")]
-		public unsafe void _setDataCaptureView (global::Evsanix.DataCapture.Core.UI.Platform.Android.DataCaptureViewProxy? p0)
+		public override unsafe void _setDataCaptureView (global::Evsanix.DataCapture.Core.UI.DataCaptureView? p0)
 		{
 			const string __id = "_setDataCaptureView.(Lcom/evsanix/datacapture/core/ui/DataCaptureView;)V";
 			try {

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using Evsanix.DataCapture.Barcode.Capture;
+using Evsanix.DataCapture.Barcode.Data;
+using Evsanix.DataCapture.Common.Internals;
+
+namespace Evsanix.DataCapture.Barcode.Pick.Capture.Internals
+{
+    /// <summary>
+    /// The platform side of <see cref="BarcodePickSettings"/>.
+    /// </summary>
+    internal interface IBarcodePickSettings : IOwner<BarcodePickSettings>
+    {
+        ICollection<Symbology> EnabledSymbologies { get; }
+
+        bool SoundEnabled { get; set; }
+
+        bool HapticsEnabled { get; set; }
+
+        bool CachingEnabled { get; set; }
+
+        SymbologySettings GetSymbologySettings(Symbology symbology);
+
+        void EnableSymbologies(ICollection<Symbology> symbologies);
+
+        void EnableSymbology(Symbology symbology, bool enabled);
+
+        void SetProperty(string name, object value);
+
+        object GetProperty(string name);
+
+        T GetProperty<T>(string name);
+
+        bool TryGetProperty<T>(string name, out T result);
+
+        void SetArucoDictionary(ArucoDictionary dictionary);
+    }
+}
