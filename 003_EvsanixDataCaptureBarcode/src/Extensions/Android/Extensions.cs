@@ -18,6 +18,7 @@ using PlatformBarcodeBatchBasicOverlayStyle = Evsanix.DataCapture.Barcode.Batch.
 using PlatformBarcodeCaptureOverlayStyle =
     Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android.BarcodeCaptureOverlayStyle;
 using PlatformCapturePreset = Evsanix.DataCapture.Barcode.Data.Platform.Android.CapturePreset;
+using SparkScanViewStateProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewStateProxy;
 
 namespace Evsanix.DataCapture.Barcode.Extensions.Android
 {

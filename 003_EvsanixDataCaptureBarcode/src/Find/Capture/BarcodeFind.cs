@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Evsanix.DataCapture.Barcode.Find.Capture.Internals;
 using Evsanix.DataCapture.Barcode.Find.Feedback;
 using Evsanix.DataCapture.Common.Internals;
-using Container = Evsanix.DataCapture.Common.Internals.Container;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Source;
 

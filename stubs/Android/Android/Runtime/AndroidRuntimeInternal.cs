@@ -1,5 +1,6 @@
-// Stand-in for the Android platform (see README): what a Java callback waits on before it reaches
-// managed peers. No Java runs here, so there is no garbage-collection bridge to wait for.
+// Stand-in for the Android platform (see README): what a callback from Java does before it runs
+// managed code. There is no garbage-collector bridge between managed code and Java here, so there
+// is nothing to wait for.
 namespace Android.Runtime;
 
 public static class AndroidRuntimeInternal

@@ -66,11 +66,13 @@ public class JniPeerMembers
 
         public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
 
+        public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+
+        public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+
         public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
 
         public float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
-
-        public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
     }
 
     public sealed unsafe class JniStaticMethods
@@ -88,6 +90,8 @@ public class JniPeerMembers
         public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
 
         public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => 0;
+
+        public float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => 0;
     }
 
     public sealed class JniStaticFields
