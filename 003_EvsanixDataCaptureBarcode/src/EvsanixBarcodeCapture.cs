@@ -93,8 +93,6 @@ using Evsanix.DataCapture.Barcode.UI.Overlay;
 using Evsanix.DataCapture.Barcode.UI.Overlay.Internals;
 using Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
-using Evsanix.DataCapture.Common.Internals.Platform;
-using Evsanix.DataCapture.Common.Internals.Platform.Android;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Source;
 using Evsanix.DataCapture.Core.UI;
@@ -104,7 +102,14 @@ using Evsanix.DataCapture.Core.UI.Control.Platform.Android;
 using Evsanix.DataCapture.Core.UI.Icon;
 using Evsanix.DataCapture.Core.UI.Style;
 using Evsanix.DataCapture.Core.UI.Style.Internals;
-using Container = Evsanix.DataCapture.Common.Internals.Container;
+using ArucoDictionaryPreset = Evsanix.DataCapture.Barcode.Data.ArucoDictionaryPreset;
+using BarcodeFindViewSettingsProxy = Evsanix.DataCapture.Barcode.Find.UI.Platform.Android.BarcodeFindViewSettingsProxy;
+using BarcodePickViewHighlightStyleResponseProxy = Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleResponseProxy;
+using BarcodePickViewSettingsProxy = Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewSettingsProxy;
+using CapturePreset = Evsanix.DataCapture.Barcode.Data.CapturePreset;
+using SparkScanToastSettingsProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanToastSettingsProxy;
+using SparkScanViewSettingsProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewSettingsProxy;
+using Symbology = Evsanix.DataCapture.Barcode.Data.Symbology;
 
 namespace Evsanix.DataCapture.Barcode;
 

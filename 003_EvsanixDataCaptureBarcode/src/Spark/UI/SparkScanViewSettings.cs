@@ -11,7 +11,7 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI
     {
         static SparkScanViewSettings()
         {
-            Container.Register<ISparkScanViewSettings>(() => new SparkScanViewSettingsProxy());
+            Container.Register<ISparkScanViewSettings>(() => new Platform.Android.SparkScanViewSettingsProxy());
         }
 
         internal ISparkScanViewSettings Implementation { get; }
