@@ -29,6 +29,7 @@ using Symbology = Evsanix.DataCapture.Barcode.Data.Platform.Android.Symbology;
 using CompositeFlag = Evsanix.DataCapture.Barcode.Data.Platform.Android.CompositeFlag;
 using CapturePreset = Evsanix.DataCapture.Barcode.Data.Platform.Android.CapturePreset;
 using ArucoDictionaryPreset = Evsanix.DataCapture.Barcode.Data.Platform.Android.ArucoDictionaryPreset;
+using SparkScanViewStateProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewStateProxy;
 using BarcodeCountViewStyleProxy = Evsanix.DataCapture.Barcode.Count.UI.Platform.Android.BarcodeCountViewStyleProxy;
 using BarcodeCountStatusProxy = Evsanix.DataCapture.Barcode.Count.UI.Platform.Android.BarcodeCountStatusProxy;
 using BarcodeBatchBasicOverlayStyle = Evsanix.DataCapture.Barcode.Batch.UI.Overlay.Platform.Android.BarcodeBatchBasicOverlayStyle;
