@@ -103,9 +103,13 @@ using Evsanix.DataCapture.Core.UI.Icon;
 using Evsanix.DataCapture.Core.UI.Style;
 using Evsanix.DataCapture.Core.UI.Style.Internals;
 using ArucoDictionaryPreset = Evsanix.DataCapture.Barcode.Data.ArucoDictionaryPreset;
+using BarcodeBatchBasicOverlayStyle = Evsanix.DataCapture.Barcode.Batch.UI.Overlay.BarcodeBatchBasicOverlayStyle;
 using BarcodeFindViewSettingsProxy = Evsanix.DataCapture.Barcode.Find.UI.Platform.Android.BarcodeFindViewSettingsProxy;
 using BarcodePickViewHighlightStyleResponseProxy = Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleResponseProxy;
 using BarcodePickViewSettingsProxy = Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewSettingsProxy;
+using BarcodeSelectionAimerBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionAimerBehavior;
+using BarcodeSelectionFreezeBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionFreezeBehavior;
+using BarcodeSelectionTapBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionTapBehavior;
 using CapturePreset = Evsanix.DataCapture.Barcode.Data.CapturePreset;
 using SparkScanToastSettingsProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanToastSettingsProxy;
 using SparkScanViewSettingsProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewSettingsProxy;
@@ -1708,7 +1712,7 @@ public static class EvsanixBarcodeCapture
                     (BarcodeCapture)p["barcodeCapture"];
                 var view = p["view"] as DataCaptureView;
 
-                return BarcodeCaptureOverlayProxy.CreateProxy(barcodeCapture, view);
+                return BarcodeCaptureOverlayProxy.CreateProxy(barcodeCapture, view, null);
             }
         );
 

@@ -27,6 +27,9 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI
             Container.Register<IBarcodePickViewHighlightStyleDotWithIcons>(
                 registrarName: defaultRegistrar,
                 () => new Platform.Android.BarcodePickViewHighlightStyleDotWithIconsProxy());
+            Container.Register<IBarcodePickViewHighlightStyleDotWithIcons>(
+                registrarName: iconStyleRegistrar,
+                p => new Platform.Android.BarcodePickViewHighlightStyleDotWithIconsProxy((BarcodePickIconStyle)p["iconStyle"]));
         }
 
         public BarcodePickViewHighlightStyleDotWithIcons()

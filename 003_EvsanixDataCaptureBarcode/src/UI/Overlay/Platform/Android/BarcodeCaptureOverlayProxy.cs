@@ -221,6 +221,14 @@ namespace Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android
             return GetObject<NativeDataCaptureOverlay>(result.Handle, JniHandleOwnership.TransferLocalRef);
         }
 
+        [Register("defaultBrush", "()Lcom/evsanix/datacapture/core/ui/style/Brush;", "")]
+        public static unsafe BrushProxy DefaultBrushProxy()
+        {
+            var result = _members.StaticMethods.InvokeObjectMethod(
+                "defaultBrush.()Lcom/evsanix/datacapture/core/ui/style/Brush;", null);
+            return GetObject<BrushProxy>(result.Handle, JniHandleOwnership.TransferLocalRef);
+        }
+
         [Register("defaultBrush", "(Lcom/evsanix/datacapture/barcode/ui/overlay/BarcodeCaptureOverlayStyle;)Lcom/evsanix/datacapture/core/ui/style/Brush;", "")]
         public static unsafe BrushProxy DefaultBrushForStyleProxy(BarcodeCaptureOverlayStyle style)
         {

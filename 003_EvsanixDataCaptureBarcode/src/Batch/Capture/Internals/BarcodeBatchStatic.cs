@@ -1,0 +1,22 @@
+using System;
+using Evsanix.DataCapture.Core.Source;
+using Evsanix.DataCapture.Common.Internals;
+
+namespace Evsanix.DataCapture.Barcode.Batch.Capture.Internals
+{
+    /// <summary>
+    /// Gives the camera settings recommended for barcode batch, through the providers the
+    /// platform registers.
+    /// </summary>
+    internal class BarcodeBatchStatic : IBarcodeBatchStatic
+    {
+        private Func<CameraSettings> recommendedCameraSettingsProvider;
+
+        public CameraSettings RecommendedCameraSettings => recommendedCameraSettingsProvider != null
+            ? recommendedCameraSettingsProvider()
+            : throw new InvalidOperationException("Camera settings provider not registered");
+
+        public void RegisterRecommendedCameraSettingsProvider(Func<CameraSettings> provider)
+            => recommendedCameraSettingsProvider = provider.RequireNotNull(nameof(provider));
+    }
+}
