@@ -72,6 +72,12 @@ public static class Helpers
     public static ObservableCollection<T> ToObservable<T>(this IEnumerable<T> items) => new(items);
 
     /// <summary>
+    /// The text without the characters the pattern matches (by default all but letters, digits and
+    /// underscores); null gives an empty text.
+    /// </summary>
+    public static string Sanitize(this string text, string pattern = "[^\\w]") => text == null ? string.Empty : Regex.Replace(text, pattern, string.Empty);
+
+    /// <summary>
     /// The value's [Description], or its name when it has none.
     /// </summary>
     public static string GetDescription(this Enum value) =>

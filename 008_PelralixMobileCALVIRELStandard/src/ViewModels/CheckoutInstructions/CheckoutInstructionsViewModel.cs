@@ -104,6 +104,6 @@ public class CheckoutInstructionsViewModel : BaseViewModel<CheckoutInstructionMo
         // The model's string form is escaped so reserved characters cannot split the query string;
         // a null model sends an empty context.
         string serializedContext = Uri.EscapeDataString(passModel?.ToString() ?? string.Empty);
-        await Shell.Current.GoToAsync($"{nameof(Pages.WebContentPage)}?{nameof(ViewModels.WebContent.WebContentViewModel.SerializedContext)}={serializedContext}");
+        await Shell.Current.GoToAsync($"WebContentPage?SerializedContext={serializedContext}");
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using MvvmHelpers;
+using static Pelralix.Mobile.CALVIREL.Standard.Helpers.Helpers;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Order;
 using Pelralix.Mobile.CALVIREL.Standard.Services;

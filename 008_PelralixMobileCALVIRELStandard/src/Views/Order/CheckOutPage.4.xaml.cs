@@ -10,7 +10,6 @@ using CommunityToolkit.Maui.Core.Extensions;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class CheckOutPage : BaseContentPage
 {
 }

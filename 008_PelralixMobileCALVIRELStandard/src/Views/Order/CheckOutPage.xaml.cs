@@ -12,7 +12,7 @@ public partial class CheckOutPage : BaseContentPage
 	public CheckOutPage()
 	{
 		InitializeComponent();
-      
+		BindingContext = new CheckOutViewModel();
     }
 
   

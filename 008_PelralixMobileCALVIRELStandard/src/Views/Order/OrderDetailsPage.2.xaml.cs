@@ -5,7 +5,6 @@ using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order
 {
-    [global::Microsoft.Maui.Controls.Xaml.XamlCompilation(global::Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
     [global::Microsoft.Maui.Controls.Xaml.XamlFilePath("Views/Order/OrderDetailsPage.xaml")]
     public partial class OrderDetailsPage : BaseContentPage
     {

@@ -8,7 +8,6 @@ using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class OrderDetailsPage : BaseContentPage
 {
 }

@@ -21,11 +21,6 @@ public partial class ProductDetailsPage : BaseContentPage
     public ProductDetailViewModel CurrentViewModel;
     private CustomWebView AboutView;
 
-	public ProductDetailsPage():base()
-	{
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Builds the whole layout in code: 15 equal star rows, one element per row.
     /// </summary>

@@ -124,7 +124,7 @@ public partial class ProductListPage : BaseContentPageNoScrollView
         };
         departmentGroupsBar.SetBinding(BindableLayout.ItemsSourceProperty, "DepartmentGroups");
         FlexLayout.SetGrow(departmentGroupsBar, 1);
-        BindableLayout.SetItemTemplate(departmentGroupsBar, DepartmentPillTemplate);
+        BindableLayout.SetItemTemplate(departmentGroupsBar, CreateGroupItemTemplate());
 
         var departmentGroupTapped = new FlexLayoutItemTappedBehavior();
         departmentGroupTapped.SetBinding(FlexLayoutItemTappedBehavior.CommandProperty, "DepartmentGroupChangedSelectionCommand");
@@ -177,7 +177,7 @@ public partial class ProductListPage : BaseContentPageNoScrollView
         DepartmentPillBar.SetDynamicResource(VisualElement.BackgroundColorProperty, "EmptyOfferBackGroundColor");
         DepartmentPillBar.SetBinding(BindableLayout.ItemsSourceProperty, "DepartmentCategories");
         FlexLayout.SetGrow(DepartmentPillBar, 1);
-        BindableLayout.SetItemTemplate(DepartmentPillBar, DepartmentPillTemplate);
+        BindableLayout.SetItemTemplate(DepartmentPillBar, CreateDepartmentPillTemplate());
 
         var departmentTapped = new FlexLayoutItemTappedBehavior();
         departmentTapped.SetBinding(FlexLayoutItemTappedBehavior.CommandProperty, "DepartmentChangedSelectionCommand");
@@ -210,7 +210,7 @@ public partial class ProductListPage : BaseContentPageNoScrollView
             SelectionMode = SelectionMode.None,
             VerticalOptions = LayoutOptions.Fill,
             VerticalScrollBarVisibility = ScrollBarVisibility.Always,
-            ItemTemplate = ProductsDataTemplate,
+            ItemTemplate = CreateProductItemTemplate(),
             ItemsLayout = new GridItemsLayout(ItemsLayoutOrientation.Vertical)
             {
                 Span = 2,
@@ -242,128 +242,5 @@ public partial class ProductListPage : BaseContentPageNoScrollView
     }
 
     #endregion
-    
-    #region Event handler(s)
-
-    public void ProductScrollView_OnScrolled(object? sender, ItemsViewScrolledEventArgs args)
-    {
-        // Both handlers do nothing unless the binding context is a ProductListViewModel.
-        if (BindingContext is ProductListViewModel model)
-        {
-            // The view model gets the index of the first visible item on every scroll, including
-            // small ones, so whatever it does there runs often.
-            model.OnItemAppeared(args.FirstVisibleItemIndex);
-        }
-    }
-    public void ProductScrollView_OnSelectionChanged(object? sender, SelectionChangedEventArgs args)
-    {
-        if (BindingContext is ProductListViewModel model)
-        {
-            // Only the first selected item is passed on, cast to Product; anything of another type
-            // arrives as null.
-            model.DisplayProductDetails(args.CurrentSelection[0] as Constants.Product);
-            // The selection is cleared after it is handed on, so the grid never keeps a selected
-            // product.
-            ProductScrollView.SelectedItem = null;
-        }
-    }
-
-    #endregion
-
-	#region Data Template(s)
-
-	/// <summary>
-	/// The getter builds a new DataTemplate on each read, so the group bar and the category bar
-	/// each get their own instance.
-	/// </summary>
-	private DataTemplate DepartmentPillTemplate =>
-		new(() =>
-		{
-			var pillBar = new Border
-			{
-				StrokeThickness = 0.5,
-				StrokeShape = new RoundRectangle { CornerRadius = new CornerRadius(20) }
-			}.Center().Paddings(6).Row(0);
-
-			// Black is used until a bound item supplies Selected; after that, unselected pills
-			// turn gray.
-			pillBar.Bind(Border.StrokeProperty, new Binding
-			{
-				Path = "Selected",
-				Converter = new BoolToObjectConverter { TrueObject = Colors.Black, FalseObject = Colors.Gray }
-			}, fallbackValue: Colors.Black);
-
-			var label = new Label
-			{
-				TextColor = Colors.Black,
-				Padding = new Thickness(10, 0),
-				HorizontalTextAlignment = TextAlignment.Center,
-				VerticalTextAlignment = TextAlignment.Center
-			}.Center().Row(0).FillVertical();
-
-			label.Bind(Label.TextProperty, nameof(Pelralix.Mobile.CALVIREL.Standard.Models.Order.Category.CategoryDescription));
-
-			pillBar.Content = label;
-
-			return new Grid
-			{
-				Children = { pillBar }
-			}.Padding(5, 0);
-		}
-	);
-
-	/// <summary>
-	/// Like the pill template, this builds a new template on every read.
-	/// </summary>
-	private DataTemplate ProductsDataTemplate =>
-		new(() => 
-		{
-			var productImage = new Image { Aspect = Aspect.AspectFit }.FillHorizontal();
-			var image = new Border 
-			{
-				Stroke = Colors.Black, 
-				Content = productImage
-			}.FillHorizontal().Row(0);
-			productImage.Bind(Image.SourceProperty, nameof(Pelralix.Mobile.CALVIREL.Standard.Constants.Product.ImageUri));
-
-			var nameLabel = new Label { FontAttributes = FontAttributes.Bold, HorizontalTextAlignment = TextAlignment.Center, Padding = 5, LineBreakMode = LineBreakMode.WordWrap, MaxLines = 3, FontSize = Device.GetNamedSize(NamedSize.Small, typeof(Label)) }.FillHorizontal().Row(1);
-			nameLabel.Bind(Label.TextProperty, nameof(Pelralix.Mobile.CALVIREL.Standard.Constants.Product.Name));
-
-			var famountLabel = new Label { FontAttributes = FontAttributes.Bold, HorizontalTextAlignment = TextAlignment.Center, FontSize = Device.GetNamedSize(NamedSize.Small, typeof(Label)) }.FillHorizontal().Row(0);
-			famountLabel.Bind(Label.TextProperty, nameof(Pelralix.Mobile.CALVIREL.Standard.Constants.Product.FormattedAmount));
-			var wicLabel = new Label { FontAttributes = FontAttributes.Bold, HorizontalTextAlignment = TextAlignment.Center, VerticalTextAlignment = TextAlignment.Center, FontSize = Device.GetNamedSize(NamedSize.Small, typeof(Label)) }.FillHorizontal().CenterVertical().Row(0);
-			wicLabel.Bind(Label.TextProperty, nameof(Pelralix.Mobile.CALVIREL.Standard.Constants.Product.EbtType));
-
-			// Every cell is fixed at 200 high. Because the grid uses MeasureFirstItem, all cells
-			// are sized from the first one, so a taller template would change every row.
-			return new Border
-			{
-				Stroke = Colors.Black,
-				StrokeShape = new RoundRectangle { CornerRadius = new CornerRadius(10) },
-				HeightRequest = 200,
-				BackgroundColor = Colors.White,
-				Content = new Grid
-				{
-					Padding = 3,
-					RowDefinitions = { new RowDefinition { Height = new GridLength(1, GridUnitType.Star) }, new RowDefinition { Height = GridLength.Auto } },
-					Children = { image,
-						new Grid
-						{
-							ColumnDefinitions = { 
-								new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) }, 
-								new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) } 
-							},
-							Children = { wicLabel, famountLabel },
-							BackgroundColor = Colors.White
-						}.FillHorizontal().Row(2),
-						nameLabel,
-						new Border { StrokeThickness = 0, StrokeShape = new Line(), HeightRequest = 2, Stroke = (Color)Application.Current.Resources["PrimaryColor"], Content = new BoxView() }.FillHorizontal().Row(3)
-					}
-				}
-			};
-		}
-	);
-	
-	#endregion
 
 }

@@ -45,8 +45,6 @@ public partial class ProductListPage : BaseContentPageNoScrollView
 		Colors.White
 	);
 
-	private readonly ProductListPageModel _viewModel;
-
 	public Color PhysicalTouchColor
 	{
 		get => (Color)GetValue(PhysicalTouchColorProperty);
@@ -70,48 +68,6 @@ public partial class ProductListPage : BaseContentPageNoScrollView
 		get => (Color)GetValue(SelectedTextColorProperty);
 		set => SetValue(SelectedTextColorProperty, value);
 	}
-
-    public ProductListPage(ProductListPageModel viewModel)
-	{
-		InitializeComponent();
-		BindingContext = _viewModel = viewModel;
-	}
-
-	async void OnGroupViewTapped(object sender, EventArgs e)
-	{
-		// The handler assumes the tapped element is bound to a DepartmentGroup. Any other binding
-		// context throws InvalidCastException.
-		var rootLayout = (VisualElement)sender;
-		var selectedGroup = (DepartmentGroup)rootLayout.BindingContext;
-
-		// NOTE: Use the ProductListPageModel to manage
-		// the SelectedItem, and scroll to the top when switching
-		// on mobile phones.
-		//
-		// For mobile only, we scroll to the top when the product 
-		// list is swapped
-		//
-		if (DeviceIdiom.Phone == DeviceInfo.Idiom &&
-			_viewModel.SelectedGroup != selectedGroup)
-		{
-			// Scroll happens before the new group is assigned, so the reset applies to the list
-			// that is about to be swapped. Tapping the already selected group does not scroll, and
-			// tablets and desktops keep their scroll position.
-			await ProductList.ScrollTo(0, 0);
-		}
-
-		// Assigned on every tap, even when the group is unchanged. The view model receives the
-		// same instance again in that case.
-		_viewModel.SelectedGroup = selectedGroup;
-	}
-
-	/// <summary>
-	/// Page resources are looked up first, then application resources. Returns null when neither
-	/// holds the key or when there is no current application.
-	/// </summary>
-	object FindStaticResource(string key) =>
-		Resources.TryGetValue(key, out var value) ? value :
-		Application.Current?.Resources.TryGetValue(key, out value) == true ? value : null;
 
 	/// <summary>
 	/// Builds the pill shown for each department group.

@@ -6,13 +6,11 @@ using Pelralix.Mobile.CALVIREL.Standard.Converters;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Order;
 using Pelralix.Mobile.CALVIREL.Standard.Navigation;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Interfaces;
-using Pelralix.Mobile.CALVIREL.Standard.Pelralix.Mobile.CALVIREL.Standard.Utilities;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
 using System.Runtime.CompilerServices;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ProductListPage : BaseContentPageNoScrollView
 {
     /// <summary>

@@ -5,26 +5,8 @@ using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class ProductListPage : BaseContentPageNoScrollView
 {
-	public ProductListPage()
-	{
-		InitializeComponent();
-	}
-
-	protected override void OnAppearing()
-	{
-		(this.BindingContext as ProductListViewModel)?.PageIsVisible();
-		base.OnAppearing();
-	}
-
-	protected override void OnDisappearing()
-	{
-		(this.BindingContext as ProductListViewModel)?.PageIsInvisble();
-		base.OnDisappearing();
-	}
-
 	/// <summary>
 	/// Builds each product tile in code: a Grid wrapping a ProductItemView, with the tap recognizer
 	/// on the Grid so a tap anywhere on the tile fires the command.

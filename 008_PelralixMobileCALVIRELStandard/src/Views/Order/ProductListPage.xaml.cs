@@ -6,11 +6,6 @@ public partial class ProductListPage : BaseContentPageNoScrollView
 {
     private ViewModels.Order.ProductListViewModel CurrentViewModel { get => this.BindingContext as ViewModels.Order.ProductListViewModel; }
 
-    public ProductListPage()
-    {
-        InitializeComponent();
-    }
-
     protected override void OnAppearing()
     {
         base.OnAppearing();

@@ -11,13 +11,6 @@ public partial class ShoppingCartPage : BaseContentPage
 	private StackLayout SaveForLaterItemLayout;
 	private StackLayout PromotionsLayout;
 
-	public ShoppingCartPage()
-	{
-		InitializeComponent();
-		// BindingContext is null if the view model isn't registered.
-		BindingContext = IPlatformApplication.Current?.Services.GetService<ShoppingCartViewModel>();
-	}
-
 	/// <summary>
 	/// Looks in page resources first, then application resources; a key missing from both makes the
 	/// application indexer throw.

@@ -7,7 +7,6 @@ using Pelralix.Mobile.CALVIREL.Standard.Converters;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Lookup;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Order;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
-using Pelralix.Mobile.CALVIREL.Standard.Settings;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order

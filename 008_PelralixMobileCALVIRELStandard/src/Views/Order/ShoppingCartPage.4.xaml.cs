@@ -7,7 +7,7 @@ using Pelralix.Mobile.CALVIREL.Standard.Converters;
 
 public partial class ShoppingCartPage : BaseContentPage
 {
-	private sealed partial class CartItemTemplate
+	private sealed partial class SaveForLaterTemplate
 	{
 		/// <summary>
 		/// Builds one cart row for the item bound as BindingContext; every binding here without a

@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.Graphics;
-using Pelralix.Mobile.CALVIREL.Standard.Common;
 using Pelralix.Mobile.CALVIREL.Standard.Models.General;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Order;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Order.Promotion;

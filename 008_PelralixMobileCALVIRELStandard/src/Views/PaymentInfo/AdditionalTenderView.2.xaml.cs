@@ -12,11 +12,6 @@ public partial class AdditionalTenderView : BaseContentPage
 {
     private CheckBox CheckBox;
 
-    public AdditionalTenderView()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Builds the page in code on a 14-row, two-column grid. Rows 5 and 10 each hold two half-width
     /// fields side by side.
