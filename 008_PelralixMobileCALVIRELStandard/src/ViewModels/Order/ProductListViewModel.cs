@@ -13,6 +13,7 @@ using Pelralix.Mobile.CALVIREL.Standard.Views.Order;
 using System.Windows.Input;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
+[QueryProperty(nameof(SerializedContext), nameof(SerializedContext))]
 public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
 {
     /// <summary>
@@ -274,6 +275,14 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
     {
         await ItemDetailsInternalAsync(arg);
     });
+
+    /// <summary>
+    /// The benefit whose products are listed, as the benefits page sends it in the route's query.
+    /// </summary>
+    public string SerializedContext
+    {
+        set => Model = Newtonsoft.Json.JsonConvert.DeserializeObject<MemberPromotionBenefit>(value);
+    }
 
     public ProductListViewModel()
     {
