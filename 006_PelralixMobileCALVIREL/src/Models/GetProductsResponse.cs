@@ -1,3 +1,5 @@
+using Pelralix.Mobile.CALVIREL.Standard.Models.Benefits;
+
 namespace Pelralix.Mobile.CALVIREL.Models
 {
     /// <summary>

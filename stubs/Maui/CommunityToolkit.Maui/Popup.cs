@@ -18,7 +18,7 @@ public class Popup : Element
     public View Content { get; set; }
     public Color Color { get; set; } = Colors.White;
     public Size Size { get; set; }
-    public LayoutAlignment VerticalOptions { get; set; } = LayoutAlignment.Center;
+    public Microsoft.Maui.Primitives.LayoutAlignment VerticalOptions { get; set; } = Microsoft.Maui.Primitives.LayoutAlignment.Center;
 
     public bool CanBeDismissedByTappingOutsideOfPopup
     {
@@ -74,7 +74,7 @@ public class Popup : Element
                 Content = popup.Content,
                 BackgroundColor = popup.Color,
                 HorizontalOptions = LayoutOptions.Center,
-                VerticalOptions = new LayoutOptions(popup.VerticalOptions, false),
+                VerticalOptions = new LayoutOptions((LayoutAlignment)popup.VerticalOptions, false),
             };
             if (!popup.Size.IsZero)
             {

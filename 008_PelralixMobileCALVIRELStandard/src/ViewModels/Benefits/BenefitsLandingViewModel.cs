@@ -8,6 +8,7 @@ using Pelralix.Mobile.CALVIREL.Standard.Models.RequestModel;
 using Pelralix.Mobile.CALVIREL.Standard.Models.User;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
+using Pelralix.Mobile.CALVIREL.Standard.Views;
 using Pelralix.Mobile.CALVIREL.Standard.Views.BillPay;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Cards;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Popups;
@@ -325,7 +326,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits
 
             if (_benefit.IsInStoreShoppingEnabled)
             {
-                Models.Benefits.ExpanderHeaderSection instoreHeaderExpanderHeaderSection = new ExpanderHeaderSection
+                ExpanderHeaderSection instoreHeaderExpanderHeaderSection = new ExpanderHeaderSection
                 {
                     Id = HeaderSectionType.Store,
                     Caption = AppResources.Benefits_Landing_Shop_In_Store,
@@ -357,7 +358,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits
                                     ImageUrl = ImageSource.FromFile("scanner"),
                                     SectionAction = new AsyncRelayCommand(async () =>
                                     {
-                                        var accessibilityService = Services.BaseMauiProgram.Services?.GetService<IAccessibilityService>();
+                                        var accessibilityService = BaseMauiProgram.Services?.GetService<IAccessibilityService>();
 
                                         ContentPage target;
 
@@ -516,7 +517,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits
                         Event = _benefit?.AdditionalOptionsButtonText,
                         EventLabel = $"{"PromotionId"}_{_benefit?.PromotionId}"
                     });
-                    await Shell.Current.Navigation.PushAsync(new AdditionalOptions(_benefit?.PromotionId));
+                    await Shell.Current.Navigation.PushAsync(new Views.ShopWithPartners.AdditionalOptions(_benefit?.PromotionId));
                 })
             };
 

@@ -9,6 +9,7 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Primitives;
+using LayoutAlignment = Microsoft.Maui.Primitives.LayoutAlignment;
 using Pelralix.Mobile.CALVIREL.Standard.Helpers;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
@@ -633,7 +634,7 @@ public class HsDiscountsViewModel : BaseViewModel<MemberPromotionBenefit>
 
         var selectedBenefit = SetFavorite(benefit);
         string url = $"{AppSettingsManager.Settings?.BaseUrl}benefit/setfavorite";
-        var response = await Api.PostAsync<BaseModel>(
+        var response = await Api.PostAsync<Models.BaseModel>(
             new
             {
                 PromotionId = selectedBenefit.BenefitId, 

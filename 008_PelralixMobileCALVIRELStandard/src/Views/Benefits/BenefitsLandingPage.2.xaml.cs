@@ -124,7 +124,7 @@ public partial class BenefitsLandingPage : BaseContentPage
         SectionCollectionView.SetValue(AutomationProperties.IsInAccessibleTreeProperty, false);
         parentLayout.SetRow(SectionCollectionView, 6);
         SectionCollectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding(nameof(BenefitsLandingViewModel.Sections)));
-        SectionCollectionView.ItemTemplate = new DataTemplate(() => new BenefitsLandingSectionView());
+        SectionCollectionView.ItemTemplate = new DataTemplate(CreateBenefitGroupView);
         parentLayout.Add(SectionCollectionView);
         Content = parentLayout;
     }

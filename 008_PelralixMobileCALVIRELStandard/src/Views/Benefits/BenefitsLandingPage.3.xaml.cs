@@ -11,11 +11,6 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 public partial class BenefitsLandingPage :  BaseContentPage
 {
     #region Private Functions
-    public BenefitsLandingPage()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Builds one expandable benefit-group row; its bindings resolve against whatever item object
     /// becomes the row's binding context.

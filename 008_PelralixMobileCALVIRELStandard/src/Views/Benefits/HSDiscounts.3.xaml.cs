@@ -13,15 +13,6 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 public partial class HSDiscounts : BaseContentPage
 {
     /// <summary>
-    /// Logs the page view before base.OnAppearing runs.
-    /// </summary>
-    protected override void OnAppearing()
-    {
-        AnalyticsService.PageEvent("HS Discounts");
-        base.OnAppearing();
-    }
-
-    /// <summary>
     /// Builds one offer card for the benefits list; returns a fresh tree each call, with every
     /// value bound to the HsBenefit in its BindingContext.
     /// </summary>

@@ -1,3 +1,4 @@
+using DebugAppMaui.Models;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Layouts;
 using Pelralix.Mobile.CALVIREL.Standard.Controls;
@@ -10,14 +11,17 @@ public partial class HSDiscounts : BaseContentPage
 {
     private HsDiscountsViewModel _viewModel;
 
-    private CaptureEvsanixManagerProxy EvsanixManager
+    private DataCaptureManager EvsanixManager
     {
-        get => Application.Current.MainPage.Handler.MauiContext.Services.GetService<CaptureEvsanixManagerProxy>();
+        get => Application.Current.MainPage.Handler.MauiContext.Services.GetService<DataCaptureManager>();
     }
 
     public HSDiscounts()
     {
         InitializeComponent();
+        _viewModel = (HsDiscountsViewModel)BindingContext;
+        OfferTemplateSelector.RegularOfferTemplate = new DataTemplate(CreateBenefitItemView);
+        OfferTemplateSelector.TiledOfferTemplate = new DataTemplate(CreateBenefitItem);
         // Resources.Add throws if a key already exists on the page, so each key below must be
         // added only once. A key missing from the application resources is still added, with a
         // null value.

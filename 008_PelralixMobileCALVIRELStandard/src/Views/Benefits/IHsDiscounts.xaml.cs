@@ -8,11 +8,6 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 
 public partial class HSDiscounts : BaseContentPage
 {
-	public HSDiscounts(HSDiscountsViewModel vm)
-	{
-
-	}
-
 	/// <summary>
 	/// Builds one offer card as a template for the item list; every binding below has no source, so
 	/// it resolves against the HsBenefit the list assigns as the item's BindingContext.

@@ -9,7 +9,7 @@ using Pelralix.Mobile.CALVIREL.Standard.PageModels;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Interfaces;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Popups;
-using static Pelralix.Mobile.CALVIREL.Standard.Services.Constants;
+using static Pelralix.Mobile.CALVIREL.Standard.Constants.Constants;
 using Pelralix.Mobile.CALVIREL.Standard.Resources;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Benefits

@@ -20,6 +20,7 @@ public partial class SyndicatedOffersPage : BaseContentPage
         // BindingContext is created by the XAML, so this must come after InitializeComponent or
         // CurrentViewModel is null.
         CurrentViewModel.SetBenefits(offers);
+        CurrentViewModel.PropertyChanged += CurrentViewModel_PropertyChanged;
     }
     #endregion
 
@@ -53,7 +54,7 @@ public partial class SyndicatedOffersPage : BaseContentPage
     /// </summary>
     protected void CurrentViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-        if(e.PropertyName == nameof(BaseViewModel.IsBusy))
+        if(e.PropertyName == nameof(SyndicatedOffersViewModel.IsBusy))
         {
             if(CurrentViewModel.IsBusy) ShowLoading();
             if(!CurrentViewModel.IsBusy) HideLoading();

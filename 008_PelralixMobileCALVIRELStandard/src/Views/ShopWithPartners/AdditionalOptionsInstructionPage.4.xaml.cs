@@ -2,7 +2,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.ShopWithPartners;
 
-[XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class AdditionalOptionsInstructionPage : BaseContentPage
 {
 	public AdditionalOptionsInstructionPage(ViewModels.AdditionalOptions.AdditionalOptionInstructionItemViewModel item)
