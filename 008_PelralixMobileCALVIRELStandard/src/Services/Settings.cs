@@ -13,6 +13,7 @@ public static class Settings
     public static bool DataTrackingEnabled { get => Get(false); set => Set(value); }
     public static bool ShowDataTrackingPrompt { get => Get(true); set => Set(value); }
     public static bool PushNotificationEnabled { get => Get(false); set => Set(value); }
+    public static bool ShowPushNotification { get => Get(true); set => Set(value); }
     public static bool ContactUsEnabled { get => Get(false); set => Set(value); }
     public static bool NotificationSettingsEnabled { get => Get(false); set => Set(value); }
     public static bool DoNowShowAddAccount { get => Get(false); set => Set(value); }

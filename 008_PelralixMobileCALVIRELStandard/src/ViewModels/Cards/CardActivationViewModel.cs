@@ -125,6 +125,11 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Cards
             CardStatus = CardType + " card (****" + CardNumber + ")";
         });
 
+        /// <summary>
+        /// Calls the tapped activation number with the phone app.
+        /// </summary>
+        public ICommand CallPhoneCommand => new AsyncRelayCommand<string>(number => OpenUrl($"tel:{number}"));
+
         #endregion
     }
 }

@@ -413,7 +413,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Cards
             long.TryParse(_currentCardId, out var cardId);
 
             // Get barcode url
-            var token = await GetBarcodeUrl(cardId, _cards, true);
+            (string Token, bool ShowAsImage) token = await GetBarcodeUrl(cardId, _cards, true);
             IsCardControlVisible = token.ShowAsImage;
             BarCodeSource = new UrlWebViewSource() { Url = token.Token };
 

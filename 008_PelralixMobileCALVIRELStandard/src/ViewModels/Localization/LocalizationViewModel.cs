@@ -3,6 +3,7 @@ using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Localization;
+using Pages = Pelralix.Mobile.CALVIREL.Standard.Views;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Localization;
 

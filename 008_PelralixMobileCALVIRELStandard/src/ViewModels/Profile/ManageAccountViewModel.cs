@@ -1,3 +1,12 @@
+using System.Windows.Input;
+using CommunityToolkit.Mvvm.Input;
+using Controls.UserDialogs.Maui;
+using Pelralix.Mobile.CALVIREL.Standard.Helpers;
+using Pelralix.Mobile.CALVIREL.Standard.Models.User;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Login;
+using Pelralix.Mobile.CALVIREL.Standard.Views.WebWrapper;
+
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile;
 
 public class ManageAccountViewModel : BaseViewModel<Account>
@@ -55,7 +64,7 @@ public class ManageAccountViewModel : BaseViewModel<Account>
 
             AppData.CurrentAccount = selectedAccount;
             AppData.LastCardId = selectedAccount?.CardNumber;
-            _ = await SecureSettings.SetRefreshTokenAsync(refreshToken);
+            await SecureSettings.SetRefreshTokenAsync(refreshToken);
             await Shell.Current.Navigation.PopModalAsync();
     
             await SecondaryLoginViewModel.LoginCommandAsync(true, refreshToken);
@@ -66,7 +75,7 @@ public class ManageAccountViewModel : BaseViewModel<Account>
             var refreshToken = selectedAccount?.RefreshToken;
             AppData.CurrentAccount = selectedAccount;
             AppData.LastCardId = selectedAccount?.CardNumber;
-            _ = await SecureSettings.SetRefreshTokenAsync(refreshToken);
+            await SecureSettings.SetRefreshTokenAsync(refreshToken);
             await Shell.Current.Navigation.PopModalAsync();
             await LoginCommandAsync(true, refreshToken);
         }

@@ -3,7 +3,7 @@ using Mopups.Enums;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Popups;
 using Microsoft.Maui.Controls.Xaml;
-using AppResources = Pelralix.Mobile.CALVIREL.Standard.Resources.Localizations.AppResources;
+using AppResources = Pelralix.Mobile.CALVIREL.Standard.AppResources;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Profile;
 

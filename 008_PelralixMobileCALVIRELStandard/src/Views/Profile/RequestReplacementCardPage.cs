@@ -9,6 +9,8 @@ using Pelralix.Mobile.CALVIREL.Standard.Converters;
 
 public partial class RequestReplacementCardPage : BaseContentPage
 {
+    CollectionView CardCollectionView;
+
     /// <summary>
     /// Both grids share row 0; opposite CardSelected bindings keep only one visible at once.
     /// </summary>
@@ -122,7 +124,7 @@ public partial class RequestReplacementCardPage : BaseContentPage
             {
                 ItemSpacing = 4,
             },
-            ItemTemplate = new DataTemplate(LoadCardItemTemplate),
+            ItemTemplate = CreateCardItemTemplate(),
         };
         var nameScope = Microsoft.Maui.Controls.Internals.NameScope.GetNameScope(this) ?? new Microsoft.Maui.Controls.Internals.NameScope();
         Microsoft.Maui.Controls.Internals.NameScope.SetNameScope(this, nameScope);
