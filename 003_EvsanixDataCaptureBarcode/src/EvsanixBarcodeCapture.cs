@@ -93,8 +93,6 @@ using Evsanix.DataCapture.Barcode.UI.Overlay;
 using Evsanix.DataCapture.Barcode.UI.Overlay.Internals;
 using Evsanix.DataCapture.Barcode.UI.Overlay.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
-using Evsanix.DataCapture.Common.Internals.Platform;
-using Evsanix.DataCapture.Common.Internals.Platform.Android;
 using Evsanix.DataCapture.Core.Capture;
 using Evsanix.DataCapture.Core.Source;
 using Evsanix.DataCapture.Core.UI;
@@ -104,7 +102,18 @@ using Evsanix.DataCapture.Core.UI.Control.Platform.Android;
 using Evsanix.DataCapture.Core.UI.Icon;
 using Evsanix.DataCapture.Core.UI.Style;
 using Evsanix.DataCapture.Core.UI.Style.Internals;
-using Container = Evsanix.DataCapture.Common.Internals.Container;
+using ArucoDictionaryPreset = Evsanix.DataCapture.Barcode.Data.ArucoDictionaryPreset;
+using BarcodeBatchBasicOverlayStyle = Evsanix.DataCapture.Barcode.Batch.UI.Overlay.BarcodeBatchBasicOverlayStyle;
+using BarcodeFindViewSettingsProxy = Evsanix.DataCapture.Barcode.Find.UI.Platform.Android.BarcodeFindViewSettingsProxy;
+using BarcodePickViewHighlightStyleResponseProxy = Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewHighlightStyleResponseProxy;
+using BarcodePickViewSettingsProxy = Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android.BarcodePickViewSettingsProxy;
+using BarcodeSelectionAimerBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionAimerBehavior;
+using BarcodeSelectionFreezeBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionFreezeBehavior;
+using BarcodeSelectionTapBehavior = Evsanix.DataCapture.Barcode.Selection.Capture.BarcodeSelectionTapBehavior;
+using CapturePreset = Evsanix.DataCapture.Barcode.Data.CapturePreset;
+using SparkScanToastSettingsProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanToastSettingsProxy;
+using SparkScanViewSettingsProxy = Evsanix.DataCapture.Barcode.Spark.UI.Platform.Android.SparkScanViewSettingsProxy;
+using Symbology = Evsanix.DataCapture.Barcode.Data.Symbology;
 
 namespace Evsanix.DataCapture.Barcode;
 
@@ -1703,7 +1712,7 @@ public static class EvsanixBarcodeCapture
                     (BarcodeCapture)p["barcodeCapture"];
                 var view = p["view"] as DataCaptureView;
 
-                return BarcodeCaptureOverlayProxy.CreateProxy(barcodeCapture, view);
+                return BarcodeCaptureOverlayProxy.CreateProxy(barcodeCapture, view, null);
             }
         );
 
