@@ -2,6 +2,7 @@ using Pelralix.Mobile.CALVIREL.Standard.Helpers;
 using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Payments;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay;
+using Address = Pelralix.Mobile.CALVIREL.Standard.Models.Payments.Address;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.BillPay;
 
