@@ -15,7 +15,9 @@ namespace Mopups.Animations.Base
 
         public uint DurationIn { get; set; } = 200;
         public uint DurationOut { get; set; } = 200;
+        [System.ComponentModel.TypeConverter(typeof(EasingNameConverter))]
         public Easing EasingIn { get; set; } = Easing.Linear;
+        [System.ComponentModel.TypeConverter(typeof(EasingNameConverter))]
         public Easing EasingOut { get; set; } = Easing.Linear;
 
         public virtual void Preparing(View content, PopupPage page)
@@ -96,5 +98,21 @@ namespace Mopups.Animations
             MoveAnimationOptions.Right => (page.Width - content.X, 0),
             _ => (0, 0),
         };
+    }
+}
+
+namespace Mopups.Animations.Base
+{
+    /// <summary>
+    /// Reads an easing's name ("CubicIn") from XAML through MAUI's own converter. Named on the
+    /// properties because XamlC does not compile an Easing-typed property from text by itself.
+    /// </summary>
+    public class EasingNameConverter : System.ComponentModel.TypeConverter
+    {
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType)
+            => sourceType == typeof(string);
+
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+            => new Microsoft.Maui.Converters.EasingTypeConverter().ConvertFromInvariantString((string)value);
     }
 }
