@@ -1,4 +1,11 @@
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
+using Pelralix.Mobile.CALVIREL.Standard.Views;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Cards;
+using Pelralix.Mobile.CALVIREL.Standard.Views.CheckoutInstructions;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Order;
+using Pelralix.Mobile.CALVIREL.Standard.Views.WebContent;
+using Pelralix.Mobile.CALVIREL.Standard.Views.WebWrapper;
 
 namespace Pelralix.Mobile.CALVIREL.Standard;
 
@@ -11,7 +18,26 @@ public partial class AppShell
 
     private void Initialize()
     {
-        BindingContext = new AppShellViewModel();
+        // Registered so that pages can reach the shell's view model (the landing page's card
+        // replacement flag).
+        var viewModel = new AppShellViewModel();
+        DependencyService.RegisterSingleton(viewModel);
+        BindingContext = viewModel;
+
+        // The pages that the app opens by route (GoToAsync) over the shell's pages.
+        Routing.RegisterRoute(nameof(CardDetailPageEnhanced), typeof(CardDetailPageEnhanced));
+        Routing.RegisterRoute(nameof(DualCardSelectionPage), typeof(DualCardSelectionPage));
+        Routing.RegisterRoute(nameof(BenefitsLandingPage), typeof(BenefitsLandingPage));
+        Routing.RegisterRoute(nameof(MyBenefitPage), typeof(MyBenefitPage));
+        Routing.RegisterRoute(nameof(HSDiscounts), typeof(HSDiscounts));
+        Routing.RegisterRoute(nameof(ProductListPage), typeof(ProductListPage));
+        Routing.RegisterRoute(nameof(ShoppingCartPage), typeof(ShoppingCartPage));
+        Routing.RegisterRoute(nameof(CheckOutPage), typeof(CheckOutPage));
+        Routing.RegisterRoute(nameof(CheckoutInstructionsPage), typeof(CheckoutInstructionsPage));
+        Routing.RegisterRoute(nameof(StoreFinderPage), typeof(StoreFinderPage));
+        Routing.RegisterRoute(nameof(UpdateLocationPage), typeof(UpdateLocationPage));
+        Routing.RegisterRoute(nameof(WebContentPage), typeof(WebContentPage));
+        Routing.RegisterRoute(nameof(SecondaryLoginPage), typeof(SecondaryLoginPage));
     }
 
     /// <summary>

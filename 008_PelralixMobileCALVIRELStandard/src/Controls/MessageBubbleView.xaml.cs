@@ -1,7 +1,7 @@
 using Pelralix.Mobile.CALVIREL.Standard.Views;
 using System;
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Controls
 {

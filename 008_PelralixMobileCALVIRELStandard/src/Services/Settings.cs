@@ -24,7 +24,7 @@ public static class Settings
     /// <summary>
     /// Whether pages show the shopping cart button.
     /// </summary>
-    public static bool ShowCart => Get(true);
+    public static bool ShowCart { get => Get(true); set => Set(value); }
 
     /// <summary>
     /// Whether logout also ends the session on the server.

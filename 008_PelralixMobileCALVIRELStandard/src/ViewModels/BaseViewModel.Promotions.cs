@@ -9,6 +9,6 @@ public partial class BaseViewModel<T>
     /// The member's landing data: cards and promotions. It is cached under the user name followed
     /// by PromotionCacheSuffix, where the card pages read it back when offline.
     /// </summary>
-    protected static Task<LandingModel> GetMemberPromotions(string userName) =>
+    protected Task<LandingModel> GetMemberPromotions(string userName) =>
         Api.GetSingleAsync<LandingModel>(AppSettingsManager.Settings?.BaseUrl + "benefit/memberpromotions", optionalCacheKey: userName + PromotionCacheSuffix);
 }

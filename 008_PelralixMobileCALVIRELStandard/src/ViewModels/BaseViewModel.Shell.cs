@@ -1,5 +1,8 @@
+using System.Collections.ObjectModel;
 using Controls.UserDialogs.Maui;
 using Pelralix.Mobile.CALVIREL.Standard.Helpers;
+using Pelralix.Mobile.CALVIREL.Standard.Models.User;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
@@ -15,4 +18,46 @@ public partial class BaseViewModel<T>
     /// A short notice that does not wait for the member.
     /// </summary>
     protected static void ShowToast(string message) => UserDialogs.Instance.ShowToast(message);
+
+    /// <summary>
+    /// Whether the member signs in through the legacy sign-in page rather than HS ID.
+    /// </summary>
+    public bool PreferLegacyExperience
+    {
+        get => AppData.PreferLegacyExperience;
+        set
+        {
+            if (AppData.PreferLegacyExperience == value) return;
+            AppData.PreferLegacyExperience = value;
+            OnPropertyChanged();
+        }
+    }
+
+    public bool UserChoseNoToBiometrics => Settings.UserChoseNoToBiometrics;
+
+    /// <summary>
+    /// The app's header image, at the top of the sign-in and enrolment pages.
+    /// </summary>
+    public ImageSource HeaderImage { get; } = ImageSource.FromFile("healthybenefitsheader");
+
+    /// <summary>
+    /// The screen's height in device-independent units.
+    /// </summary>
+    protected static double DeviceHeight => DeviceDisplay.MainDisplayInfo.Height / Math.Max(DeviceDisplay.MainDisplayInfo.Density, 1);
+
+    /// <summary>
+    /// The accounts of the member signed in with HS ID: the stored HS ID refresh token is traded for
+    /// an access token (the new refresh token is kept), which reads the member's account info. Null
+    /// when either step fails.
+    /// </summary>
+    public async Task<ObservableCollection<Account>> FetchAccounts()
+    {
+        var token = await Api.GetHsIdTokenResponse();
+        if (string.IsNullOrWhiteSpace(token?.AccessToken))
+            return null;
+
+        await SecureSettings.SetHsIdRefreshToken(token.RefreshToken);
+        var accountInfo = await Api.GetMemberAccountInfo(token.AccessToken);
+        return accountInfo?.Accounts?.ToObservable();
+    }
 }

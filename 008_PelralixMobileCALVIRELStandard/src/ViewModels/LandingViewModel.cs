@@ -7,8 +7,12 @@ using Pelralix.Mobile.CALVIREL.Standard.Models.User;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.AdditionalOptions;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Cards;
 using Pelralix.Mobile.CALVIREL.Standard.Views;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Cards;
+using Pelralix.Mobile.CALVIREL.Standard.Views.CheckoutInstructions;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Popups;
 using Pelralix.Mobile.CALVIREL.Standard.Views.ShopWithPartners;
 using System.Windows.Input;
@@ -257,7 +261,7 @@ public class LandingViewModel : BaseViewModel<LandingModel>
 
 				// The member data is loaded before the cart and feature flags, and the review
 				// prompt comes last.
-				await this.ExecuteTaskWithBusyAsync(this.FetchCommandInternalAsync(), unBusyCallback: () => { });
+				await this.ExecuteTaskWithBusyAsync(this.FetchCommandInternalAsync(), onCompleted: () => { });
 
 				await this.GetCartAsync();
 
@@ -407,7 +411,7 @@ public class LandingViewModel : BaseViewModel<LandingModel>
                 // refresh after ActivationText was changed on the card instances.
                 this.OnPropertyChanged(nameof(this.CurrentCard));
                 this.OnPropertyChanged(nameof(this.Cards));
-                this.OnPropertyChanged(nameof(this.BindingContext));
+                this.OnPropertyChanged("BindingContext");
             }
         }
 	}
@@ -627,12 +631,14 @@ public class LandingViewModel : BaseViewModel<LandingModel>
                 // Set final result to the string
                 string value = string.IsNullOrWhiteSpace(result) ? string.Empty : string.Format("<html><head><meta name=\"viewport\" content=\"width=device-width; initial-scale=1.0; shrink-to-fit=no; user-scalable=no; height=device-height;\">{0}</head>" + "<body>{1}</body></html>", "<style type='text/css'>@font-face { font-family: 'EnterpriseSans'; src: url('EnterpriseSans-Regular.otf'); }body {font-family: 'EnterpriseSans'; margin: 0; padding: 0;font-size: 18px !important;}h1 {font-family: 'EnterpriseSans';}.s3-section-modal__col-50 { margin-top: 0px; margin-bottom: 0px; }.s3-section-modal__col-50 > ul { margin-top: 0px; margin-bottom: 0px; }.s3-section__row { margin-top: 15px; margin-bottom: 15px; }</style>", result);
 
+                {
                 var messagePopup = new MemberMessagePopup(value);
                 await Services.PopupNavigationService.Instance.PushAsync(messagePopup);
 
                 if (messagePopup.CompletedTask != null)
                 {
                     await messagePopup.CompletedTask;
+                }
                 }
             }
         }

@@ -18,6 +18,7 @@ using XCT = CommunityToolkit.Maui;
 using CSegment = Plugin.SegmentedControl.Maui.SegmentedControl;
 using CSegmentOption = Plugin.SegmentedControl.Maui.SegmentedControlOption;
 using LV = Microsoft.Maui.Controls;
+using Map = Microsoft.Maui.Controls.Maps.Map;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views;
 
@@ -356,5 +357,14 @@ public partial class StoreFinderPage : BaseContentPageNoScrollView
 		};
 
 		Content = new ScrollView { Content = ParentGrid };
+	}
+
+	/// <summary>
+	/// A place picked from the location search shows the stores around it.
+	/// </summary>
+	private void SearchResults_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+	{
+		if (BindingContext is StoreFinderViewModel viewModel && e.CurrentSelection.FirstOrDefault() is Placemark place)
+			viewModel.SelectedLocation = place;
 	}
 }

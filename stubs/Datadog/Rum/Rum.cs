@@ -61,6 +61,10 @@ public enum RumActionType
 public interface IRumMonitor
 {
     void AddAction(RumActionType type, string name, IDictionary<string, Java.Lang.Object> attributes);
+
+    void StartView(Java.Lang.Object key, string name, IDictionary<string, Java.Lang.Object> attributes);
+
+    void StopView(Java.Lang.Object key, IDictionary<string, Java.Lang.Object> attributes);
 }
 
 public static class GlobalRumMonitor
@@ -72,6 +76,14 @@ public static class GlobalRumMonitor
     sealed class RumMonitor : IRumMonitor
     {
         public void AddAction(RumActionType type, string name, IDictionary<string, Java.Lang.Object> attributes)
+        {
+        }
+
+        public void StartView(Java.Lang.Object key, string name, IDictionary<string, Java.Lang.Object> attributes)
+        {
+        }
+
+        public void StopView(Java.Lang.Object key, IDictionary<string, Java.Lang.Object> attributes)
         {
         }
     }

@@ -1,6 +1,9 @@
 // Stand-in for the Mopups package's popup animations (see README): what MopupService runs while a
 // popup comes and goes on a page that a device draws. The background fades in and out; the scale
 // animation also scales the content and moves it in from, and out to, an edge of the page.
+using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
 using Mopups.Animations.Base;
 using Mopups.Enums;
 using Mopups.Pages;
@@ -15,7 +18,9 @@ namespace Mopups.Animations.Base
 
         public uint DurationIn { get; set; } = 200;
         public uint DurationOut { get; set; } = 200;
+        [TypeConverter(typeof(EasingNameConverter))]
         public Easing EasingIn { get; set; } = Easing.Linear;
+        [TypeConverter(typeof(EasingNameConverter))]
         public Easing EasingOut { get; set; } = Easing.Linear;
 
         public virtual void Preparing(View content, PopupPage page)
@@ -51,6 +56,17 @@ namespace Mopups.Animations.Base
                 .Commit(page, nameof(FadeBackground), length: length, easing: easing, finished: (_, _) => done.TrySetResult());
             return done.Task;
         }
+    }
+
+    /// <summary>An easing by the name of one of MAUI's, "CubicIn" for Easing.CubicIn, as the popups'
+    /// XAML gives it.</summary>
+    public sealed class EasingNameConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(string);
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) =>
+            typeof(Easing).GetField(value as string ?? string.Empty, BindingFlags.Public | BindingFlags.Static)?.GetValue(null)
+            ?? throw new FormatException($"No easing is named {value}.");
     }
 }
 

@@ -4,7 +4,6 @@ using Pelralix.Mobile.CALVIREL.Standard.Models;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Resources.Styles
 {
-    [XamlFilePath ("Resources/Styles/BaseStyle.xaml")]
     public partial class BaseStyle : global::Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>

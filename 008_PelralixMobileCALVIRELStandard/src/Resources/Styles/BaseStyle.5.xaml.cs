@@ -12,6 +12,8 @@ public partial class BaseStyle : ResourceDictionary
 /// </summary>
 public BaseStyle() {
 	Initialize();
+	Add("LocationTemplate", CreatePlacemarkAddressTemplate());
+	Add("StoreFinderListTemplate", CreateStoreTemplate());
 }
 
 private void Initialize() {

@@ -8,7 +8,6 @@ using Microsoft.Maui.Graphics;
 namespace Pelralix.Mobile.CALVIREL.Standard.Resources.Styles
 {
 
-    [Microsoft.Maui.Controls.Xaml.XamlFilePath("Resources/Styles/BaseStyle.xaml")]
     public partial class BaseStyle : Microsoft.Maui.Controls.ResourceDictionary
     {
         /// <summary>

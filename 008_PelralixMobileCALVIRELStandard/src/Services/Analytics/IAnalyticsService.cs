@@ -18,4 +18,5 @@ public interface IAnalyticsService
     void UpdateUserConsentForAnalytics(bool enabled);
     void TrackAction(string name, AppTrackingEvent appTrackingEvent);
     void TrackApiAction(string name, string content);
+    void LogError(string message, Exception exception, Dictionary<string, object> attributes);
 }

@@ -57,7 +57,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Login
             AppData.IsAuthenticated = false;
             CanContinue = false;
 
-            ConnectivityManager.ConnectivityEventHandler -= ConnectivityManager_ConnectivityEventHandler;
+            ConnectivityManager.ConnectivityEventHandler -= ConnectivityChangedEventHandler;
             // Each reconnection reruns FetchCommand. DisposeMe removes this subscription so a
             // disposed page is not fetched again.
             ConnectivityManager.ConnectivityEventHandler += ConnectivityChangedEventHandler;

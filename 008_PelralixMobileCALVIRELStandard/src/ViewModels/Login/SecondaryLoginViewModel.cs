@@ -21,6 +21,12 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Login;
 /// </summary>
 public class SecondaryLoginViewModel : LoginViewModel
 {
+    /// <summary>
+    /// The server's answer to an expired or revoked refresh token: the member is simply asked to
+    /// sign in again, without an alert.
+    /// </summary>
+    private const string UnWantedErrorMessage = "The refresh token is invalid or has expired.";
+
     private Action<bool> _postLoginAction;
 
     public Action<bool> PostLoginAction

@@ -1,11 +1,9 @@
 using Microsoft.Extensions.DependencyInjection;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
-using Pelralix.Mobile.CALVIREL.Standard.Services.IO.GraphQLService.Enums;
 using Pelralix.Mobile.CALVIREL.Standard.Services.LoadingIndicator;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Login;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
-using Pelralix.Mobile.CALVIREL.Standard.Views.Orders;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Profile;
 using System;
 using System.IO.Compression;

@@ -76,3 +76,13 @@ public interface IValueCallback : IJavaObject
 {
     void OnReceiveValue(Java.Lang.Object value);
 }
+
+/// <summary>The web views' cookie store. No page loads here, so it holds no cookie for any
+/// address.</summary>
+[Register("android/webkit/CookieManager", DoNotGenerateAcw = true)]
+public class CookieManager : Java.Lang.Object
+{
+    public static CookieManager Instance { get; } = new CookieManager();
+
+    public virtual string GetCookie(string url) => null;
+}

@@ -183,4 +183,13 @@ public class AnalyticsServiceImpl : IAnalyticsService
         _ddlogger?.I($"Event logged: {name}", null, attr.ToDatadogAttributes());
     }
 
+    /// <summary>
+    /// Logs a handled error to Datadog with its details, whatever the tracking setting.
+    /// </summary>
+    public void LogError(string message, Exception exception, Dictionary<string, object> attributes)
+    {
+        var details = string.Join(", ", attributes?.Select(t => $"{t.Key}={t.Value}") ?? []);
+        _ddlogger?.E($"{message}: {exception?.Message} ({details})");
+    }
+
 }
