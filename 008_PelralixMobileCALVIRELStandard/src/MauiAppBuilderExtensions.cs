@@ -20,7 +20,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard
     {
         public static MauiAppBuilder RegisterAppServices(this MauiAppBuilder mauiAppBuilder)
         {
-            mauiAppBuilder.Services.AddTransient<IApiManager, ApiManager>();
+            mauiAppBuilder.Services.AddSingleton<IApiManager, ApiManager>();
             mauiAppBuilder.Services.AddTransient<IOrderService, OrderService>();
             mauiAppBuilder.Services.AddTransient<IContentService, ContentService>();
             mauiAppBuilder.Services.AddTransient<ICardService, CardService>();

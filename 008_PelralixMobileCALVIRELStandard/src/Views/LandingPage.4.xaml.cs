@@ -5,6 +5,15 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views;
 public partial class LandingPage : BaseContentPage
 {
 	/// <summary>
+	/// The member's landing data is fetched each time the page shows, as the other pages fetch theirs.
+	/// </summary>
+	protected override void OnAppearing()
+	{
+		base.OnAppearing();
+		(BindingContext as LandingViewModel)?.FetchCommand.Execute(null);
+	}
+
+	/// <summary>
 	/// Builds one group of an expanded section: its caption and a row per promotion, whose tap
 	/// opens the promotion's benefits (LandingViewModel.ExpanderClickCommand).
 	/// </summary>

@@ -360,6 +360,19 @@ public partial class StoreFinderPage : BaseContentPageNoScrollView
 	}
 
 	/// <summary>
+	/// The view model moves this page's map; the stores are fetched each time the page shows.
+	/// </summary>
+	protected override void OnAppearing()
+	{
+		base.OnAppearing();
+		if (BindingContext is StoreFinderViewModel viewModel)
+		{
+			viewModel.MyMap = StoreMap;
+			viewModel.FetchCommand.Execute(null);
+		}
+	}
+
+	/// <summary>
 	/// A place picked from the location search shows the stores around it.
 	/// </summary>
 	private void SearchResults_OnSelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -14,6 +14,7 @@ public BaseStyle() {
 	Initialize();
 	Add("LocationTemplate", CreatePlacemarkAddressTemplate());
 	Add("StoreFinderListTemplate", CreateStoreTemplate());
+	Add("RegularTextStyle", new Style(typeof(Label)));
 }
 
 private void Initialize() {

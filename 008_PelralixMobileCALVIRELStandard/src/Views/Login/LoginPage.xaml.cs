@@ -40,6 +40,7 @@ public partial class LoginPage : BaseContentPage
 		// Subscribed here and removed in OnDisappearing, so each appearance adds exactly one
 		// handler.
 		CurrentViewModel.PropertyChanged += CurrentViewModel_PropertyChanged;
+		CurrentViewModel.FetchCommand.Execute(null);
 	}
 
 	protected override void OnDisappearing()
