@@ -42,6 +42,7 @@ namespace Evsanix.DataCapture.Barcode.Find.Capture
                 return new Platform.Android.BarcodeFindProxy(
                     (Platform.Android.BarcodeFindSettingsProxy)settings.Implementation);
             });
+            IBarcodeFind.RecommendedCameraSettings = () => new CameraSettings(Platform.Android.BarcodeFindProxy.RecommendedCameraSettingsProxy);
         }
 
         internal IBarcodeFind Implementation { get; private set; }

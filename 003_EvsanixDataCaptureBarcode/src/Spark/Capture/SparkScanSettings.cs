@@ -7,7 +7,6 @@ using Evsanix.DataCapture.Barcode.Spark.Capture.Internals;
 using Evsanix.DataCapture.Barcode.Spark.Capture.Platform.Android;
 using Evsanix.DataCapture.Common.Internals;
 using Evsanix.DataCapture.Core.Source;
-using Container = Evsanix.DataCapture.Common.Internals.Container;
 
 namespace Evsanix.DataCapture.Barcode.Spark.Capture
 {
