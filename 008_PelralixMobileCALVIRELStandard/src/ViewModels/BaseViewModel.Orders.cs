@@ -17,12 +17,6 @@ public partial class BaseViewModel<T>
     }
 
     /// <summary>
-    /// The pages show their loading indicator while IsBusy is set, so clearing it hides the
-    /// indicator.
-    /// </summary>
-    protected void HideLoading() => IsBusy = false;
-
-    /// <summary>
     /// The app's main-thread dispatcher, for work that a background continuation hands to the UI.
     /// </summary>
     protected IDispatcher Dispatcher => Application.Current?.Dispatcher;

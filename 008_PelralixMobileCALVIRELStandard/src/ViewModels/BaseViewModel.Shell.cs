@@ -1,5 +1,6 @@
 using Controls.UserDialogs.Maui;
 using Pelralix.Mobile.CALVIREL.Standard.Helpers;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
@@ -15,4 +16,25 @@ public partial class BaseViewModel<T>
     /// A short notice that does not wait for the member.
     /// </summary>
     protected static void ShowToast(string message) => UserDialogs.Instance.ShowToast(message);
+
+    /// <summary>
+    /// Whether the member signs in through the legacy sign-in page rather than HS ID.
+    /// </summary>
+    public bool PreferLegacyExperience
+    {
+        get => AppData.PreferLegacyExperience;
+        set
+        {
+            if (AppData.PreferLegacyExperience == value) return;
+            AppData.PreferLegacyExperience = value;
+            OnPropertyChanged();
+        }
+    }
+
+    public bool UserChoseNoToBiometrics => Settings.UserChoseNoToBiometrics;
+
+    /// <summary>
+    /// The screen's height in device-independent units.
+    /// </summary>
+    protected static double DeviceHeight => DeviceDisplay.MainDisplayInfo.Height / Math.Max(DeviceDisplay.MainDisplayInfo.Density, 1);
 }

@@ -1,6 +1,9 @@
 // Stand-in for the Mopups package's popup animations (see README): what MopupService runs while a
 // popup comes and goes on a page that a device draws. The background fades in and out; the scale
 // animation also scales the content and moves it in from, and out to, an edge of the page.
+using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
 using Mopups.Animations.Base;
 using Mopups.Enums;
 using Mopups.Pages;
@@ -15,9 +18,9 @@ namespace Mopups.Animations.Base
 
         public uint DurationIn { get; set; } = 200;
         public uint DurationOut { get; set; } = 200;
-        [System.ComponentModel.TypeConverter(typeof(EasingNameConverter))]
+        [TypeConverter(typeof(EasingNameConverter))]
         public Easing EasingIn { get; set; } = Easing.Linear;
-        [System.ComponentModel.TypeConverter(typeof(EasingNameConverter))]
+        [TypeConverter(typeof(EasingNameConverter))]
         public Easing EasingOut { get; set; } = Easing.Linear;
 
         public virtual void Preparing(View content, PopupPage page)
@@ -53,6 +56,17 @@ namespace Mopups.Animations.Base
                 .Commit(page, nameof(FadeBackground), length: length, easing: easing, finished: (_, _) => done.TrySetResult());
             return done.Task;
         }
+    }
+
+    /// <summary>An easing by the name of one of MAUI's, "CubicIn" for Easing.CubicIn, as the popups'
+    /// XAML gives it.</summary>
+    public sealed class EasingNameConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(string);
+
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) =>
+            typeof(Easing).GetField(value as string ?? string.Empty, BindingFlags.Public | BindingFlags.Static)?.GetValue(null)
+            ?? throw new FormatException($"No easing is named {value}.");
     }
 }
 
@@ -98,21 +112,5 @@ namespace Mopups.Animations
             MoveAnimationOptions.Right => (page.Width - content.X, 0),
             _ => (0, 0),
         };
-    }
-}
-
-namespace Mopups.Animations.Base
-{
-    /// <summary>
-    /// Reads an easing's name ("CubicIn") from XAML through MAUI's own converter. Named on the
-    /// properties because XamlC does not compile an Easing-typed property from text by itself.
-    /// </summary>
-    public class EasingNameConverter : System.ComponentModel.TypeConverter
-    {
-        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType)
-            => sourceType == typeof(string);
-
-        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
-            => new Microsoft.Maui.Converters.EasingTypeConverter().ConvertFromInvariantString((string)value);
     }
 }

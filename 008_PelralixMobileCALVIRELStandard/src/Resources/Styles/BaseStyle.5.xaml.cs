@@ -12,6 +12,9 @@ public partial class BaseStyle : ResourceDictionary
 /// </summary>
 public BaseStyle() {
 	Initialize();
+	Add("LocationTemplate", CreatePlacemarkAddressTemplate());
+	Add("StoreFinderListTemplate", CreateStoreTemplate());
+	Add("RegularTextStyle", new Style(typeof(Label)));
 }
 
 private void Initialize() {
