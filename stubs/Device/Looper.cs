@@ -48,13 +48,13 @@ sealed class Looper : SynchronizationContext, IDispatcher, IDispatcherProvider
     public override void OperationCompleted() => Interlocked.Decrement(ref operations);
 
     /// <summary>Runs the work, then waits until the main thread has had nothing to do for a while
-    /// and the app has settled (for 5 seconds at most), so what the work started (navigation,
+    /// and the app has settled (for 20 seconds at most), so what the work started (navigation,
     /// awaits) has ended, and gives back what then reads.</summary>
     public Task<T> RunAndSettle<T>(Action work, Func<T> read)
     {
         var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
         Post(_ => work(), null);
-        Settle(DateTime.UtcNow.AddSeconds(5), () =>
+        Settle(DateTime.UtcNow.AddSeconds(20), () =>
         {
             try
             {
