@@ -15,6 +15,22 @@ public BaseStyle() {
 	Add("LocationTemplate", CreatePlacemarkAddressTemplate());
 	Add("StoreFinderListTemplate", CreateStoreTemplate());
 	Add("RegularTextStyle", new Style(typeof(Label)));
+	foreach (var key in new[] { "PageTitle", "PageSubTitle", "PageSubTitleNoMargin", "SmallLabelStyle", "BodyTextStyle", "BoldFontStyle" })
+		Add(key, new Style(typeof(Label)));
+	Add("LinkSpanStyle", new Style(typeof(Span)));
+	Add("RoundedFrameBasic", new Style(typeof(Border)));
+	foreach (var key in new[] { "PrimaryButtonStyle", "SecondaryButtonStyle", "InstructionBodyButtonStyle" })
+		Add(key, new Style(typeof(Button)));
+	// The aliases the fonts are registered under at startup.
+	Add("Regular", "Regular");
+	Add("Bold", "Bold");
+	Add("TinyMargin", new Thickness(2));
+	Add("SmallMargin", new Thickness(5));
+	Add("MediumTopMargin", new Thickness(0, 10, 0, 0));
+	Add("PageMargin", new Thickness(20));
+	Add("LeftContentMargin", new Thickness(20, 0, 0, 0));
+	Add("LeftRightMargin", new Thickness(20, 0));
+	Add("LeftRightLargeMargin", new Thickness(30, 0));
 }
 
 private void Initialize() {
