@@ -1,22 +1,11 @@
-using System;
-using Evsanix.DataCapture.Core.Source;
-using Evsanix.DataCapture.Common.Internals;
+using Evsanix.DataCapture.Barcode.Capture.Internals;
 
 namespace Evsanix.DataCapture.Barcode.Ar.Capture.Internals
 {
     /// <summary>
-    /// Gives the camera settings recommended for the AR mode, through the providers the platform
-    /// registers.
+    /// Gives the camera settings recommended for the AR mode.
     /// </summary>
-    internal class BarcodeArStatic : IBarcodeArStatic
+    internal class BarcodeArStatic : RecommendedCameraSettingsStatic, IBarcodeArStatic
     {
-        private Func<CameraSettings> recommendedCameraSettingsProvider;
-
-        public CameraSettings RecommendedCameraSettings => recommendedCameraSettingsProvider != null
-            ? recommendedCameraSettingsProvider()
-            : throw new InvalidOperationException("Camera settings provider not registered");
-
-        public void RegisterRecommendedCameraSettingsProvider(Func<CameraSettings> provider)
-            => recommendedCameraSettingsProvider = provider.RequireNotNull(nameof(provider));
     }
 }

@@ -1,22 +1,11 @@
-using System;
-using Evsanix.DataCapture.Core.Source;
-using Evsanix.DataCapture.Common.Internals;
+using Evsanix.DataCapture.Barcode.Capture.Internals;
 
 namespace Evsanix.DataCapture.Barcode.Batch.Capture.Internals
 {
     /// <summary>
-    /// Gives the camera settings recommended for barcode batch, through the providers the
-    /// platform registers.
+    /// Gives the camera settings recommended for barcode batch.
     /// </summary>
-    internal class BarcodeBatchStatic : IBarcodeBatchStatic
+    internal class BarcodeBatchStatic : RecommendedCameraSettingsStatic, IBarcodeBatchStatic
     {
-        private Func<CameraSettings> recommendedCameraSettingsProvider;
-
-        public CameraSettings RecommendedCameraSettings => recommendedCameraSettingsProvider != null
-            ? recommendedCameraSettingsProvider()
-            : throw new InvalidOperationException("Camera settings provider not registered");
-
-        public void RegisterRecommendedCameraSettingsProvider(Func<CameraSettings> provider)
-            => recommendedCameraSettingsProvider = provider.RequireNotNull(nameof(provider));
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Evsanix.DataCapture.Core.UI.Style;
 using Evsanix.DataCapture.Common.Internals;
+using Evsanix.DataCapture.Barcode.UI.Internals;
 
 namespace Evsanix.DataCapture.Barcode.Count.UI.Internals
 {
@@ -8,13 +9,12 @@ namespace Evsanix.DataCapture.Barcode.Count.UI.Internals
     /// Gives the count view's default brushes and tells whether the device supports a hardware
     /// trigger for it, through the providers the platform registers.
     /// </summary>
-    internal class BarcodeCountViewStatic : IBarcodeCountViewStatic
+    internal class BarcodeCountViewStatic : HardwareTriggerStatic, IBarcodeCountViewStatic
     {
         private Func<Brush> defaultRecognizedBrushProvider;
         private Func<Brush> defaultNotInListBrushProvider;
         private Func<Brush> defaultAcceptedBrushProvider;
         private Func<Brush> defaultRejectedBrushProvider;
-        private Func<bool> hardwareTriggerSupportedProvider;
 
         public Brush DefaultRecognizedBrush => defaultRecognizedBrushProvider != null
             ? defaultRecognizedBrushProvider()
@@ -43,12 +43,5 @@ namespace Evsanix.DataCapture.Barcode.Count.UI.Internals
 
         public void RegisterDefaultRejectedBrushProvider(Func<Brush> provider)
             => defaultRejectedBrushProvider = provider.RequireNotNull(nameof(provider));
-
-        public bool HardwareTriggerSupported => hardwareTriggerSupportedProvider != null
-            ? hardwareTriggerSupportedProvider()
-            : throw new InvalidOperationException("Hardware trigger provider not registered");
-
-        public void RegisterHardwareTriggerSupportedProvider(Func<bool> provider)
-            => hardwareTriggerSupportedProvider = provider.RequireNotNull(nameof(provider));
     }
 }

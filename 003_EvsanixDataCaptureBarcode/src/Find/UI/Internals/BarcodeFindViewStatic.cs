@@ -1,21 +1,11 @@
-using System;
-using Evsanix.DataCapture.Common.Internals;
+using Evsanix.DataCapture.Barcode.UI.Internals;
 
 namespace Evsanix.DataCapture.Barcode.Find.UI.Internals
 {
     /// <summary>
-    /// Tells whether the device supports a hardware trigger for the find view, through the
-    /// providers the platform registers.
+    /// Tells whether the device supports a hardware trigger for the find view.
     /// </summary>
-    internal class BarcodeFindViewStatic : IBarcodeFindViewStatic
+    internal class BarcodeFindViewStatic : HardwareTriggerStatic, IBarcodeFindViewStatic
     {
-        private Func<bool> hardwareTriggerSupportedProvider;
-
-        public bool HardwareTriggerSupported => hardwareTriggerSupportedProvider != null
-            ? hardwareTriggerSupportedProvider()
-            : throw new InvalidOperationException("Hardware trigger provider not registered");
-
-        public void RegisterHardwareTriggerSupportedProvider(Func<bool> provider)
-            => hardwareTriggerSupportedProvider = provider.RequireNotNull(nameof(provider));
     }
 }

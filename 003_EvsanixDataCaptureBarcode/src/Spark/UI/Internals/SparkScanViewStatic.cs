@@ -1,6 +1,7 @@
 using System;
 using Evsanix.DataCapture.Core.UI.Style;
 using Evsanix.DataCapture.Common.Internals;
+using Evsanix.DataCapture.Barcode.UI.Internals;
 
 namespace Evsanix.DataCapture.Barcode.Spark.UI.Internals
 {
@@ -8,17 +9,9 @@ namespace Evsanix.DataCapture.Barcode.Spark.UI.Internals
     /// Tells whether the device supports a hardware trigger for the SparkScan view, and gives its
     /// default brush, through the providers the platform registers.
     /// </summary>
-    internal class SparkScanViewStatic : ISparkScanViewStatic
+    internal class SparkScanViewStatic : HardwareTriggerStatic, ISparkScanViewStatic
     {
-        private Func<bool> hardwareTriggerSupportedProvider;
         private Func<Brush> defaultBrushProvider;
-
-        public bool HardwareTriggerSupported => hardwareTriggerSupportedProvider != null
-            ? hardwareTriggerSupportedProvider()
-            : throw new InvalidOperationException("Hardware trigger provider not registered");
-
-        public void RegisterHardwareTriggerSupportedProvider(Func<bool> provider)
-            => hardwareTriggerSupportedProvider = provider.RequireNotNull(nameof(provider));
 
         public Brush DefaultBrush => defaultBrushProvider != null
             ? defaultBrushProvider()
