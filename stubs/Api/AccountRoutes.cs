@@ -94,7 +94,7 @@ public static class AccountRoutes
 
         app.MapGet("/api/users/profile", (HttpRequest request) =>
         {
-            var member = SignedMember(store, request);
+            var member = store.SignedMember(request);
             if (member is null)
                 return Unauthorized();
             lock (member)
@@ -113,7 +113,7 @@ public static class AccountRoutes
         // Fields left out of the profile sent keep their values; the email is the member's log-in.
         app.MapPost("/api/users/profile", (HttpRequest request, ProfileUpdate body) =>
         {
-            var member = SignedMember(store, request);
+            var member = store.SignedMember(request);
             if (member is null)
                 return Unauthorized();
             var fields = body?.Profile;
@@ -206,9 +206,6 @@ public static class AccountRoutes
             return string.IsNullOrEmpty(redirectUri) ? Results.Ok() : Results.Redirect(redirectUri);
         });
     }
-
-    static Member SignedMember(Store store, HttpRequest request) =>
-        store.Bearer(request, TokenKind.Access) is { } token ? store.FindMember(token.MemberId) : null;
 
     /// <summary>The body of LoginModel: its OAuth names, and the member's details as JSON text in "data".</summary>
     static IResult SignedIn(Store store, HttpRequest request, Member member, string session, Token refresh)

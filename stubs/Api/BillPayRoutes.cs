@@ -156,8 +156,7 @@ public static class BillPayRoutes
     /// <summary>Runs the request for the member whose access token it carries, one request of a member at a time.</summary>
     internal static IResult Signed(Store store, HttpRequest request, Func<Member, IResult> handle)
     {
-        var token = store.Bearer(request, TokenKind.Access);
-        var member = token is null ? null : store.FindMember(token.MemberId);
+        var member = store.SignedMember(request);
         if (member is null)
             return Results.Json(new { error = "invalid_token" }, statusCode: StatusCodes.Status401Unauthorized);
         lock (member)

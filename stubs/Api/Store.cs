@@ -125,4 +125,8 @@ public class Store
         var header = request.Headers.Authorization.ToString();
         return header.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? Find(header[7..].Trim(), kind) : null;
     }
+
+    /// <summary>The member whose live access token the request carries.</summary>
+    public Member SignedMember(HttpRequest request) =>
+        Bearer(request, TokenKind.Access) is { } token ? FindMember(token.MemberId) : null;
 }
