@@ -23,6 +23,7 @@ public static class Program
         app.MapAccountRoutes(store);
         app.MapScannerRoutes(store);
         app.MapBillPayRoutes(store);
+        app.MapContentRoutes(store);
         return app;
     }
 }

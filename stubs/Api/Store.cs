@@ -53,6 +53,8 @@ public class Seed
     public Dictionary<string, bool> Features { get; set; } = [];
     public List<Product> Products { get; set; } = [];
     public BillPayProgram BillPay { get; set; } = new();
+    /// <summary>The content server's texts: site key, then content key.</summary>
+    public Dictionary<string, Dictionary<string, string>> Content { get; set; } = [];
 }
 
 /// <summary>

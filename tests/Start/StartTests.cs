@@ -1,5 +1,3 @@
-using Pelralix.Mobile.Calvirel;
-using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Views;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
 using Pelralix.Mobile.CALVIREL.Tests.Services;
@@ -14,17 +12,13 @@ public class StartTests
     [Fact]
     public async Task TheAppStartsOnTheLoginPageAndLogsTheMemberIn()
     {
-        await using var server = Api.Program.Start();
-        var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, Directory.CreateTempSubdirectory().FullName);
-        Assert.Null(phone.Crash);
-        Assert.IsType<LoginPage>(phone.CurrentPage);
+        await using var app = await AppOnDevice.StartAsync();
+        Assert.Null(app.Phone.Crash);
+        Assert.IsType<LoginPage>(app.Phone.CurrentPage);
+        Assert.Contains("[3] [ Log In ]", app.Screen);
 
-        AppSettingsManager.Settings.BaseUrl = server.Urls.Single() + "/api/";
-        Assert.Contains("[3] [ Log In ]", await phone.Screen());
-        await phone.Send("type 1 mira.caldwell@example.com");
-        await phone.Send("type 2 Garden-Path-7");
-        await phone.Send("tap 3");
+        await app.LogInAsync();
 
-        Assert.IsType<LandingPage>(phone.CurrentPage);
+        Assert.IsType<LandingPage>(app.Phone.CurrentPage);
     }
 }

@@ -1,0 +1,78 @@
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Microsoft.AspNetCore.Builder;
+using Pelralix.Mobile.Calvirel;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
+
+namespace Pelralix.Mobile.CALVIREL.Tests;
+
+/// <summary>
+/// The app as the device starts it (MainApplication, then the launcher activity), with the backend
+/// stand-in on a free port: the loaded settings' base URLs, which the settings file points at
+/// 127.0.0.1:5080, are pointed at it. A test taps controls by their text, as a user reads them.
+/// </summary>
+public sealed class AppOnDevice : IAsyncDisposable
+{
+    const string SettingsServer = "http://127.0.0.1:5080";
+
+    public WebApplication Server { get; private init; }
+
+    public global::Device.Phone Phone { get; private init; }
+
+    /// <summary>The screen as the last command left it.</summary>
+    public string Screen { get; private set; }
+
+    public static async Task<AppOnDevice> StartAsync()
+    {
+        // A start is a new process on a phone: the app's session state starts empty.
+        foreach (var field in typeof(AppData).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
+            field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        var server = Api.Program.Start();
+        var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, Directory.CreateTempSubdirectory().FullName);
+        var app = new AppOnDevice { Server = server, Phone = phone };
+        app.PointSettingsAtServer();
+        app.Screen = await phone.Screen();
+        return app;
+    }
+
+    /// <summary>Points the base URLs of the settings the app has loaded at the test's server.</summary>
+    public void PointSettingsAtServer()
+    {
+        var settings = AppSettingsManager.Settings;
+        foreach (var property in settings.GetType().GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite))
+            if (property.GetValue(settings) is string url && url.StartsWith(SettingsServer))
+                property.SetValue(settings, Server.Urls.Single() + url[SettingsServer.Length..]);
+    }
+
+    /// <summary>Logs the member in on the log-in page by typing and tapping.</summary>
+    public async Task<string> LogInAsync(string email = "mira.caldwell@example.com", string password = "Garden-Path-7")
+    {
+        await Type("Email Address", email);
+        await Type("Password", password);
+        return await Tap("[ Log In ]");
+    }
+
+    public async Task<string> Send(string command) => Screen = await Phone.Send(command);
+
+    /// <summary>Taps the first control whose line holds the text.</summary>
+    public Task<string> Tap(string text) => Send($"tap {Number(text)}");
+
+    /// <summary>Types into the first control whose line holds the label.</summary>
+    public Task<string> Type(string label, string text) => Send($"type {Number(label)} {text}");
+
+    public Task<string> Back() => Send("back");
+
+    /// <summary>The number of the first control on the screen whose line holds the text.</summary>
+    public int Number(string text)
+    {
+        foreach (Match line in Regex.Matches(Screen ?? "", @"^\[(\d+)\] (.*)$", RegexOptions.Multiline))
+            if (line.Groups[2].Value.Contains(text, StringComparison.Ordinal))
+                return int.Parse(line.Groups[1].Value);
+        throw new Xunit.Sdk.XunitException($"No control holds \"{text}\" on the screen:{Environment.NewLine}{Screen}");
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        await Server.DisposeAsync();
+    }
+}
