@@ -18,4 +18,14 @@ public sealed class ActivityAttribute : Attribute
     public ScreenOrientation ScreenOrientation { get; set; }
 
     public ConfigChanges ConfigurationChanges { get; set; }
+
+    public string Label { get; set; }
+
+    public string Icon { get; set; }
+
+    public bool NoHistory { get; set; }
+
+    public bool Exported { get; set; }
+
+    public Android.Views.SoftInput WindowSoftInputMode { get; set; }
 }

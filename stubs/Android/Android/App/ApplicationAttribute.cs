@@ -6,4 +6,8 @@ namespace Android.App;
 public sealed class ApplicationAttribute : Attribute
 {
     public string Name { get; set; }
+
+    public bool Debuggable { get; set; }
+
+    public string Label { get; set; }
 }

@@ -23,4 +23,21 @@ public struct Color : IEquatable<Color>
     public static bool operator ==(Color left, Color right) => left.argb == right.argb;
 
     public static bool operator !=(Color left, Color right) => left.argb != right.argb;
+
+    /// <summary>Android's colour text: #RRGGBB or #AARRGGBB.</summary>
+    public static Color ParseColor(string colorString)
+    {
+        var hex = colorString?.StartsWith('#') == true ? colorString[1..] : null;
+        if (hex is null || (hex.Length != 6 && hex.Length != 8) || !uint.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out var value))
+        {
+            throw new ArgumentException("Unknown color");
+        }
+        return new Color((int)(hex.Length == 6 ? 0xFF000000 | value : value));
+    }
+
+    public static Color Transparent => new Color(0);
+
+    public static Color White => new Color(unchecked((int)0xFFFFFFFF));
+
+    public static Color Black => new Color(unchecked((int)0xFF000000));
 }

@@ -11,4 +11,21 @@ public class Typeface : Java.Lang.Object
         : base(javaReference, transfer)
     {
     }
+
+    Typeface(string assetPath)
+    {
+        AssetPath = assetPath;
+    }
+
+    /// <summary>The asset file the font was loaded from.</summary>
+    public string AssetPath { get; }
+
+    /// <summary>The font of an asset file the app ships; a missing one cannot be loaded.</summary>
+    public static Typeface CreateFromAsset(Content.Res.AssetManager mgr, string path)
+    {
+        using (mgr.Open(path))
+        {
+            return new Typeface(path);
+        }
+    }
 }

@@ -5,6 +5,7 @@ namespace Android.Content.PM;
 [Flags]
 public enum ConfigChanges
 {
+    KeyboardHidden = 0x20,
     Orientation = 0x80,
     ScreenLayout = 0x100,
     UiMode = 0x200,

@@ -25,4 +25,38 @@ public class Resources : Java.Lang.Object
         var group = table?.GetNestedTypes().FirstOrDefault(type => string.Equals(type.Name, defType, StringComparison.OrdinalIgnoreCase));
         return group?.GetField(name, BindingFlags.Public | BindingFlags.Static)?.GetValue(null) as int? ?? 0;
     }
+
+    public AssetManager Assets => AssetManager.Instance;
+
+    /// <summary>The string of that id, from the app's values files.</summary>
+    public virtual string GetString(int id)
+        => ResourceFiles.Value("String", "string", id)?.Value ?? throw new NotFoundException($"String resource ID #0x{id:x}");
+
+    /// <summary>The items of the string array of that id, from the app's values files.</summary>
+    public virtual string[] GetTextArray(int id)
+        => ResourceFiles.Value("Array", "string-array", id)?.Elements("item").Select(item => item.Value).ToArray()
+            ?? throw new NotFoundException($"Array resource ID #0x{id:x}");
+
+    public virtual string[] GetStringArray(int id) => GetTextArray(id);
+
+    /// <summary>The colour of that id (#RRGGBB or #AARRGGBB), from the app's values files.</summary>
+    public virtual Graphics.Color GetColor(int id, Theme theme)
+    {
+        var value = ResourceFiles.Value("Color", "color", id)?.Value ?? throw new NotFoundException($"Color resource ID #0x{id:x}");
+        return Graphics.Color.ParseColor(value);
+    }
+
+    [Register("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
+    public class NotFoundException : Java.Lang.RuntimeException
+    {
+        public NotFoundException(string message)
+            : base(message)
+        {
+        }
+    }
+
+    [Register("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
+    public sealed class Theme : Java.Lang.Object
+    {
+    }
 }

@@ -10,4 +10,16 @@ public class Toolbar : Android.Views.ViewGroup
         : base(context)
     {
     }
+
+    public virtual string Title { get; set; }
+
+    /// <summary>The navigation (up) button was tapped.</summary>
+    public event EventHandler<NavigationClickEventArgs> NavigationClick;
+
+    public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs(this));
+
+    public class NavigationClickEventArgs(Android.Views.View view) : EventArgs
+    {
+        public Android.Views.View View { get; } = view;
+    }
 }

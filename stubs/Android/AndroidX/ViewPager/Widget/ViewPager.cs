@@ -1,0 +1,157 @@
+// Stand-in for the Android platform (see README): AndroidX's pager and its adapters. The pager shows
+// the adapter's current page as its child; moving to another page makes that page (a fragment
+// adapter adds the page's fragment to the pager) and tells the page-change listeners.
+using Android.Runtime;
+using Android.Views;
+using AndroidX.Fragment.App;
+
+namespace AndroidX.ViewPager.Widget;
+
+[Register("androidx/viewpager/widget/ViewPager", DoNotGenerateAcw = true)]
+public class ViewPager : ViewGroup
+{
+    PagerAdapter adapter;
+    int currentItem;
+    Java.Lang.Object currentPage;
+
+    public ViewPager(Android.Content.Context context)
+        : base(context)
+    {
+    }
+
+    public ViewPager(Android.Content.Context context, Android.Util.IAttributeSet attrs)
+        : base(context)
+    {
+    }
+
+    public virtual PagerAdapter Adapter
+    {
+        get => adapter;
+        set
+        {
+            adapter?.Pager = null;
+            adapter = value;
+            currentItem = 0;
+            if (adapter != null)
+            {
+                adapter.Pager = this;
+            }
+            Populate();
+        }
+    }
+
+    public virtual int CurrentItem
+    {
+        get => currentItem;
+        set => SetCurrentItem(value, false);
+    }
+
+    public virtual int OffscreenPageLimit { get; set; } = 1;
+
+    public event EventHandler<PageSelectedEventArgs> PageSelected;
+
+    readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
+
+    public virtual void AddOnPageChangeListener(IOnPageChangeListener listener) => listeners.Add(listener);
+
+    public virtual void RemoveOnPageChangeListener(IOnPageChangeListener listener) => listeners.Remove(listener);
+
+    public virtual void SetCurrentItem(int item, bool smoothScroll)
+    {
+        if (adapter is null || adapter.Count == 0)
+        {
+            return;
+        }
+        item = Math.Clamp(item, 0, adapter.Count - 1);
+        var changed = item != currentItem;
+        currentItem = item;
+        Populate();
+        if (changed)
+        {
+            PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
+            listeners.ToList().ForEach(listener => listener.OnPageSelected(item));
+        }
+    }
+
+    /// <summary>Makes the current page anew (after the adapter changed, or the page did).</summary>
+    internal void Populate()
+    {
+        if (currentPage != null && adapter != null)
+        {
+            adapter.DestroyItem(this, -1, currentPage);
+        }
+        currentPage = null;
+        RemoveAllViews();
+        if (adapter is null || adapter.Count == 0)
+        {
+            return;
+        }
+        currentItem = Math.Min(currentItem, adapter.Count - 1);
+        currentPage = adapter.InstantiateItem(this, currentItem);
+        adapter.FinishUpdate(this);
+    }
+
+    public class PageSelectedEventArgs : EventArgs
+    {
+        public PageSelectedEventArgs(int position)
+        {
+            Position = position;
+        }
+
+        public int Position { get; }
+    }
+
+    [Register("androidx/viewpager/widget/ViewPager$OnPageChangeListener", "", "AndroidX.ViewPager.Widget.ViewPager/IOnPageChangeListenerInvoker")]
+    public interface IOnPageChangeListener : IJavaObject
+    {
+        void OnPageScrollStateChanged(int state);
+
+        void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
+
+        void OnPageSelected(int position);
+    }
+}
+
+[Register("androidx/viewpager/widget/PagerAdapter", DoNotGenerateAcw = true)]
+public abstract class PagerAdapter : Java.Lang.Object
+{
+    public const int PositionUnchanged = -1;
+
+    public const int PositionNone = -2;
+
+    public const int POSITION_UNCHANGED = PositionUnchanged;
+
+    public const int POSITION_NONE = PositionNone;
+
+    internal ViewPager Pager { get; set; }
+
+    public abstract int Count { get; }
+
+    public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
+
+    public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => throw new Java.Lang.UnsupportedOperationException("Required method instantiateItem was not overridden");
+
+    public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => throw new Java.Lang.UnsupportedOperationException("Required method destroyItem was not overridden");
+
+    public virtual void FinishUpdate(ViewGroup container)
+    {
+    }
+
+    public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
+
+    public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
+
+    public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
+
+    readonly List<Action> observers = new List<Action>();
+
+    internal void RegisterObserver(Action observer) => observers.Add(observer);
+
+    /// <summary>The pager makes its page anew, and the tabs set up with it take the new titles.</summary>
+    public virtual void NotifyDataSetChanged()
+    {
+        Pager?.Populate();
+        observers.ToList().ForEach(observer => observer());
+    }
+}
+
