@@ -27,6 +27,46 @@ public class WebView : Views.ViewGroup
     public virtual void SetWebViewClient(WebViewClient client) => WebViewClient = client;
 
     public virtual void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
+
+    readonly Dictionary<string, Java.Lang.Object> javascriptInterfaces = new Dictionary<string, Java.Lang.Object>();
+
+    /// <summary>The address or the page the view was given to load.</summary>
+    public string Url { get; private set; }
+
+    public string Data { get; private set; }
+
+    public virtual void AddJavascriptInterface(Java.Lang.Object @object, string name) => javascriptInterfaces[name] = @object;
+
+    public virtual void RemoveJavascriptInterface(string name) => javascriptInterfaces.Remove(name);
+
+    public Java.Lang.Object GetJavascriptInterface(string name) => javascriptInterfaces.GetValueOrDefault(name);
+
+    public virtual void LoadUrl(string url)
+    {
+        Url = url;
+        Data = null;
+    }
+
+    public virtual void LoadData(string data, string mimeType, string encoding) => LoadDataWithBaseURL(null, data, mimeType, encoding, null);
+
+    public virtual void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+    {
+        Url = baseUrl;
+        Data = data;
+    }
+
+    public virtual void Reload()
+    {
+    }
+
+    /// <summary>No script engine runs here: the callback gets JavaScript's null.</summary>
+    public virtual void EvaluateJavascript(string script, IValueCallback resultCallback) => resultCallback?.OnReceiveValue(new Java.Lang.String("null"));
+}
+
+/// <summary>Marks a method that a page's scripts may call.</summary>
+[AttributeUsage(AttributeTargets.Method)]
+public sealed class JavascriptInterfaceAttribute : Attribute
+{
 }
 
 [Register("android/webkit/WebSettings", DoNotGenerateAcw = true)]
