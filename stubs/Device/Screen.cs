@@ -1,6 +1,7 @@
 // Stand-in for the Android device (see README): the screen as text. It shows the current page's
-// title, its text, entries, buttons, switches and list items, or the dialog over the page; what
-// can be tapped or typed into gets a number to refer to it by.
+// title, the shell's top bar over it (or the shell's flyout when it is open), its text, entries,
+// buttons, switches and list items, or the dialog over the page; what can be tapped or typed into
+// gets a number to refer to it by.
 using System.Collections;
 using System.Reflection;
 using System.Text;
@@ -15,6 +16,7 @@ sealed class Screen
 
     readonly StringBuilder text = new StringBuilder();
     readonly List<(Action Tap, Action<string> Type)> controls = new List<(Action, Action<string>)>();
+    readonly View titleView;
 
     public Screen(Page page, Dialog dialog)
     {
@@ -23,9 +25,18 @@ sealed class Screen
             Show(dialog);
             return;
         }
-        Line($"== {page?.Title ?? page?.GetType().Name} ==");
+        Line($"== {(string.IsNullOrEmpty(page?.Title) ? page?.GetType().Name : page.Title)} ==");
         if (page is null)
             return;
+        titleView = Shell.GetTitleView(page);
+        var shell = page.Window?.Page as Shell;
+        if (shell is { FlyoutIsPresented: true })
+        {
+            Flyout(shell);
+            return;
+        }
+        if (shell != null && page.Window.Navigation.ModalStack.Count == 0 && Shell.GetNavBarIsVisible(page))
+            TopBar(shell, page);
         foreach (var item in page.ToolbarItems)
             Control($"{item.Text} (menu)", () => ((IMenuItemController)item).Activate());
         Children(page, false);
@@ -81,7 +92,11 @@ sealed class Screen
                 });
                 return;
             case ImageButton imageButton:
-                Control("[ image ]", () => ((IButton)imageButton).Clicked());
+                Control($"[ {AutomationProperties.GetName(imageButton) ?? "image"} ]{(imageButton.IsEnabled ? "" : " (disabled)")}", () =>
+                {
+                    if (imageButton.IsEnabled)
+                        ((IButton)imageButton).Clicked();
+                });
                 return;
             case InputView input:
                 var shown = input is Entry { IsPassword: true } ? new string('•', input.Text?.Length ?? 0) : input.Text;
@@ -117,9 +132,64 @@ sealed class Screen
         Children(element, controlsOnly);
     }
 
+    /// <summary>The shell's top bar, as Android's toolbar shows it: the flyout icon on the root of
+    /// a section whose page has the flyout, else back (as its back button behavior says), then the
+    /// page's title view (the title, when it has none); the toolbar items follow.</summary>
+    void TopBar(Shell shell, Page page)
+    {
+        var back = Shell.GetBackButtonBehavior(page);
+        var section = shell.CurrentItem?.CurrentItem;
+        if (section?.Stack.Count > 1)
+        {
+            if (back?.IsVisible != false)
+                Control($"[ ← {back?.TextOverride ?? "Navigate up"} ]", () =>
+                {
+                    if (back?.IsEnabled == false)
+                        return;
+                    if (back?.Command != null)
+                        back.Command.Execute(back.CommandParameter);
+                    else
+                        page.Navigation.PopAsync();
+                });
+        }
+        else if (FlyoutBehaviorOf(page) == FlyoutBehavior.Flyout)
+            Control($"[ ≡ {AutomationProperties.GetName(shell) ?? "Open navigation drawer"} ]", () => shell.FlyoutIsPresented = true);
+        if (titleView != null)
+            Element(titleView, false);
+    }
+
+    /// <summary>The flyout behavior set nearest the page: on it, its section or item, or the shell.</summary>
+    static FlyoutBehavior FlyoutBehaviorOf(Element element)
+    {
+        for (; element != null; element = element.Parent)
+            if (element.IsSet(Shell.FlyoutBehaviorProperty))
+                return Shell.GetFlyoutBehavior(element);
+        return FlyoutBehavior.Flyout;
+    }
+
+    /// <summary>The open flyout: its header, which takes the shell's binding context, then a row an
+    /// item, made from the shell's item template (or menu item template); a tap selects the item
+    /// as Android's flyout does.</summary>
+    void Flyout(Shell shell)
+    {
+        if (shell.FlyoutHeader is View header)
+        {
+            header.Parent ??= shell;
+            Element(header, false);
+        }
+        var controller = (IShellController)shell;
+        foreach (var group in controller.GenerateFlyoutGrouping())
+            foreach (var item in group)
+            {
+                var menuItem = item as MenuItem ?? item.GetType().GetProperty("MenuItem")?.GetValue(item) as MenuItem;
+                var view = Realize(shell, menuItem != null ? Shell.GetMenuItemTemplate(menuItem) ?? shell.MenuItemTemplate : Shell.GetItemTemplate(item) ?? shell.ItemTemplate, (object)menuItem ?? item);
+                Control("• " + (view is null ? (item as BaseShellItem)?.Title ?? menuItem?.Text : Summary(view)), () => controller.OnFlyoutItemSelected(item));
+            }
+    }
+
     void Children(Element element, bool controlsOnly)
     {
-        foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>())
+        foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().Where(c => c != titleView))
             Element(child, controlsOnly);
     }
 
