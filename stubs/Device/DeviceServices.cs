@@ -4,7 +4,9 @@
 // are internal, so they are set by reflection. What Android keeps in the app's private storage
 // (preferences, secure storage, files) is kept in the device's data folder for the app; its
 // package name, name and version come from the app's Android manifest when it ships one beside
-// the app, else from the app's assembly.
+// the app, else from the app's assembly. The device's locale (en-US unless the device is started
+// with another) is the culture of the app's threads, as Android's locale is.
+using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Text.Json;
@@ -21,10 +23,12 @@ namespace Device;
 
 static class DeviceServices
 {
-    public static void Install(Assembly app, string dataDirectory, IDispatcherProvider dispatcher)
+    public static void Install(Assembly app, string dataDirectory, IDispatcherProvider dispatcher, string locale = "en-US")
     {
+        CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo(locale);
         var appInfo = new ManifestAppInfo(app);
-        dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Device", appInfo.PackageName);
+        // The user's local-data folder is made when it does not exist yet.
+        dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "Device", appInfo.PackageName);
         DispatcherProvider.SetCurrent(dispatcher);
         Set(typeof(AppInfo), "SetCurrent", appInfo);
         Set(typeof(DeviceInfo), "SetCurrent", new PhoneInfo());

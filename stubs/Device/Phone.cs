@@ -38,17 +38,18 @@ public sealed class Phone
 
     /// <summary>Starts the app in the given assembly; the task ends with the phone once the first
     /// screen has settled. The app keeps its data in dataDirectory (by default the device's folder
-    /// for the app's package, kept between runs).</summary>
-    public static async Task<Phone> Start(Assembly app, string dataDirectory = null)
+    /// for the app's package, kept between runs); the device's locale is en-US unless locale names
+    /// another.</summary>
+    public static async Task<Phone> Start(Assembly app, string dataDirectory = null, string locale = null)
     {
         var phone = new Phone();
-        await phone.looper.RunAndSettle(() => phone.Launch(app, dataDirectory), () => 0);
+        await phone.looper.RunAndSettle(() => phone.Launch(app, dataDirectory, locale ?? "en-US"), () => 0);
         return phone;
     }
 
-    void Launch(Assembly app, string dataDirectory)
+    void Launch(Assembly app, string dataDirectory, string locale)
     {
-        DeviceServices.Install(app, dataDirectory, looper);
+        DeviceServices.Install(app, dataDirectory, looper, locale);
         Dialog.Register(MauiApplication.HostServices, shown => dialog = shown);
 
         var types = app.GetTypes();
@@ -163,7 +164,7 @@ public sealed class Phone
             return "The app has closed." + Environment.NewLine;
         if (dialog?.Answered == true)
             dialog = null;
-        screen = new Screen(CurrentPage, dialog);
+        screen = new Screen(CurrentPage, dialog, shown => dialog = shown);
         return screen.ToString();
     }
 }

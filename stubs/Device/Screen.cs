@@ -17,9 +17,12 @@ sealed class Screen
     readonly StringBuilder text = new StringBuilder();
     readonly List<(Action Tap, Action<string> Type)> controls = new List<(Action, Action<string>)>();
     readonly View titleView;
+    readonly Action<Dialog> show;
 
-    public Screen(Page page, Dialog dialog)
+    /// <summary>show opens a dialog of the device's own over the page (a picker's list).</summary>
+    public Screen(Page page, Dialog dialog, Action<Dialog> show = null)
     {
+        this.show = show;
         if (dialog != null)
         {
             Show(dialog);
@@ -83,6 +86,9 @@ sealed class Screen
                     Control(Text(label), tapLabel);
                 else if (!controlsOnly && !string.IsNullOrEmpty(Text(label)))
                     Line(Text(label));
+                foreach (var span in label.FormattedText?.Spans ?? [])
+                    if (span.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer spanTap)
+                        Control(span.Text, () => SendTapped.Invoke(spanTap, [label, null]));
                 return;
             case Button button:
                 Control($"[ {button.Text} ]{(button.IsEnabled ? "" : " (disabled)")}", () =>
@@ -100,7 +106,34 @@ sealed class Screen
                 return;
             case InputView input:
                 var shown = input is Entry { IsPassword: true } ? new string('•', input.Text?.Length ?? 0) : input.Text;
-                Control($"{input.Placeholder}: \"{shown}\"", () => input.Focus(), typed => input.Text = typed);
+                Control($"{input.Placeholder}: \"{shown}\"", () => input.Focus(), typed => Enter(input, typed));
+                return;
+            case Picker picker:
+                var options = Enumerable.Range(0, ((IPicker)picker).GetCount()).Select(((IPicker)picker).GetItem).ToList();
+                Control($"{picker.Title}: {(picker.SelectedIndex >= 0 && picker.SelectedIndex < options.Count ? options[picker.SelectedIndex] : "")} ▾", () => show?.Invoke(new Dialog
+                {
+                    Title = picker.Title,
+                    Buttons = options,
+                    Answer = chosen =>
+                    {
+                        if (chosen >= 0)
+                            picker.SelectedIndex = chosen;
+                    },
+                }));
+                return;
+            case DatePicker datePicker:
+                Control($"Date: {datePicker.Date?.ToString(datePicker.Format)}", null, typed =>
+                {
+                    if (DateTime.TryParse(typed, out var date))
+                        datePicker.Date = date;
+                });
+                return;
+            case Plugin.SegmentedControl.Maui.SegmentedControl segments:
+                for (var i = 0; i < segments.Children.Count; i++)
+                {
+                    var segment = i;
+                    Control($"{(segments.SelectedSegment == i ? "(•)" : "( )")} {segments.Children[i].Text}", () => segments.SelectedSegment = segment);
+                }
                 return;
             case CheckBox checkBox:
                 Control(checkBox.IsChecked ? "[x]" : "[ ]", () => checkBox.IsChecked = !checkBox.IsChecked);
@@ -112,16 +145,23 @@ sealed class Screen
                 Line("(busy)");
                 return;
             case ItemsView items:
+                var structured = items as StructuredItemsView;
+                HeaderOrFooter(items, structured?.Header, structured?.HeaderTemplate);
                 Items(items, items.ItemsSource, items.ItemTemplate, (item, view, _) =>
                 {
                     if (Tapper(view) is Action tapItem)
                         tapItem();
-                    else if (items is SelectableItemsView { SelectionMode: not SelectionMode.None } selectable)
+                    else if (items is SelectableItemsView { SelectionMode: SelectionMode.Single } selectable)
                         selectable.SelectedItem = item;
+                    else if (items is SelectableItemsView { SelectionMode: SelectionMode.Multiple } several && !several.SelectedItems.Remove(item))
+                        several.SelectedItems.Add(item);
                 });
+                HeaderOrFooter(items, structured?.Footer, structured?.FooterTemplate);
                 return;
             case ListView list:
+                HeaderOrFooter(list, list.Header, list.HeaderTemplate);
                 Items(list, list.ItemsSource, list.ItemTemplate, (item, view, index) => list.NotifyRowTapped(index, view?.Parent as Cell));
+                HeaderOrFooter(list, list.Footer, list.FooterTemplate);
                 return;
         }
         if (Tapper(element) is Action tap)
@@ -193,6 +233,35 @@ sealed class Screen
             Element(child, controlsOnly);
     }
 
+    /// <summary>Typing into an entry as Android's soft keyboard does: the entry takes the focus, the
+    /// text is set, the keyboard's action key completes it (a search bar's searches), and the focus
+    /// leaves it.</summary>
+    static void Enter(InputView input, string typed)
+    {
+        ((IView)input).IsFocused = true;
+        input.Text = typed;
+        (input as IEntry)?.Completed();
+        (input as ISearchBar)?.SearchButtonPressed();
+        ((IView)input).IsFocused = false;
+        (input as IEditor)?.Completed();
+    }
+
+    /// <summary>A list's header or footer: a view, shown as one of the list's children with its
+    /// binding context, or made from its template, or its text.</summary>
+    void HeaderOrFooter(Element owner, object content, DataTemplate template)
+    {
+        if (content is View view)
+        {
+            if (view.Parent is null)
+                view.Parent = owner;
+            Element(view, false);
+        }
+        else if (template != null && Realize(owner, template, content ?? owner.BindingContext) is View made)
+            Element(made, false);
+        else if (content != null)
+            Line(content.ToString());
+    }
+
     void Items(Element owner, IEnumerable source, DataTemplate template, Action<object, View, int> tap)
     {
         var index = 0;
@@ -200,7 +269,14 @@ sealed class Screen
         {
             var view = Realize(owner, template, item);
             var at = index++;
-            Control("• " + (view is null ? item?.ToString() : Summary(view)), () => tap(item, view, at));
+            var selected = owner switch
+            {
+                SelectableItemsView { SelectionMode: SelectionMode.Multiple } several => several.SelectedItems.Contains(item),
+                SelectableItemsView { SelectionMode: SelectionMode.Single } one => Equals(one.SelectedItem, item),
+                ListView list => Equals(list.SelectedItem, item),
+                _ => false,
+            };
+            Control("• " + (view is null ? item?.ToString() : Summary(view)) + (selected ? " (selected)" : ""), () => tap(item, view, at));
             if (view != null)
                 Children(view, true);
         }

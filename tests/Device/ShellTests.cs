@@ -1,3 +1,6 @@
+using Microsoft.Maui.Storage;
+using Pelralix.Mobile.CALVIREL.Standard;
+using Pelralix.Mobile.CALVIREL.Standard.Views;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Profile;
 using Pelralix.Mobile.CALVIREL.Tests.Services;
@@ -37,5 +40,39 @@ public class ShellTests
         await app.Tap("Hamburger Menu");
         await app.Tap("• Log Out");
         Assert.IsType<LoginPage>(app.Phone.CurrentPage);
+    }
+
+    // The language page's button is its list's footer, bound to the page's view model; a tap on a
+    // language selects it.
+    [Fact]
+    public async Task TheLanguageListsFooterButtonChangesToTheSelectedLanguage()
+    {
+        await using var app = await AppOnDevice.StartAsync();
+        await app.LogInAsync();
+        await app.Tap("Hamburger Menu");
+        // The language row is the last of the shell's pages, just above Log Out.
+        await app.Send($"tap {app.Number("• Log Out") - 1}");
+
+        await app.Tap("• Spanish");
+        Assert.Contains("• Spanish (selected)", app.Screen);
+        await app.Tap("[ Change your language ]");
+        Assert.Contains("Spanish", app.Screen);
+        Assert.Equal("es-us", Preferences.Get("LanguageCodePreference", null));
+
+        await app.Tap("[ Not now ]");
+        Assert.IsType<LandingPage>(app.Phone.CurrentPage);
+    }
+
+    // Typing leaves the entry, as Android's keyboard and focus do: the registration page checks
+    // the e-mail address when it loses the focus.
+    [Fact]
+    public async Task LeavingAnEntryRunsItsCheck()
+    {
+        await using var app = await AppOnDevice.StartAsync();
+        await app.Tap("[ Register Now ]");
+
+        await app.Type("Email Address", "mira.caldwell");
+
+        Assert.Contains(AppResources.InvalidEmailFormat, app.Screen);
     }
 }
