@@ -130,9 +130,9 @@ public sealed class Phone
         }, Render);
     }
 
-    /// <summary>The system back: it closes a dialog, else the shell's open flyout (Android's drawer
-    /// closes on back), else a modal page or popup, which Android shows in a dialog of its own: the
-    /// modal handles it, or that dialog is dismissed and the modal popped; else it goes to the
+    /// <summary>The system back: it closes a dialog, else a modal page or popup, which Android
+    /// shows in a dialog of its own: the modal handles it, or that dialog is dismissed and the modal
+    /// popped; else the shell's open flyout (Android's drawer closes on back); else it goes to the
     /// activity's back dispatcher.</summary>
     void Back()
     {
@@ -142,15 +142,15 @@ public sealed class Phone
             return;
         }
         var window = (Window)((IPlatformApplication)Application).Application.Windows[0];
-        if (window.Page is Shell { FlyoutIsPresented: true } shell)
-        {
-            shell.FlyoutIsPresented = false;
-            return;
-        }
         if (window.Navigation.ModalStack.LastOrDefault() is Page modal)
         {
             if (!modal.SendBackButtonPressed())
                 window.Page.Navigation.PopModalAsync();
+            return;
+        }
+        if (window.Page is Shell { FlyoutIsPresented: true } shell)
+        {
+            shell.FlyoutIsPresented = false;
             return;
         }
         ((ComponentActivity)Activity).OnBackPressedDispatcher.OnBackPressed();

@@ -32,13 +32,14 @@ sealed class Screen
         if (page is null)
             return;
         titleView = Shell.GetTitleView(page);
-        var shell = page.Window?.Page as Shell;
+        // A modal page shows over the shell, its flyout and its top bar.
+        var shell = page.Window?.Navigation.ModalStack.Count == 0 ? page.Window.Page as Shell : null;
         if (shell is { FlyoutIsPresented: true })
         {
             Flyout(shell);
             return;
         }
-        if (shell != null && page.Window.Navigation.ModalStack.Count == 0 && Shell.GetNavBarIsVisible(page))
+        if (shell != null && Shell.GetNavBarIsVisible(page))
             TopBar(shell, page);
         foreach (var item in page.ToolbarItems)
             Control($"{item.Text} (menu)", () => ((IMenuItemController)item).Activate());
