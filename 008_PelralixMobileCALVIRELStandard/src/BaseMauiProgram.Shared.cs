@@ -46,6 +46,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard
 #if ANDROID
                     h.AddHandler<Shell, Droid.Handlers.ShellRendererEx>();
                     h.AddHandler<CustomMap, CustomMapHandler>();
+                    h.AddHandler<CustomWebView, CustomWebViewHandler>();
 #endif
                 })
                 .ConfigureFonts(fonts =>

@@ -5,6 +5,7 @@
 // (preferences, secure storage, files) is kept in the device's data folder for the app; its
 // package name, name and version come from the app's Android manifest when it ships one beside
 // the app, else from the app's assembly.
+// Android's permissions, location and the apps that open a URL are in files of their own.
 using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Text.Json;
@@ -13,6 +14,7 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Devices;
+using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
@@ -34,6 +36,15 @@ static class DeviceServices
         Set(typeof(Preferences), "SetDefault", new FilePreferences(Path.Combine(dataDirectory, "shared_prefs"), appInfo.PackageName));
         Set(typeof(SecureStorage), "SetDefault", new FileSecureStorage(new FilePreferences(Path.Combine(dataDirectory, "secure_prefs"), appInfo.PackageName)));
         DependencyService.RegisterSingleton<IFontNamedSizeService>(new PhoneFontSizes());
+        RuntimePermissions.Install(dataDirectory);
+        var location = new DeviceLocation();
+        Set(typeof(Geolocation), "SetDefault", location);
+        Set(typeof(Geocoding), "SetCurrent", location);
+        var apps = new DeviceApps();
+        Set(typeof(Browser), "SetDefault", apps);
+        Set(typeof(Launcher), "SetDefault", apps);
+        Set(typeof(Map), "SetDefault", apps);
+        WebPage.Install();
     }
 
     static void Set(Type service, string setter, object implementation)

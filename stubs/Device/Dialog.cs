@@ -14,9 +14,15 @@ sealed class Dialog
     public string Message;
     public List<string> Buttons = new List<string>();
     public bool HasEntry;
+    /// <summary>The page of the browser's tab, when the dialog is one.</summary>
+    public WebPage Web;
     public string Text;
     public Action<int> Answer;
     public bool Answered;
+
+    /// <summary>Shows a dialog of the device's own (a permission request, an app opened over this
+    /// one) over the app.</summary>
+    public static Action<Dialog> Show { get; private set; }
 
     /// <summary>Answers with the chosen button, or -1 when the dialog is cancelled.</summary>
     public void Choose(int button)
@@ -29,6 +35,7 @@ sealed class Dialog
     /// the dialog on screen, until it is answered.</summary>
     public static void Register(IServiceCollection services, Action<Dialog> show)
     {
+        Show = show;
         services.AddKeyedSingleton<Func<Page, AlertArguments, Task<bool>>>("Microsoft.Maui.Controls.DisplayAlert", (page, arguments) =>
         {
             var result = new TaskCompletionSource<bool>();

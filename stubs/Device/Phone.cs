@@ -18,7 +18,7 @@ namespace Device;
 
 public sealed class Phone
 {
-    const string Commands = "Commands: tap N, type N TEXT, back, quit";
+    const string Commands = "Commands: tap N, type N TEXT, back, location LAT LON, location off, quit";
 
     readonly Looper looper;
     Dialog dialog;
@@ -26,7 +26,7 @@ public sealed class Phone
 
     Phone()
     {
-        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || (looper.Working && dialog is not { Answered: false }));
+        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this) || (looper.Working && dialog is not { Answered: false }));
     }
 
     public Android.App.Application Application { get; private set; }
@@ -118,6 +118,7 @@ public sealed class Phone
             "tap" => screen?.Tap(number),
             "type" when words.Length == 3 => screen?.Type(number) is Action<string> type ? () => type(words[2]) : null,
             "back" => Back,
+            "location" => DeviceLocation.Command(words[1..]),
             _ => null,
         };
         if (input is null)

@@ -50,6 +50,7 @@ sealed class Screen
         Line($"-- {dialog.Title} --");
         if (!string.IsNullOrEmpty(dialog.Message))
             Line(dialog.Message);
+        dialog.Web?.Draw(Line, Control);
         if (dialog.HasEntry)
             Control($"\"{dialog.Text}\"", null, typed => dialog.Text = typed);
         for (var i = 0; i < dialog.Buttons.Count; i++)
@@ -104,6 +105,9 @@ sealed class Screen
                     else if (items is SelectableItemsView { SelectionMode: not SelectionMode.None } selectable)
                         selectable.SelectedItem = item;
                 });
+                return;
+            case WebView webView:
+                WebPage.Draw(webView, Line, Control);
                 return;
             case ListView list:
                 Items(list, list.ItemsSource, list.ItemTemplate, (item, view, index) => list.NotifyRowTapped(index, view?.Parent as Cell));
