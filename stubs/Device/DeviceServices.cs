@@ -6,6 +6,7 @@
 // package name, name and version come from the app's Android manifest when it ships one beside
 // the app, else from the app's assembly. The device's locale (en-US unless the device is started
 // with another) is the culture of the app's threads, as Android's locale is.
+// Android's permissions, location and the apps that open a URL are in files of their own.
 using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
@@ -15,6 +16,7 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Devices;
+using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Dispatching;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
@@ -38,6 +40,15 @@ static class DeviceServices
         Set(typeof(Preferences), "SetDefault", new FilePreferences(Path.Combine(dataDirectory, "shared_prefs"), appInfo.PackageName));
         Set(typeof(SecureStorage), "SetDefault", new FileSecureStorage(new FilePreferences(Path.Combine(dataDirectory, "secure_prefs"), appInfo.PackageName)));
         DependencyService.RegisterSingleton<IFontNamedSizeService>(new PhoneFontSizes());
+        RuntimePermissions.Install(dataDirectory);
+        var location = new DeviceLocation();
+        Set(typeof(Geolocation), "SetDefault", location);
+        Set(typeof(Geocoding), "SetCurrent", location);
+        var apps = new DeviceApps();
+        Set(typeof(Browser), "SetDefault", apps);
+        Set(typeof(Launcher), "SetDefault", apps);
+        Set(typeof(Map), "SetDefault", apps);
+        WebPage.Install();
     }
 
     static void Set(Type service, string setter, object implementation)

@@ -65,6 +65,7 @@ sealed class Screen
         Line($"-- {dialog.Title} --");
         if (!string.IsNullOrEmpty(dialog.Message))
             Line(dialog.Message);
+        dialog.Web?.Draw(Line, Control);
         if (dialog.HasEntry)
             Control($"\"{dialog.Text}\"", null, typed => dialog.Text = typed);
         for (var i = 0; i < dialog.Buttons.Count; i++)
@@ -158,6 +159,9 @@ sealed class Screen
                         several.SelectedItems.Add(item);
                 });
                 HeaderOrFooter(items, structured?.Footer, structured?.FooterTemplate);
+                return;
+            case WebView webView:
+                WebPage.Draw(webView, Line, Control);
                 return;
             case ListView list:
                 HeaderOrFooter(list, list.Header, list.HeaderTemplate);
