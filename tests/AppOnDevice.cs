@@ -54,6 +54,13 @@ public sealed class AppOnDevice : IAsyncDisposable
 
     public async Task<string> Send(string command) => Screen = await Phone.Send(command);
 
+    /// <summary>Goes to a page by the route the app's own pages go to it by.</summary>
+    public async Task<string> GoTo(string route)
+    {
+        await Shell.Current.Dispatcher.DispatchAsync(() => Shell.Current.GoToAsync(route));
+        return Screen = await Phone.Screen();
+    }
+
     /// <summary>Taps the first control whose line holds the text.</summary>
     public Task<string> Tap(string text) => Send($"tap {Number(text)}");
 

@@ -219,7 +219,7 @@ sealed class WebPage : IWebViewDelegate
         foreach (var text in failure ?? [])
             line(text);
         if (document?.Body is { } body)
-            new Drawing(this, line, control).Walk(body);
+            new Drawing(this, line, control).Walk(body, true);
     }
 
     /// <summary>The page's text a line a block, its links and its forms' controls.</summary>
@@ -227,7 +227,7 @@ sealed class WebPage : IWebViewDelegate
     {
         readonly List<string> words = new List<string>();
 
-        public void Walk(INode node)
+        public void Walk(INode node, bool whole = false)
         {
             foreach (var child in node.ChildNodes)
             {
@@ -246,6 +246,8 @@ sealed class WebPage : IWebViewDelegate
                 if (block)
                     Flush();
             }
+            if (whole)
+                Flush();
         }
 
         void Flush()
