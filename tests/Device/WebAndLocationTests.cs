@@ -26,6 +26,24 @@ public class WebAndLocationTests
         Assert.DoesNotContain("MobileLaunch", app.Screen);
     }
 
+    // The log-in help's forgot-email page is the backend's form, drawn in the page's web view; the
+    // member it finds by last name, date of birth and ZIP code gets their log-in email.
+    [Fact]
+    public async Task TheForgotEmailPageFindsTheMembersEmail()
+    {
+        await using var app = await AppOnDevice.StartAsync();
+        await app.Tap("Having trouble logging in?");
+        await app.Tap("[ Need Help? ]");
+
+        await app.Type("Last name", "Okafor");
+        await app.Type("Date of birth", "07/05/1962");
+        await app.Type("ZIP code", "30303");
+        await app.Tap("[ Find my email ]");
+
+        Assert.Contains("june.okafor@example.com", app.Screen);
+        Assert.Contains("Sign in (link)", app.Screen);
+    }
+
     // Refused, the location permission leaves the page without the device's location (though the
     // device has one), and the page says so.
     [Fact]
