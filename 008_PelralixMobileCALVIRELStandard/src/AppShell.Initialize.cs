@@ -23,6 +23,7 @@ public partial class AppShell
         var viewModel = new AppShellViewModel();
         DependencyService.RegisterSingleton(viewModel);
         BindingContext = viewModel;
+        languageFlyoutItem.Title = AppResources.LanguageTitle;
 
         // The pages that the app opens by route (GoToAsync) over the shell's pages.
         Routing.RegisterRoute(nameof(CardDetailPageEnhanced), typeof(CardDetailPageEnhanced));

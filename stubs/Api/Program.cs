@@ -18,12 +18,15 @@ public static class Program
     {
         var builder = WebApplication.CreateBuilder();
         builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
-        var app = builder.Build();
         var store = new Store(Path.Combine(AppContext.BaseDirectory, "data.json"));
+        // A test reaches the store through the app's services (to end a token early).
+        builder.Services.AddSingleton(store);
+        var app = builder.Build();
         app.MapAccountRoutes(store);
         app.MapScannerRoutes(store);
         app.MapBillPayRoutes(store);
         app.MapContentRoutes(store);
+        app.MapLandingRoutes(store);
         return app;
     }
 }

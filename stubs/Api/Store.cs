@@ -36,6 +36,10 @@ public class Member
     public List<PayeeAddress> ServiceAddresses { get; set; } = [];
     public List<Payee> Payees { get; set; } = [];
     public List<Payment> Payments { get; set; } = [];
+    public HomeAddress HomeAddress { get; set; }
+    /// <summary>The announcement the app shows the member after log-in (text or markup), if any.</summary>
+    public string Announcement { get; set; }
+    public List<Promotion> Promotions { get; set; } = [];
 }
 
 public class Card
@@ -44,6 +48,18 @@ public class Card
     public string CardNumber { get; set; }
     public string Type { get; set; }
     public string ProgramName { get; set; }
+    /// <summary>A CardType name: S3, VISA, S3MAG, DUAL, DEBIT, DIGITAL.</summary>
+    public string TypeOfCard { get; set; }
+    public string CardProductType { get; set; }
+    /// <summary>Active, Waiting for Activation or Frozen.</summary>
+    public string CardStatus { get; set; }
+    public string CardText { get; set; }
+    public string ImageUrl { get; set; }
+    public bool IsCardReplaceAllowed { get; set; }
+    public bool IsVisa { get; set; }
+    public bool IsS3Card { get; set; }
+    public bool IsDualCard { get; set; }
+    public string IvrCardActivationNumber { get; set; }
 }
 
 /// <summary>What data.json holds.</summary>
@@ -55,6 +71,7 @@ public class Seed
     public BillPayProgram BillPay { get; set; } = new();
     /// <summary>The content server's texts: site key, then content key.</summary>
     public Dictionary<string, Dictionary<string, string>> Content { get; set; } = [];
+    public List<CheckoutBanner> CheckoutBanners { get; set; } = [];
 }
 
 /// <summary>

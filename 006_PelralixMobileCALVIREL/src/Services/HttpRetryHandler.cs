@@ -16,9 +16,12 @@ namespace Pelralix.Mobile.CALVIREL.Services
     {
         int _retryCount;
         int _waitInterval;
+        // The app's API client, which keeps the log-in's refresh token and refreshes the access token.
+        readonly Standard.Services.IApiManager _apiManager;
 
-        public HttpRetryHandler(HttpMessageHandler innerHandler, int retryCount = 1, int intervalInSeconds = 1) : base(innerHandler)
+        public HttpRetryHandler(HttpMessageHandler innerHandler, Standard.Services.IApiManager apiManager, int retryCount = 1, int intervalInSeconds = 1) : base(innerHandler)
         {
+            _apiManager = apiManager;
             this._retryCount = retryCount;
             // Stored in milliseconds for Task.Delay: the default of 1 second becomes 1000.
             this._waitInterval = intervalInSeconds * 1000;
@@ -43,13 +46,13 @@ namespace Pelralix.Mobile.CALVIREL.Services
                 {
                     // Without a refresh token a 401 cannot be recovered, so the error body decides
                     // whether to sign out.
-                    if (string.IsNullOrEmpty(AuthenticationService.RefreshToken))
+                    if (string.IsNullOrEmpty(await _apiManager.GetRefreshTokenAsync().ConfigureAwait(false)))
                     {
                         await HandleBadRequest(response);
                     }
                     else
                     {
-                        var newAccessToken = await AuthenticationService.RefreshTokenAsync().ConfigureAwait(false);
+                        var newAccessToken = await _apiManager.RefreshAccessTokenAsync().ConfigureAwait(false);
 
                         // The same request object is resent with the new bearer token. A null
                         // token from a failed refresh is still sent.

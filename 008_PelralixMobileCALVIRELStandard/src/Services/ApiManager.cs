@@ -27,7 +27,7 @@ public class ApiManager : IApiManager
         // Requests on _client pass through HttpRetryHandler over _sharedHandler; the anonymous
         // client has its own LoggingHandler and HttpClientHandler, so the two never share a
         // connection pool or cookie container.
-        var handler = new HttpRetryHandler(_sharedHandler, 1, 1);
+        var handler = new HttpRetryHandler(_sharedHandler, this, 1, 1);
 
         // A response body larger than 256000 bytes makes the read throw; the public wrappers catch
         // that and return null or default.

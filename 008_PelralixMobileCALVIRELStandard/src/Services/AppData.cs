@@ -25,7 +25,22 @@ public static class AppData
     public static bool IsRecardVerificationEnabled { get; set; }
     public static FeatureFlag FeatureFlags { get; set; }
 
-    public static LoginModel LoginModel { get; set; }
+    /// <summary>
+    /// The signed-in member's log-in. Setting it keeps the kind of the member's site in Preferences
+    /// ("CurrentSiteKeyEnum"), which the landing page reads; a site of no known kind is ENHANCEDC2.
+    /// </summary>
+    public static LoginModel LoginModel
+    {
+        get => _loginModel;
+        set
+        {
+            _loginModel = value;
+            Enum.TryParse(value?.ContentSiteKey, out SiteKeyEnum siteKind);
+            Preferences.Set("CurrentSiteKeyEnum", (int)siteKind);
+        }
+    }
+
+    static LoginModel _loginModel;
     public static SiteKey ContentSiteKey { get; set; }
     public static string FirstName { get; set; }
     public static string LastName { get; set; }

@@ -272,12 +272,20 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels
                 // Cleared whether or not the read succeeds.
                 IsBusy = false;
             }
+
+            // The flyout follows the member signed in: the header's greeting and experience, and
+            // the items the log-in's flags allow.
+            HeaderText = AppResources.Greeting + " " + AppData.FirstName;
+            ContactUsEnabled = Settings.ContactUsEnabled;
+            NotificationSettingsEnabled = Settings.NotificationSettingsEnabled;
+            OnPropertyChanged(nameof(PreferLegacyExperience));
+            OnPropertyChanged(nameof(IsDioFeatureEnabled));
         });
 
         public ICommand ShowProfileCommand => new AsyncRelayCommand(async () =>
         {
             Shell.Current.FlyoutIsPresented = false;
-            await Shell.Current.GoToAsync(nameof(ProfilePage));
+            await Shell.Current.GoToAsync("//" + nameof(ProfilePage));
         });
 
         public override ICommand UpdateCommand => new AsyncRelayCommand(async () =>

@@ -237,6 +237,11 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
         AppData.RefreshTokenExpirationTime = result.RefreshTokenExpirationTime;
         AppData.MustUseLoginPassword = false;
         AppData.IsAuthenticated = true;
+        // The app's own email and password are the legacy sign-in (HS ID signs in through its page).
+        if (!isRefreshToken)
+        {
+            PreferLegacyExperience = true;
+        }
 
         if (Settings.IsEnrolledInBiometrics && AppData.AreBiometricsAvailable)
         {

@@ -19,6 +19,9 @@ public partial class LandingPage : BaseContentPage
 	public LandingPage()
 	{
 		InitializeComponent();
+		BindableLayout.SetItemTemplate(CardsView, new DataTemplate(new CardTemplate().LoadDataTemplate));
+		BindableLayout.SetItemTemplate(SectionsView, new DataTemplate(CreateSectionExpander));
+		BindableLayout.SetItemTemplate(PromotionItemsView, CreatePromotionItemTemplate());
 	}
 
 	// Builds one collapsible group bound to an ExpanderHeaderSection.

@@ -1,3 +1,4 @@
+using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views;
@@ -10,7 +11,27 @@ public partial class LandingPage : BaseContentPage
 	protected override void OnAppearing()
 	{
 		base.OnAppearing();
-		(BindingContext as LandingViewModel)?.FetchCommand.Execute(null);
+		var viewModel = BindingContext as LandingViewModel;
+		viewModel?.FetchCommand.Execute(null);
+		// The shell's flyout follows the member signed in (header, Profile, Notifications, Contact Us).
+		DependencyService.Resolve<AppShellViewModel>()?.FetchCommand.Execute(null);
+		// The home address is looked up until it is known, the member's announcement once a run
+		// (AppData.LastMessageCheck); neither holds up the page.
+		_ = viewModel?.GetHomeAddressAsync();
+		if (AppData.LastMessageCheck == default)
+		{
+			_ = viewModel?.CheckForAndDisplayMemberMessageAsync();
+		}
+	}
+
+	/// <summary>
+	/// The landing is home: its bar shows the heading image and the card, and the cart when the
+	/// member can shop online.
+	/// </summary>
+	protected override void ConfigureNavigation(INavigation navigation, bool showHeadingImage = false, bool showBack = false, bool showCard = false, bool showHome = false, bool showCart = false)
+	{
+		navigation = Navigation;
+		base.ConfigureNavigation(navigation, showHeadingImage: true, showBack: false, showCard: true, showHome: false, showCart: Settings.ShowCart);
 	}
 
 	/// <summary>

@@ -280,7 +280,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Registration
                 // The registration stack is popped before routing, so LandingPage is not pushed
                 // over it.
                 await Application.Current.MainPage.Navigation.PopToRootAsync();
-                await Shell.Current.GoToAsync("LandingPage", false);
+                await Shell.Current.GoToAsync("//LandingPage", false);
             }
             else
             {
