@@ -30,6 +30,25 @@ namespace Pelralix.Mobile.CALVIREL
         VISACARDHEADER,
         PROMOSUMTEXT,
         S3REWARDSTERMS,
-        S3REWARDSTERMSLINK
+        S3REWARDSTERMSLINK,
+        // The keys the older Android version (007) asks for by name.
+        HsPrivacy,
+        HsTermsAndConditions,
+        HsFrequentlyAskedQuestions,
+        CashbackConsumerTerms,
+        RewardDetail,
+        MobileShopOnlineMessageText,
+        MobileMyCardMessageText,
+        MobileMyCardMessageImage,
+        MobileCardOnFileIcon,
+        BenefitSelectionBanner,
+        RewardCardsBanner,
+        ProgramDetailsTile,
+        WalkThroughHeader1,
+        WalkThroughText1,
+        WalkThroughHeader2,
+        WalkThroughText2,
+        WalkThroughHeader3,
+        WalkThroughText3
     }
 }

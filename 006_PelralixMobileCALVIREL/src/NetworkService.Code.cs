@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
 using Pelralix.DataAccess.Common;
-using Pelralix.Mobile.CALVIREL.Exceptions;
 using Pelralix.Mobile.CALVIREL.Models;
 using Pelralix.Mobile.CALVIREL.Models.Benefit;
 using Pelralix.Mobile.CALVIREL.Models.User;
-using Pelralix.Mobile.CALVIREL.Models.Wallet;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Services;
 using System;

@@ -14,6 +14,7 @@ using Pelralix.Mobile.CALVIREL.Models;
 using Pelralix.Mobile.CALVIREL.Models.User;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Services;
+using InquiryType = Pelralix.Mobile.CALVIREL.Standard.Models.User.InquiryType;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

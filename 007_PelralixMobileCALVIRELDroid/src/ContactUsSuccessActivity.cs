@@ -9,7 +9,7 @@ using Android.Views;
 using Pelralix.Mobile.CALVIREL.Services;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Android.Graphics;
-using Pelralix.Mobile.CALVIREL.Droid.UI.Dialogs;
+using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 namespace Pelralix.Mobile.CALVIREL.Droid
 {
     /// <summary>

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Webkit;
 using Com.Lilarcor.Cheeseknife;
 using Pelralix.Mobile.CALVIREL.Droid.Helpers;
-using Pelralix.Mobile.CALVIREL.Droid.Resources.Layout;
 using Pelralix.Mobile.CALVIREL.Services;
 
 namespace Pelralix.Mobile.CALVIREL.Droid

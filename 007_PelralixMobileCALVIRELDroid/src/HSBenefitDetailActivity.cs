@@ -24,6 +24,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Product = Pelralix.Mobile.CALVIREL.Standard.Models.Benefits.Product;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Android.OS;
-using Pelralix.Mobile.CALVIREL.Droid.Resources.Layout;
 using Pelralix.Mobile.CALVIREL.Services;
 using AppTrackingService = Pelralix.Mobile.CALVIREL.Services.AppTrackingService;
 

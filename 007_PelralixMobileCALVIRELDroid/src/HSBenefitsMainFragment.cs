@@ -19,6 +19,7 @@ using System.Threading.Tasks;
 using AndroidX.LocalBroadcastManager.Content;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Android.Views.InputMethods;
+using Pelralix.Mobile.CALVIREL.Models;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

@@ -15,7 +15,7 @@ using Debug = System.Diagnostics.Debug;
 namespace Pelralix.Mobile.CALVIREL.Droid
 {
     [Activity(Label = "BaseActivity", Exported = true)]
-    public class BaseActivity : Xamarin.Forms.Platform.Android.FormsAppCompatActivity
+    public partial class BaseActivity : Xamarin.Forms.Platform.Android.FormsAppCompatActivity
     {
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -29,6 +29,12 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             AppCompatDelegate.DefaultNightMode = AppCompatDelegate.ModeNightNo;
 
             base.OnCreate(savedInstanceState);
+
+            // The screen's own layout, which the activities' view injection looks up views in.
+            if (LayoutResource != 0)
+            {
+                SetContentView(LayoutResource);
+            }
         }
     }
 
@@ -59,7 +65,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
     }
 
     [Application(Debuggable = false)]
-    public class MainApplication : Application
+    public partial class MainApplication : Application
     {
         public MainApplication(IntPtr handle, JniHandleOwnership transer)
              : base(handle, transer)

@@ -7,6 +7,7 @@ using Pelralix.Mobile.Droid;
 using Com.Lilarcor.Cheeseknife;
 using System.Linq;
 using AndroidX.AppCompat.Widget;
+using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

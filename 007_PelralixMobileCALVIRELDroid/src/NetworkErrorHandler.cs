@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
-using static Android.Content.PM.ActivityInfo;
 using Text = Pelralix.Mobile.CALVIREL.Resources.Text;
 
 namespace Pelralix.Mobile.CALVIREL.Droid

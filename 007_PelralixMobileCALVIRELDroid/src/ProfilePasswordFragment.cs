@@ -15,8 +15,7 @@ using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Services;
 using static Acr.UserDialogs.UserDialogs;
-using static Pelralix.Mobile.CALVIREL.Services.NetworkService;
-using static Xamarin.Essentials.Platform;
+using Pelralix.Mobile.Droid;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

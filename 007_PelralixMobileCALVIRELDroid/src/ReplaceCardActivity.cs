@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using Pelralix.Mobile.Droid;
-using Pelralix.Mobile.CALVIREL.Adapters;
 using Pelralix.Mobile.CALVIREL.Models.Benefit;
 using Pelralix.Mobile.CALVIREL.Models.Registration;
 using Pelralix.Mobile.CALVIREL.Services;

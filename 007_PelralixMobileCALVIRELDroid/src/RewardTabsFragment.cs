@@ -87,7 +87,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                 {
                     _adapter = new RewardTabsAdapter(Context, ChildFragmentManager);
 
-                    _pager = Activity.FindViewById<ViewPager>(Resource.Id.viewpager);
+                    _pager = Activity.FindViewById<ViewPager>(Resource.Id.viewPager);
 
                     _pager.Adapter = _adapter;
                     // Keeping every reward page alive stops pages being torn down and losing their

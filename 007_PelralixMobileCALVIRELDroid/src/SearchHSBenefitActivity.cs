@@ -17,7 +17,6 @@ using Pelralix.Mobile.CALVIREL.Helpers;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 using System.Threading.Tasks;
-using Android.Renderscripts;
 using Android.Text;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 

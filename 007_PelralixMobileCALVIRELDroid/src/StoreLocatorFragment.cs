@@ -21,6 +21,7 @@ using AndroidX.Fragment.App;
 using AndroidX.LocalBroadcastManager.Content;
 using Com.Lilarcor.Cheeseknife;
 using Plugin.CurrentActivity;
+using Android.OS;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

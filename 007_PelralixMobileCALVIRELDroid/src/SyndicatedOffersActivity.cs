@@ -6,7 +6,6 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.LocalBroadcastManager.Content;
 using Com.Lilarcor.Cheeseknife;
 using Pelralix.Mobile.Droid;
-using Pelralix.Mobile.Droid.Adapters;
 using Pelralix.Mobile.CALVIREL.Services;
 using Android.Content;
 using Square.Picasso;

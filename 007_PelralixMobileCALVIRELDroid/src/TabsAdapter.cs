@@ -3,7 +3,6 @@ using AndroidX.Fragment.App;
 using Java.Lang;
 using Pelralix.Mobile.Droid;
 using Pelralix.Mobile.CALVIREL.Droid.Fragments;
-using Pelralix.Mobile.CALVIREL.Queries;
 using Pelralix.Mobile.CALVIREL.Resources;
 using System.Linq;
 using FragmentStatePagerAdapter = AndroidX.Fragment.App.FragmentStatePagerAdapter;

@@ -15,6 +15,7 @@ using Pelralix.Mobile.CALVIREL.Droid.Adapters;
 using Pelralix.Mobile.CALVIREL.Services;
 using System.Linq;
 using System.Threading.Tasks;
+using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

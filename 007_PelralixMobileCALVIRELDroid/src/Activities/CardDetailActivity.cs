@@ -7,11 +7,9 @@ using Com.Lilarcor.Cheeseknife;
 using Java.Lang;
 using System;
 using System.Linq;
-using Pelralix.Mobile.CALVIREL.Droid.Context;
 using Pelralix.Mobile.CALVIREL.Models.User;
 using Pelralix.Mobile.CALVIREL.Models.Benefit;
 using Pelralix.Mobile.CALVIREL.Services;
-using Pelralix.Mobile.CALVIREL.Services.Rest;
 
 namespace Pelralix.Mobile.CALVIREL.Droid.Activities
 {

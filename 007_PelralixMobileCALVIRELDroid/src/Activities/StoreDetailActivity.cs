@@ -9,7 +9,6 @@ using AndroidX.Fragment.App;
 using Pelralix.Mobile.CALVIREL.Droid.Fragments;
 using Pelralix.Mobile.CALVIREL.Models.Benefit;
 using Pelralix.Mobile.CALVIREL.Services;
-using Pelralix.Mobile.CALVIREL.Services.Rest;
 
 namespace Pelralix.Mobile.CALVIREL.Droid.Activities
 {

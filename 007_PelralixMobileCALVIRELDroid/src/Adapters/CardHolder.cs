@@ -1,6 +1,7 @@
 using System;
 using Android.Content;
-using Android.Support.V7.Widget;
+using AndroidX.CardView.Widget;
+using AndroidX.RecyclerView.Widget;
 using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;

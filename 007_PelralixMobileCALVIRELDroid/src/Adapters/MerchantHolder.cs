@@ -7,6 +7,7 @@ using Square.Picasso;
 using Pelralix.Mobile.Droid;
 using Pelralix.Mobile.CALVIREL.Models.Benefit;
 using static Android.Views.ViewGroup;
+using Pelralix.Mobile.CALVIREL.Models;
 
 namespace Pelralix.Mobile.CALVIREL.Droid.Adapters
 {

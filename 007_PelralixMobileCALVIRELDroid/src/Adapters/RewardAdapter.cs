@@ -9,7 +9,6 @@ using Pelralix.Mobile.CALVIREL.Resources;
 using Square.Picasso;
 using Android.Graphics;
 using Android.Text;
-using Android.Opengl;
 
 namespace Pelralix.Mobile.CALVIREL.Droid.Adapters
 {

@@ -9,14 +9,12 @@ using Android.Runtime;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using Java.Util.Functions;
 using Square.Picasso;
 using AndroidX.ViewPager.Widget;
 using Pelralix.Mobile.CALVIREL.Services;
 using Pelralix.Mobile.CALVIREL.Droid.Activities;
 using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 using Pelralix.Mobile.CALVIREL.Resources;
-using Pelralix.Mobile.CALVIREL.Droid.Controls;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using static Android.Views.View;
 

@@ -8,7 +8,6 @@ using Com.Lilarcor.Cheeseknife;
 using Plugin.CurrentActivity;
 using Pelralix.Mobile.Droid;
 using Pelralix.Mobile.CALVIREL.Droid.Helpers;
-using Pelralix.Mobile.CALVIREL.Queries;
 using Pelralix.Mobile.CALVIREL.Resources;
 
 namespace Pelralix.Mobile.CALVIREL.Droid.Fragments

@@ -10,7 +10,6 @@ using Com.Lilarcor.Cheeseknife;
 using Plugin.CurrentActivity;
 using Pelralix.Mobile.Droid;
 using Pelralix.Mobile.CALVIREL.Droid.Adapters;
-using Pelralix.Mobile.CALVIREL.Queries;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Services;
 using System;
@@ -19,7 +18,6 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using static Android.Content.Res.Resources;
-using static Android.Graphics.ImageDecoder;
 using static AndroidX.RecyclerView.Widget.RecyclerView;
 
 namespace Pelralix.Mobile.CALVIREL.Droid.Fragments

@@ -2,8 +2,8 @@ using System;
 using System.Threading.Tasks;
 
 using Android.App;
-using Android.Support.Design.Widget;
-using Android.Support.V4.App;
+using Google.Android.Material.Snackbar;
+using AndroidX.Core.App;
 using Android.Views;
 using Android.Widget;
 

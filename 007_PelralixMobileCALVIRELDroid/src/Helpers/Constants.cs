@@ -58,5 +58,10 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Helpers
 		internal const string LastFeedbackInquiry = "LastFeedbackInquiry";
 		internal const string StoreOptions = "StoreOptions";
 		internal const string Rewards = "Rewards";
+		/// <summary>
+		/// The configuration changes the scanner, search and list activities handle themselves instead
+		/// of being recreated.
+		/// </summary>
+		public const Android.Content.PM.ConfigChanges ActivityConfigChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize;
 	}
 }

@@ -56,7 +56,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Services
             _firebaseAnalytics.SetUserId(userId);
         }
 
-        public void LogEvent(string eventId, IDictionary<string, string> parameters)
+        public void LogEvent(string eventId, Dictionary<string, string> parameters)
         {
             if (Settings.DataTrackingEnabled == false)
             {
@@ -167,6 +167,43 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Services
             _firebaseAnalytics.SetConsent(granted);
             // Collection is switched on or off together with consent, so the two stay in step.
             _firebaseAnalytics.SetAnalyticsCollectionEnabled(enabled);
+        }
+
+        /// <summary>
+        /// A named action of the app, logged as an event with the tracking event's fields.
+        /// </summary>
+        public void TrackAction(string name, AppTrackingEvent appTrackingEvent)
+        {
+            LogEvent(name, new Dictionary<string, string>
+            {
+                { "Action", appTrackingEvent?.Action },
+                { "Category", appTrackingEvent?.Category },
+                { "Event", appTrackingEvent?.Event },
+                { "EventLabel", appTrackingEvent?.EventLabel }
+            });
+        }
+
+        public void TrackApiAction(string name, string content)
+        {
+            LogEvent(name, new Dictionary<string, string>
+            {
+                { "Action", name },
+                { "Event", content }
+            });
+        }
+
+        /// <summary>
+        /// A handled error goes to the crash reports with its message and details.
+        /// </summary>
+        public void LogError(string message, Exception exception, Dictionary<string, object> attributes)
+        {
+            var properties = new Dictionary<string, string> { { "Message", message } };
+            foreach (var attribute in attributes ?? new Dictionary<string, object>())
+            {
+                properties[attribute.Key] = attribute.Value?.ToString();
+            }
+
+            Microsoft.AppCenter.Crashes.Crashes.TrackError(exception ?? new Exception(message), properties);
         }
     }
 }

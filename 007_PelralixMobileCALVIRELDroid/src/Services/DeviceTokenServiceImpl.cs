@@ -47,5 +47,25 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Services
                 MessagingCenter.Send("PushToken", AppResources.PushNotificationSet);
             }
         }
+
+        /// <summary>
+        /// Notifications need the member's permission from Android 13.
+        /// </summary>
+        public Task<bool> IsNotificationPermissionGranted()
+            => Task.FromResult(Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.Tiramisu
+                || AndroidX.Core.Content.ContextCompat.CheckSelfPermission(Android.App.Application.Context, Android.Manifest.Permission.PostNotifications) == Android.Content.PM.Permission.Granted);
+
+        /// <summary>
+        /// Asks for the permission when it is missing; the callback gets whether it is granted so far.
+        /// </summary>
+        public async Task RequestNotificationPermission(Action<bool> callback)
+        {
+            if (!await IsNotificationPermissionGranted())
+            {
+                AndroidX.Core.App.ActivityCompat.RequestPermissions(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity, new[] { Android.Manifest.Permission.PostNotifications }, 0);
+            }
+
+            callback?.Invoke(await IsNotificationPermissionGranted());
+        }
     }
 }

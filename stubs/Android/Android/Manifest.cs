@@ -12,5 +12,7 @@ public static class Manifest
         public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
 
         public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+
+        public const string PostNotifications = "android.permission.POST_NOTIFICATIONS";
     }
 }

@@ -8,4 +8,8 @@ public static class Crashes
 {
     public static void TrackError(Exception exception)
         => Trace.WriteLine($"Crashes: {exception}");
+
+    /// <summary>With the error's properties, written beside it.</summary>
+    public static void TrackError(Exception exception, IDictionary<string, string> properties)
+        => Trace.WriteLine($"Crashes: {exception} ({string.Join(", ", properties?.Select(property => $"{property.Key}={property.Value}") ?? [])})");
 }

@@ -17,5 +17,6 @@ public static class Build
 public enum BuildVersionCodes
 {
     O = 26,
+    Tiramisu = 33,
     Baklava = 36,
 }

@@ -291,6 +291,9 @@ public abstract class ViewGroup : View, IViewParent
         Parent?.RequestDisallowInterceptTouchEvent(disallowIntercept);
     }
 
+    /// <summary>Whether the group takes a touch from its children; a plain group does not.</summary>
+    public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
+
     [Register("android/view/ViewGroup$LayoutParams", DoNotGenerateAcw = true)]
     public class LayoutParams : Java.Lang.Object
     {

@@ -85,6 +85,10 @@ public class TextView : Views.View
 
     public virtual void SetTextColor(Graphics.Color color) => TextColor = color;
 
+    public virtual Content.Res.ColorStateList TextColors => new Content.Res.ColorStateList(TextColor);
+
+    public virtual void SetTextColor(Content.Res.ColorStateList colors) => TextColor = colors?.Color;
+
     public virtual Text.Method.IMovementMethod MovementMethod { get; set; }
 
     public virtual int MaxLines { get; set; }

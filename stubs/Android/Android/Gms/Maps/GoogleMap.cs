@@ -73,6 +73,40 @@ public sealed class GoogleMap : Java.Lang.Object
 
     public void SetInfoWindowAdapter(IInfoWindowAdapter adapter) => InfoWindowAdapter = adapter;
 
+    public const int MapTypeNormal = 1;
+
+    public IOnInfoWindowClickListener OnInfoWindowClickListener { get; private set; }
+
+    public IOnMarkerClickListener OnMarkerClickListener { get; private set; }
+
+    /// <summary>The space kept clear of the map's controls at each edge.</summary>
+    public (int Left, int Top, int Right, int Bottom) Padding { get; private set; }
+
+    public CameraUpdate Camera { get; private set; }
+
+    public void SetOnInfoWindowClickListener(IOnInfoWindowClickListener listener) => OnInfoWindowClickListener = listener;
+
+    public void SetOnMarkerClickListener(IOnMarkerClickListener listener) => OnMarkerClickListener = listener;
+
+    public void SetPadding(int left, int top, int right, int bottom) => Padding = (left, top, right, bottom);
+
+    public void MoveCamera(CameraUpdate update) => Camera = update;
+
+    /// <summary>Takes every marker off the map.</summary>
+    public void Clear() => markers.ToList().ForEach(marker => marker.Remove());
+
+    [Register("com/google/android/gms/maps/GoogleMap$OnInfoWindowClickListener", "", "Android.Gms.Maps.GoogleMap/IOnInfoWindowClickListenerInvoker")]
+    public interface IOnInfoWindowClickListener : IJavaObject
+    {
+        void OnInfoWindowClick(Marker marker);
+    }
+
+    [Register("com/google/android/gms/maps/GoogleMap$OnMarkerClickListener", "", "Android.Gms.Maps.GoogleMap/IOnMarkerClickListenerInvoker")]
+    public interface IOnMarkerClickListener : IJavaObject
+    {
+        bool OnMarkerClick(Marker marker);
+    }
+
     [Register("com/google/android/gms/maps/GoogleMap$InfoWindowAdapter", "", "Android.Gms.Maps.GoogleMap/IInfoWindowAdapterInvoker")]
     public interface IInfoWindowAdapter : IJavaObject
     {

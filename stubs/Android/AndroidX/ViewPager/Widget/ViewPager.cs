@@ -131,7 +131,10 @@ public abstract class PagerAdapter : Java.Lang.Object
 
     public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => throw new Java.Lang.UnsupportedOperationException("Required method instantiateItem was not overridden");
 
-    public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => throw new Java.Lang.UnsupportedOperationException("Required method destroyItem was not overridden");
+    public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => DestroyItem((View)container, position, @object);
+
+    /// <summary>The older form, which the newer one calls as Android's does.</summary>
+    public virtual void DestroyItem(View container, int position, Java.Lang.Object @object) => throw new Java.Lang.UnsupportedOperationException("Required method destroyItem was not overridden");
 
     public virtual void FinishUpdate(ViewGroup container)
     {

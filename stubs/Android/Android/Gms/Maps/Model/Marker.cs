@@ -82,6 +82,13 @@ public sealed class Marker : Java.Lang.Object
     public string Snippet { get; }
 
     public void Remove() => map.Remove(this);
+
+    /// <summary>What the app keeps on the marker.</summary>
+    public Java.Lang.Object Tag { get; set; }
+
+    public bool IsInfoWindowShown { get; private set; }
+
+    public void ShowInfoWindow() => IsInfoWindowShown = true;
 }
 
 /// <summary>A marker's icon: a default marker of a hue, or a bitmap.</summary>

@@ -9,6 +9,7 @@ using Square.Picasso;
 using Com.Lilarcor.Cheeseknife;
 using Benefit = Pelralix.Mobile.CALVIREL.Benefit;
 using Pelralix.Mobile.Droid;
+using Pelralix.Mobile.CALVIREL.Droid;
 
 namespace Pelralix.Mobile.MerchantLink.Droid.Adapters
 {
