@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
 using Pelralix.Mobile.Calvirel;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
 namespace Pelralix.Mobile.CALVIREL.Tests;
 
@@ -27,6 +28,11 @@ public sealed class AppOnDevice : IAsyncDisposable
         // A start is a new process on a phone: the app's session state starts empty.
         foreach (var field in typeof(AppData).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
             field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        // So does each view model type's API client, which it takes from the app's services once.
+        foreach (var type in typeof(MainApplication).Assembly.GetTypes())
+            for (var baseType = type.BaseType; baseType != null; baseType = baseType.BaseType)
+                if (baseType.IsGenericType && baseType.GetGenericTypeDefinition() == typeof(BaseViewModel<>) && !baseType.ContainsGenericParameters)
+                    baseType.GetProperty(nameof(BaseViewModel<object>.Api)).SetValue(null, null);
         var server = Api.Program.Start();
         var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, Directory.CreateTempSubdirectory().FullName);
         var app = new AppOnDevice { Server = server, Phone = phone };

@@ -25,7 +25,18 @@ public class App : Application
         Resources.MergedDictionaries.Add(new LightTheme());
     }
 
-    protected override Window CreateWindow(IActivationState activationState) => new Window(new AppShell());
+    protected override Window CreateWindow(IActivationState activationState)
+    {
+        var shell = new AppShell();
+        // The pages opened from the login page go back to it by popping to the root (the shell's
+        // first page), as after a temporary password is sent: signed out, the login page shows again.
+        shell.Navigated += (_, e) =>
+        {
+            if (e.Source == ShellNavigationSource.PopToRoot && !AppData.IsAuthenticated)
+                ShowLogin();
+        };
+        return new Window(shell);
+    }
 
     protected override void OnStart()
     {

@@ -145,6 +145,8 @@ public static class AccountRoutes
                  {
                      ("/login/base/Account/SignIn", TokenKind.Refresh, "MobileLaunch"),
                      ("/dio/WelcomeRampScreen", TokenKind.HsIdRefresh, "MultipleAccounts"),
+                     // Where the HS ID sign-out sends the app back to.
+                     ("/dio/Welcome", TokenKind.HsIdRefresh, "MultipleAccounts"),
                  })
         {
             app.MapGet(path, () => SignInPage(null));
@@ -198,6 +200,53 @@ public static class AccountRoutes
             }
         });
 
+        // Adds a card to the HS ID's accounts: the member signs in, and the card, its ZIP code and
+        // date of birth must be an unregistered card's.
+        app.MapGet("/dio/AuthorizeHSID", () => AddAccountPage(null));
+        app.MapPost("/dio/AuthorizeHSID", async (HttpRequest request) =>
+        {
+            var form = await request.ReadFormAsync();
+            var member = store.CheckCredentials(form["email"], form["password"]);
+            if (member is null)
+                return AddAccountPage("The email or password is incorrect.");
+            lock (store)
+            {
+                var number = form["cardNumber"].ToString().Trim();
+                var holder = MemberRoutes.UnregisteredHolder(store, number);
+                if (holder is null || !MemberRoutes.HolderMatches(holder, form["zipCode"], form["dateOfBirth"]))
+                    return AddAccountPage("The card, ZIP code or date of birth does not match our records.");
+                var card = holder.Cards.Single(c => c.CardNumber == number);
+                holder.Cards.Remove(card);
+                if (holder.Cards.Count == 0)
+                    store.Data.UnregisteredCards.Remove(holder);
+                lock (member)
+                    member.Cards.Add(card);
+                return Page("Account added", $"<p>The card ending in {number[^4..]} is now one of your accounts.</p>");
+            }
+        });
+
+        // Changes the HS ID's email or password, after the member signs in with the current ones.
+        app.MapGet("/dio/UpdateHSID", () => UpdatePage(null));
+        app.MapPost("/dio/UpdateHSID", async (HttpRequest request) =>
+        {
+            var form = await request.ReadFormAsync();
+            var member = store.CheckCredentials(form["email"], form["password"]);
+            if (member is null)
+                return UpdatePage("The email or password is incorrect.");
+            string newEmail = form["newEmail"].ToString().Trim(), newPassword = form["newPassword"];
+            lock (store)
+            {
+                if (newEmail.Length > 0 && store.FindMember(newEmail) is { } other && other != member)
+                    return UpdatePage("That email address is already in use.");
+                lock (member)
+                {
+                    member.Email = newEmail.Length > 0 ? newEmail : member.Email;
+                    member.Password = string.IsNullOrEmpty(newPassword) ? member.Password : newPassword;
+                }
+            }
+            return Page("HS ID updated", $"<p>Your HS ID is {System.Net.WebUtility.HtmlEncode(member.Email)}.</p>");
+        });
+
         // Ends the HS ID sign-in named by its token, then goes where the app asked.
         app.MapGet("/dio/Logout", ([Microsoft.AspNetCore.Mvc.FromQuery(Name = "id_token_hint")] string idTokenHint,
             [Microsoft.AspNetCore.Mvc.FromQuery(Name = "post_logout_redirect_uri")] string redirectUri) =>
@@ -207,8 +256,11 @@ public static class AccountRoutes
         });
     }
 
+    static IResult SignedIn(Store store, HttpRequest request, Member member, string session, Token refresh) =>
+        Results.Json(LoginBody(store, request, member, session, refresh));
+
     /// <summary>The body of LoginModel: its OAuth names, and the member's details as JSON text in "data".</summary>
-    static IResult SignedIn(Store store, HttpRequest request, Member member, string session, Token refresh)
+    internal static Dictionary<string, object> LoginBody(Store store, HttpRequest request, Member member, string session, Token refresh)
     {
         var access = store.Issue(TokenKind.Access, member, session, Store.AccessLifetime);
         var data = new
@@ -218,7 +270,7 @@ public static class AccountRoutes
             member.IsContactUsEnabled, member.IsPreferencesEnabled, member.ProgramId, member.ProgramName,
             member.GroupId, member.GroupName, member.MasterGroupId, member.MasterGroupName, UserName = member.Email,
         };
-        return Results.Json(new Dictionary<string, object>
+        return new Dictionary<string, object>
         {
             ["access_token"] = access.Value,
             ["token_type"] = "bearer",
@@ -230,24 +282,37 @@ public static class AccountRoutes
             ["tokenExpiration"] = Math.Round((refresh.Expires - DateTime.UtcNow).TotalMinutes).ToString(),
             ["userName"] = member.Email,
             ["data"] = JsonSerializer.Serialize(data, JsonSerializerOptions.Web),
-        });
+        };
     }
 
     static IResult Refused(string error, string description, int statusCode = StatusCodes.Status400BadRequest) =>
         Results.Json(new { Error = error, ErrorDescription = description }, SnakeCase, statusCode: statusCode);
 
-    static IResult Unauthorized() =>
+    internal static IResult Unauthorized() =>
         Refused("invalid_token", "The access token is missing, invalid or has expired.", StatusCodes.Status401Unauthorized);
 
-    static IResult SignInPage(string error) => Results.Content($"""
+    static IResult SignInPage(string error) => FormPage("Sign in", error, ("email", "Email", "email"), ("password", "Password", "password"));
+
+    static IResult AddAccountPage(string error) => FormPage("Add an account", error, ("email", "Email", "email"),
+        ("password", "Password", "password"), ("cardNumber", "Card number", "text"), ("zipCode", "ZIP code", "text"),
+        ("dateOfBirth", "Date of birth", "text"));
+
+    static IResult UpdatePage(string error) => FormPage("Update your HS ID", error, ("email", "Email", "email"),
+        ("password", "Password", "password"), ("newEmail", "New email", "email"), ("newPassword", "New password", "password"));
+
+    /// <summary>A plain form that posts its fields back to its own address.</summary>
+    static IResult FormPage(string title, string error, params (string Name, string Label, string Type)[] fields) =>
+        Page(title, $"""
+            <form method="post">
+            <p>{System.Net.WebUtility.HtmlEncode(error)}</p>
+            {string.Concat(fields.Select(f => $"<label>{f.Label} <input name=\"{f.Name}\" type=\"{f.Type}\"></label>\n"))}<button type="submit">{title}</button>
+            </form>
+            """);
+
+    static IResult Page(string title, string body) => Results.Content($"""
         <!DOCTYPE html>
-        <html><head><title>Sign in</title></head><body>
-        <form method="post">
-        <p>{System.Net.WebUtility.HtmlEncode(error)}</p>
-        <label>Email <input name="email" type="email"></label>
-        <label>Password <input name="password" type="password"></label>
-        <button type="submit">Sign in</button>
-        </form>
+        <html><head><title>{title}</title></head><body>
+        {body}
         </body></html>
         """, "text/html");
 }

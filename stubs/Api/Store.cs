@@ -36,6 +36,9 @@ public class Member
     public List<PayeeAddress> ServiceAddresses { get; set; } = [];
     public List<Payee> Payees { get; set; } = [];
     public List<Payment> Payments { get; set; } = [];
+    public List<Transaction> Transactions { get; set; } = [];
+    /// <summary>The member's notification preferences; null until first read, then the program's.</summary>
+    public List<Preference> Preferences { get; set; }
 }
 
 public class Card
@@ -55,6 +58,10 @@ public class Seed
     public BillPayProgram BillPay { get; set; } = new();
     /// <summary>The content server's texts: site key, then content key.</summary>
     public Dictionary<string, Dictionary<string, string>> Content { get; set; } = [];
+    /// <summary>Cards issued to holders who have no log-in yet: each holder's record, with the card.</summary>
+    public List<Member> UnregisteredCards { get; set; } = [];
+    /// <summary>The notification preferences a member starts with.</summary>
+    public List<Preference> Preferences { get; set; } = [];
 }
 
 /// <summary>
@@ -131,4 +138,14 @@ public class Store
     /// <summary>The member whose live access token the request carries.</summary>
     public Member SignedMember(HttpRequest request) =>
         Bearer(request, TokenKind.Access) is { } token ? FindMember(token.MemberId) : null;
+
+    /// <summary>Ends every session of the member (the account is removed).</summary>
+    public void EndMemberSessions(long memberId)
+    {
+        foreach (var token in _tokens.Values.Where(t => t.MemberId == memberId))
+            _tokens.TryRemove(token.Value, out _);
+    }
+
+    /// <summary>The inquiries members sent through Contact Us.</summary>
+    public ConcurrentQueue<Inquiry> Inquiries { get; } = new();
 }

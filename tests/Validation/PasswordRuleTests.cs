@@ -20,4 +20,37 @@ public class PasswordRuleTests
         Assert.True(password.Validate());
         Assert.Empty(password.Errors);
     }
+
+    // The update-password form's new password and its confirmation: the first must be strong, then
+    // both equal; a mismatch is marked on the confirmation only.
+    [Fact]
+    public void ANewPasswordPairFailsOnAWeakFirstValueOrOnADifferentConfirmation()
+    {
+        var pair = new MatchingValues<string>();
+        pair.FirstValue.Rules.Add(new PasswordValidRule<string>());
+        pair.Rules.Add(new MatchingValuesRule<string>());
+
+        pair.FirstValue.Value = pair.SecondValue.Value = "harbor2027";
+        Assert.False(pair.Validate());
+        Assert.False(pair.FirstValue.IsValid);
+
+        pair.FirstValue.Value = "Harbor2027";
+        pair.SecondValue.Value = "Harbor2028";
+        Assert.False(pair.Validate());
+        Assert.True(pair.FirstValue.IsValid);
+        Assert.False(pair.SecondValue.IsValid);
+
+        pair.SecondValue.Value = "Harbor2027";
+        Assert.True(pair.Validate());
+    }
+
+    // The temporary-password and registration pages: 6 to 20 letters and digits, nothing else.
+    [Fact]
+    public void ARegistrationPasswordIsSixToTwentyLettersAndDigits()
+    {
+        Assert.True(Standard.Helpers.Helpers.IsValidPassword("Lena2024"));
+        Assert.False(Standard.Helpers.Helpers.IsValidPassword("Lena-2024"));
+        Assert.False(Standard.Helpers.Helpers.IsValidPassword("Lena2"));
+        Assert.False(Standard.Helpers.Helpers.IsValidPassword(null));
+    }
 }

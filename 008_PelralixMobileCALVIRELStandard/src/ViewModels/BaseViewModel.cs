@@ -10,6 +10,8 @@ using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Cards;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Content;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Login;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
@@ -236,6 +238,14 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
         AppData.LastName = result.LastName;
         AppData.RefreshTokenExpirationTime = result.RefreshTokenExpirationTime;
         AppData.MustUseLoginPassword = false;
+
+        // A temporary password is replaced before the member goes on (the older version's flow).
+        if (result.HasTemporaryPassword)
+        {
+            await Shell.Current.Navigation.PushAsync(new LoginTempPasswordPage { BindingContext = new LoginTempPasswordViewModel { UserName = result.UserName } });
+            return;
+        }
+
         AppData.IsAuthenticated = true;
 
         if (Settings.IsEnrolledInBiometrics && AppData.AreBiometricsAvailable)

@@ -22,7 +22,7 @@ public class IsValidOptionalEmailRule<T> : IValidationRule<T>
             return match.Groups[1].Value + domainName;
         }
 
-        var input = value.ToString();
+        var input = value?.ToString();
 
         if (string.IsNullOrWhiteSpace(input))
         {

@@ -277,10 +277,12 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Registration
                 AppData.LastName = login.LastName;
                 AppData.RefreshTokenExpirationTime = login.RefreshTokenExpirationTime;
                 await SecureSettings.SetMemberIdAsync(login.MemberId);
+                // The API client signs the landing page's requests with the new session's token.
+                await Api.RefreshAccessTokenAsync();
                 // The registration stack is popped before routing, so LandingPage is not pushed
                 // over it.
                 await Application.Current.MainPage.Navigation.PopToRootAsync();
-                await Shell.Current.GoToAsync("LandingPage", false);
+                await Shell.Current.GoToAsync("//LandingPage", false);
             }
             else
             {

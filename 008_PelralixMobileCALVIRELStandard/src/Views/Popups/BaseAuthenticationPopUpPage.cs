@@ -172,7 +172,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Popups
                 AppData.MustReauthenticate = false;
                 CurrentViewModel.PreferLegacyExperience = false;
                 await SecureSettings.SetIsRedirectFromLogin(true);
-                await Shell.Current.Navigation.PushModalAsync(new ManageAccountPage());
+                await Shell.Current.Navigation.PushModalAsync(new ManageAccountPage(CurrentViewModel as SecondaryLoginViewModel));
             }
         }
 

@@ -38,4 +38,16 @@ public partial class ManageAccountPage : AwaitablePopupPage
             CurrentViewModel.FetchCommand.Execute(null);
         }
     }
+
+    /// <summary>
+    /// The tapped account is the one chosen (its check shows it); the selection is cleared, since
+    /// the accounts are all equal as BaseModels and choosing another would change nothing.
+    /// </summary>
+    void Accounts_SelectionChanged(object sender, SelectionChangedEventArgs e)
+    {
+        if (e.CurrentSelection.FirstOrDefault() is not Account account)
+            return;
+        AccountsView.SelectedItem = null;
+        CurrentViewModel.SelectionChangedCommand.Execute(account);
+    }
 }

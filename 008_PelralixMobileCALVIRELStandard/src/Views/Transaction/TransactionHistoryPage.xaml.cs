@@ -1,3 +1,4 @@
+using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Transaction;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Transaction;
@@ -18,5 +19,17 @@ public partial class TransactionHistoryPage : BaseContentPage
     {
         base.OnAppearing();
         CurrentViewModel.FetchCommand.Execute(null);
+    }
+
+    /// <summary>
+    /// The tapped transaction opens its details; the selection is cleared, since the list's items
+    /// are all equal as BaseModels and a second one selected would change nothing.
+    /// </summary>
+    void Transactions_SelectionChanged(object sender, SelectionChangedEventArgs e)
+    {
+        if (e.CurrentSelection.FirstOrDefault() is not Payee transaction)
+            return;
+        TransactionsView.SelectedItem = null;
+        CurrentViewModel.ItemDetailsCommand.Execute(transaction);
     }
 }
