@@ -1,6 +1,7 @@
 using Pelralix.Mobile.CALVIREL.Standard;
 using Pelralix.Mobile.CALVIREL.Standard.Views;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Profile;
 using Pelralix.Mobile.CALVIREL.Tests.Services;
 
 namespace Pelralix.Mobile.CALVIREL.Tests.Account;
@@ -29,7 +30,7 @@ public class SignInHelpTests
     }
 
     [Fact]
-    public async Task RegisteringAnUnregisteredCardChecksItsZipCodeThenLandsTheNewMember()
+    public async Task RegisteringAnUnregisteredCardChecksItsZipCodeThenLandsTheNewMemberAndOffersBiometrics()
     {
         await using var app = await AppOnDevice.StartAsync();
         await app.Tap("[ Register Now ]");
@@ -44,8 +45,14 @@ public class SignInHelpTests
         await app.Tap("[ OK ]");
         await app.Type("ZIP Code", "60614");
         await app.Tap("[ Register Now ]");
-        Assert.IsType<LandingPage>(app.Phone.CurrentPage);
         Assert.Equal("Lena", Standard.Services.AppData.FirstName);
+
+        // The new member is offered biometric log-in; the device has no sensor, and the app says so.
+        Assert.IsType<EnableBiometricsPage>(app.Phone.CurrentPage);
+        await app.Tap($"[ {AppResources.EnableBiometrics_Enable_Button} ]");
+        Assert.Contains(AppResources.UnableTo_Enroll_Biometric, await app.Tap($"[ {AppResources.Enable} ]"));
+        await app.Tap("[ OK ]");
+        Assert.IsType<LandingPage>(app.Phone.CurrentPage);
     }
 
     [Fact]

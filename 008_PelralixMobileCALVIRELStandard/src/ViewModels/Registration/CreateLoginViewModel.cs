@@ -6,6 +6,7 @@ using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Registration;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Profile;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Registration
 {
@@ -283,6 +284,11 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Registration
                 // over it.
                 await Application.Current.MainPage.Navigation.PopToRootAsync();
                 await Shell.Current.GoToAsync("//LandingPage", false);
+                // As the older version's registration did, a new member is offered biometric log-in.
+                if (Settings.ShowPromptAboutEnrollingInBiometrics)
+                {
+                    await PopupNavigationService.Instance.PushAsync(new EnableBiometricsPage());
+                }
             }
             else
             {
