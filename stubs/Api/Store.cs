@@ -39,6 +39,10 @@ public class Member
     public List<Transaction> Transactions { get; set; } = [];
     /// <summary>The member's notification preferences; null until first read, then the program's.</summary>
     public List<Preference> Preferences { get; set; }
+    public HomeAddress HomeAddress { get; set; }
+    /// <summary>The announcement the app shows the member after log-in (text or markup), if any.</summary>
+    public string Announcement { get; set; }
+    public List<Promotion> Promotions { get; set; } = [];
 }
 
 public class Card
@@ -47,6 +51,18 @@ public class Card
     public string CardNumber { get; set; }
     public string Type { get; set; }
     public string ProgramName { get; set; }
+    /// <summary>A CardType name: S3, VISA, S3MAG, DUAL, DEBIT, DIGITAL.</summary>
+    public string TypeOfCard { get; set; }
+    public string CardProductType { get; set; }
+    /// <summary>Active, Waiting for Activation or Frozen.</summary>
+    public string CardStatus { get; set; }
+    public string CardText { get; set; }
+    public string ImageUrl { get; set; }
+    public bool IsCardReplaceAllowed { get; set; }
+    public bool IsVisa { get; set; }
+    public bool IsS3Card { get; set; }
+    public bool IsDualCard { get; set; }
+    public string IvrCardActivationNumber { get; set; }
 }
 
 /// <summary>What data.json holds.</summary>
@@ -62,6 +78,7 @@ public class Seed
     public List<Member> UnregisteredCards { get; set; } = [];
     /// <summary>The notification preferences a member starts with.</summary>
     public List<Preference> Preferences { get; set; } = [];
+    public List<CheckoutBanner> CheckoutBanners { get; set; } = [];
 }
 
 /// <summary>

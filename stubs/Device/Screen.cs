@@ -1,6 +1,7 @@
 // Stand-in for the Android device (see README): the screen as text. It shows the current page's
-// title, its text, entries, buttons, switches and list items, or the dialog over the page; what
-// can be tapped or typed into gets a number to refer to it by.
+// title, the shell's top bar over it (or the shell's flyout when it is open), its text, entries,
+// buttons, switches and list items, or the dialog over the page; what can be tapped or typed into
+// gets a number to refer to it by.
 using System.Collections;
 using System.Reflection;
 using System.Text;
@@ -15,17 +16,31 @@ sealed class Screen
 
     readonly StringBuilder text = new StringBuilder();
     readonly List<(Action Tap, Action<string> Type)> controls = new List<(Action, Action<string>)>();
+    readonly View titleView;
+    readonly Action<Dialog> show;
 
-    public Screen(Page page, Dialog dialog)
+    /// <summary>show opens a dialog of the device's own over the page (a picker's list).</summary>
+    public Screen(Page page, Dialog dialog, Action<Dialog> show = null)
     {
+        this.show = show;
         if (dialog != null)
         {
             Show(dialog);
             return;
         }
-        Line($"== {page?.Title ?? page?.GetType().Name} ==");
+        Line($"== {(string.IsNullOrEmpty(page?.Title) ? page?.GetType().Name : page.Title)} ==");
         if (page is null)
             return;
+        titleView = Shell.GetTitleView(page);
+        // A modal page shows over the shell, its flyout and its top bar.
+        var shell = page.Window?.Navigation.ModalStack.Count == 0 ? page.Window.Page as Shell : null;
+        if (shell is { FlyoutIsPresented: true })
+        {
+            Flyout(shell);
+            return;
+        }
+        if (shell != null && Shell.GetNavBarIsVisible(page))
+            TopBar(shell, page);
         foreach (var item in page.ToolbarItems)
             Control($"{item.Text} (menu)", () => ((IMenuItemController)item).Activate());
         Children(page, false);
@@ -50,6 +65,7 @@ sealed class Screen
         Line($"-- {dialog.Title} --");
         if (!string.IsNullOrEmpty(dialog.Message))
             Line(dialog.Message);
+        dialog.Web?.Draw(Line, Control);
         if (dialog.HasEntry)
             Control($"\"{dialog.Text}\"", null, typed => dialog.Text = typed);
         for (var i = 0; i < dialog.Buttons.Count; i++)
@@ -72,6 +88,9 @@ sealed class Screen
                     Control(Text(label), tapLabel);
                 else if (!controlsOnly && !string.IsNullOrEmpty(Text(label)))
                     Line(Text(label));
+                foreach (var span in label.FormattedText?.Spans ?? [])
+                    if (span.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer spanTap)
+                        Control(span.Text, () => SendTapped.Invoke(spanTap, [label, null]));
                 return;
             case Button button:
                 Control($"[ {button.Text} ]{(button.IsEnabled ? "" : " (disabled)")}", () =>
@@ -81,11 +100,42 @@ sealed class Screen
                 });
                 return;
             case ImageButton imageButton:
-                Control("[ image ]", () => ((IButton)imageButton).Clicked());
+                Control($"[ {AutomationProperties.GetName(imageButton) ?? "image"} ]{(imageButton.IsEnabled ? "" : " (disabled)")}", () =>
+                {
+                    if (imageButton.IsEnabled)
+                        ((IButton)imageButton).Clicked();
+                });
                 return;
             case InputView input:
                 var shown = input is Entry { IsPassword: true } ? new string('•', input.Text?.Length ?? 0) : input.Text;
-                Control($"{input.Placeholder}: \"{shown}\"", () => input.Focus(), typed => input.Text = typed);
+                Control($"{input.Placeholder}: \"{shown}\"", () => input.Focus(), typed => Enter(input, typed));
+                return;
+            case Picker picker:
+                var options = Enumerable.Range(0, ((IPicker)picker).GetCount()).Select(((IPicker)picker).GetItem).ToList();
+                Control($"{picker.Title}: {(picker.SelectedIndex >= 0 && picker.SelectedIndex < options.Count ? options[picker.SelectedIndex] : "")} ▾", () => show?.Invoke(new Dialog
+                {
+                    Title = picker.Title,
+                    Buttons = options,
+                    Answer = chosen =>
+                    {
+                        if (chosen >= 0)
+                            picker.SelectedIndex = chosen;
+                    },
+                }));
+                return;
+            case DatePicker datePicker:
+                Control($"Date: {datePicker.Date?.ToString(datePicker.Format)}", null, typed =>
+                {
+                    if (DateTime.TryParse(typed, out var date))
+                        datePicker.Date = date;
+                });
+                return;
+            case Plugin.SegmentedControl.Maui.SegmentedControl segments:
+                for (var i = 0; i < segments.Children.Count; i++)
+                {
+                    var segment = i;
+                    Control($"{(segments.SelectedSegment == i ? "(•)" : "( )")} {segments.Children[i].Text}", () => segments.SelectedSegment = segment);
+                }
                 return;
             case CheckBox checkBox:
                 Control(checkBox.IsChecked ? "[x]" : "[ ]", () => checkBox.IsChecked = !checkBox.IsChecked);
@@ -97,16 +147,26 @@ sealed class Screen
                 Line("(busy)");
                 return;
             case ItemsView items:
+                var structured = items as StructuredItemsView;
+                HeaderOrFooter(items, structured?.Header, structured?.HeaderTemplate);
                 Items(items, items.ItemsSource, items.ItemTemplate, (item, view, _) =>
                 {
                     if (Tapper(view) is Action tapItem)
                         tapItem();
-                    else if (items is SelectableItemsView { SelectionMode: not SelectionMode.None } selectable)
+                    else if (items is SelectableItemsView { SelectionMode: SelectionMode.Single } selectable)
                         selectable.SelectedItem = item;
+                    else if (items is SelectableItemsView { SelectionMode: SelectionMode.Multiple } several && !several.SelectedItems.Remove(item))
+                        several.SelectedItems.Add(item);
                 });
+                HeaderOrFooter(items, structured?.Footer, structured?.FooterTemplate);
+                return;
+            case WebView webView:
+                WebPage.Draw(webView, Line, Control);
                 return;
             case ListView list:
+                HeaderOrFooter(list, list.Header, list.HeaderTemplate);
                 Items(list, list.ItemsSource, list.ItemTemplate, (item, view, index) => list.NotifyRowTapped(index, view?.Parent as Cell));
+                HeaderOrFooter(list, list.Footer, list.FooterTemplate);
                 return;
         }
         if (Tapper(element) is Action tap)
@@ -117,10 +177,94 @@ sealed class Screen
         Children(element, controlsOnly);
     }
 
+    /// <summary>The shell's top bar, as Android's toolbar shows it: the flyout icon on the root of
+    /// a section whose page has the flyout, else back (as its back button behavior says), then the
+    /// page's title view (the title, when it has none); the toolbar items follow.</summary>
+    void TopBar(Shell shell, Page page)
+    {
+        var back = Shell.GetBackButtonBehavior(page);
+        var section = shell.CurrentItem?.CurrentItem;
+        if (section?.Stack.Count > 1)
+        {
+            if (back?.IsVisible != false)
+                Control($"[ ← {back?.TextOverride ?? "Navigate up"} ]", () =>
+                {
+                    if (back?.IsEnabled == false)
+                        return;
+                    if (back?.Command != null)
+                        back.Command.Execute(back.CommandParameter);
+                    else
+                        page.Navigation.PopAsync();
+                });
+        }
+        else if (FlyoutBehaviorOf(page) == FlyoutBehavior.Flyout)
+            Control($"[ ≡ {AutomationProperties.GetName(shell) ?? "Open navigation drawer"} ]", () => shell.FlyoutIsPresented = true);
+        if (titleView != null)
+            Element(titleView, false);
+    }
+
+    /// <summary>The flyout behavior set nearest the page: on it, its section or item, or the shell.</summary>
+    static FlyoutBehavior FlyoutBehaviorOf(Element element)
+    {
+        for (; element != null; element = element.Parent)
+            if (element.IsSet(Shell.FlyoutBehaviorProperty))
+                return Shell.GetFlyoutBehavior(element);
+        return FlyoutBehavior.Flyout;
+    }
+
+    /// <summary>The open flyout: its header, which takes the shell's binding context, then a row an
+    /// item, made from the shell's item template (or menu item template); a tap selects the item
+    /// as Android's flyout does.</summary>
+    void Flyout(Shell shell)
+    {
+        if (shell.FlyoutHeader is View header)
+        {
+            header.Parent ??= shell;
+            Element(header, false);
+        }
+        var controller = (IShellController)shell;
+        foreach (var group in controller.GenerateFlyoutGrouping())
+            foreach (var item in group)
+            {
+                var menuItem = item as MenuItem ?? item.GetType().GetProperty("MenuItem")?.GetValue(item) as MenuItem;
+                var view = Realize(shell, menuItem != null ? Shell.GetMenuItemTemplate(menuItem) ?? shell.MenuItemTemplate : Shell.GetItemTemplate(item) ?? shell.ItemTemplate, (object)menuItem ?? item);
+                Control("• " + (view is null ? (item as BaseShellItem)?.Title ?? menuItem?.Text : Summary(view)), () => controller.OnFlyoutItemSelected(item));
+            }
+    }
+
     void Children(Element element, bool controlsOnly)
     {
-        foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>())
+        foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().Where(c => c != titleView))
             Element(child, controlsOnly);
+    }
+
+    /// <summary>Typing into an entry as Android's soft keyboard does: the entry takes the focus, the
+    /// text is set, the keyboard's action key completes it (a search bar's searches), and the focus
+    /// leaves it.</summary>
+    static void Enter(InputView input, string typed)
+    {
+        ((IView)input).IsFocused = true;
+        input.Text = typed;
+        (input as IEntry)?.Completed();
+        (input as ISearchBar)?.SearchButtonPressed();
+        ((IView)input).IsFocused = false;
+        (input as IEditor)?.Completed();
+    }
+
+    /// <summary>A list's header or footer: a view, shown as one of the list's children with its
+    /// binding context, or made from its template, or its text.</summary>
+    void HeaderOrFooter(Element owner, object content, DataTemplate template)
+    {
+        if (content is View view)
+        {
+            if (view.Parent is null)
+                view.Parent = owner;
+            Element(view, false);
+        }
+        else if (template != null && Realize(owner, template, content ?? owner.BindingContext) is View made)
+            Element(made, false);
+        else if (content != null)
+            Line(content.ToString());
     }
 
     void Items(Element owner, IEnumerable source, DataTemplate template, Action<object, View, int> tap)
@@ -130,7 +274,14 @@ sealed class Screen
         {
             var view = Realize(owner, template, item);
             var at = index++;
-            Control("• " + (view is null ? item?.ToString() : Summary(view)), () => tap(item, view, at));
+            var selected = owner switch
+            {
+                SelectableItemsView { SelectionMode: SelectionMode.Multiple } several => several.SelectedItems.Contains(item),
+                SelectableItemsView { SelectionMode: SelectionMode.Single } one => Equals(one.SelectedItem, item),
+                ListView list => Equals(list.SelectedItem, item),
+                _ => false,
+            };
+            Control("• " + (view is null ? item?.ToString() : Summary(view)) + (selected ? " (selected)" : ""), () => tap(item, view, at));
             if (view != null)
                 Children(view, true);
         }

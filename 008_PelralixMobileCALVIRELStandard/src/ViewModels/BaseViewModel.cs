@@ -239,6 +239,12 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
         AppData.RefreshTokenExpirationTime = result.RefreshTokenExpirationTime;
         AppData.MustUseLoginPassword = false;
 
+        // The app's own email and password are the legacy sign-in (HS ID signs in through its page).
+        if (!isRefreshToken)
+        {
+            PreferLegacyExperience = true;
+        }
+
         // A temporary password is replaced before the member goes on (the older version's flow).
         if (result.HasTemporaryPassword)
         {
