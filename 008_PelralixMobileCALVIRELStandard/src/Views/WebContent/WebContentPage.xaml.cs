@@ -18,15 +18,18 @@ public partial class WebContentPage : BaseContentPage
 	}
 
 	/// <summary>
-	/// The content to show; setting it loads the content.
+	/// The content to show (Shell hands the route's query to the view model's own query property
+	/// too); the page loads it when it appears.
 	/// </summary>
 	public string SerializedContext
 	{
 		get => CurrentViewModel.Model?.ToString();
-		set
-		{
-			CurrentViewModel.SetModel(JsonConvert.DeserializeObject<WebContentModel>(value));
-			CurrentViewModel.FetchCommand.Execute(null);
-		}
+		set => CurrentViewModel.SetModel(JsonConvert.DeserializeObject<WebContentModel>(value));
+	}
+
+	protected override void OnAppearing()
+	{
+		base.OnAppearing();
+		CurrentViewModel.FetchCommand.Execute(null);
 	}
 }
