@@ -55,6 +55,7 @@ public class Seed
     public BillPayProgram BillPay { get; set; } = new();
     /// <summary>The content server's texts: site key, then content key.</summary>
     public Dictionary<string, Dictionary<string, string>> Content { get; set; } = [];
+    public BenefitData Benefits { get; set; } = new();
 }
 
 /// <summary>
