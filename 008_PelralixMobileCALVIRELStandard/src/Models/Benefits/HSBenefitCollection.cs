@@ -241,8 +241,8 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Models.Benefits
             {
                 var request = new HSBenefitRequestModel()
                 {
-                    Latitude = location.Latitude,
-                    Longitude = location.Longitude,
+                    Latitude = location?.Latitude ?? 0,
+                    Longitude = location?.Longitude ?? 0,
                     Zip = await LocationManager.GetCurrentZipCodeAsync()
                 };
 

@@ -300,11 +300,11 @@ public class BenefitDetailViewModel : BaseViewModel<Models.BaseModel>
         // The local value flips whatever the server returns, because the response is not checked.
         IsFavorite = newFavoriteValue ? "Y" : "N";
         // Tells other screens which benefit changed, so their lists can update without reloading.
-        WeakReferenceMessenger.Default.Send(SetFavoriteEvent, new HsBenefit()
+        WeakReferenceMessenger.Default.Send(new HsBenefit()
         {
             BenefitId = benefit._id,
             IsFavorite = IsFavorite
-        });
+        }, SetFavoriteEvent);
         LogEvent(new AppTrackingEvent
         {
             Category = AppResources.HSOfferList + "_" + AppResources.Benefit_Details,
@@ -345,10 +345,10 @@ public class BenefitDetailViewModel : BaseViewModel<Models.BaseModel>
             // success
             IsLocked = false;
             // Only the benefit id is sent, so listeners know which offer was claimed.
-            WeakReferenceMessenger.Default.Send(GrabOfferEvent, new HsBenefit()
+            WeakReferenceMessenger.Default.Send(new HsBenefit()
             {
                 BenefitId = benefit._id
-            });
+            }, GrabOfferEvent);
             LogEventWithStatus(new AppTrackingEvent
             {
                 Category = AppResources.HSOfferList + "_" + AppResources.Benefit_Details,

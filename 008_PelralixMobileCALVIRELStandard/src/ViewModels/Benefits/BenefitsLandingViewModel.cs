@@ -214,7 +214,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits
                             operate = false;
                             break;
                         case HeaderSectionType.Discounts:
-                            await Shell.Current.GoToAsync($"HSDiscounts?SerializedContext={_benefit}");
+                            await Shell.Current.GoToAsync($"HSDiscounts?SerializedContext={Uri.EscapeDataString(_benefit.ToString())}");
                             operate = false;
                             break;
                         // With no additional options, the Shop Online header only expands and

@@ -222,8 +222,8 @@ public class HsDiscountsViewModel : BaseViewModel<MemberPromotionBenefit>
         var results = await Api.PostMultiple<Banner>(new
         {
             OfferId = Model.PromotionId,
-            Latitude = position.Latitude,
-            Longitude = position.Longitude,
+            Latitude = position?.Latitude ?? 0,
+            Longitude = position?.Longitude ?? 0,
             Zip = CurrentZip
         }, url);
 
@@ -637,7 +637,7 @@ public class HsDiscountsViewModel : BaseViewModel<MemberPromotionBenefit>
         var response = await Api.PostAsync<Models.BaseModel>(
             new
             {
-                PromotionId = selectedBenefit.BenefitId, 
+                BenefitId = selectedBenefit.BenefitId,
                 IsFavorite = selectedBenefit.GetIsFavorite()
             },
             url);
