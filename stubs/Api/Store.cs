@@ -39,7 +39,6 @@ public class Member
     public HomeAddress HomeAddress { get; set; }
     /// <summary>The announcement the app shows the member after log-in (text or markup), if any.</summary>
     public string Announcement { get; set; }
-    public List<Promotion> Promotions { get; set; } = [];
 }
 
 public class Card
@@ -72,6 +71,7 @@ public class Seed
     /// <summary>The content server's texts: site key, then content key.</summary>
     public Dictionary<string, Dictionary<string, string>> Content { get; set; } = [];
     public List<CheckoutBanner> CheckoutBanners { get; set; } = [];
+    public BenefitData Benefits { get; set; } = new();
 }
 
 /// <summary>
@@ -148,4 +148,13 @@ public class Store
     /// <summary>The member whose live access token the request carries.</summary>
     public Member SignedMember(HttpRequest request) =>
         Bearer(request, TokenKind.Access) is { } token ? FindMember(token.MemberId) : null;
+
+    /// <summary>The benefit promotions the member has.</summary>
+    public IEnumerable<PromotionBenefit> PromotionsOf(Member member) =>
+        Data.Benefits.Promotions.Where(p => p.MemberIds.Contains(member.MemberId));
+
+    /// <summary>What remains of the member's promotion once what was spent from it (the bill
+    /// payments, all but cancelled ones) is taken off.</summary>
+    public decimal Available(Member member, PromotionBenefit promotion) =>
+        Math.Max(0, promotion.OriginalAmount - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X").Sum(p => p.PaymentAmount));
 }
