@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
 using Pelralix.Mobile.Calvirel;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
 namespace Pelralix.Mobile.CALVIREL.Tests;
 
@@ -27,6 +28,11 @@ public sealed class AppOnDevice : IAsyncDisposable
         // A start is a new process on a phone: the app's session state starts empty.
         foreach (var field in typeof(AppData).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
             field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+        // So is the API client that the view models keep once resolved from the app's services.
+        foreach (var type in typeof(MainApplication).Assembly.GetTypes())
+            for (var t = type; t != null; t = t.BaseType)
+                if (t.IsConstructedGenericType && t.GetGenericTypeDefinition() == typeof(BaseViewModel<>))
+                    t.GetField("_api", BindingFlags.NonPublic | BindingFlags.Static)!.SetValue(null, null);
         var server = Api.Program.Start();
         var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, Directory.CreateTempSubdirectory().FullName);
         var app = new AppOnDevice { Server = server, Phone = phone };

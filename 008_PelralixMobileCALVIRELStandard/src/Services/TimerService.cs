@@ -43,9 +43,11 @@ public class TimerService
         }
     }
 
+    /// <summary>
+    /// The countdown stays tracked, so the next activity (the next log-in) starts it again.
+    /// </summary>
     void OnSessionTimedOut()
     {
-        EndTrackSession();
         MainThread.BeginInvokeOnMainThread(() =>
         {
             WeakReferenceMessenger.Default.Send<string, string>("TerminateScanner", "TerminateScanner");
