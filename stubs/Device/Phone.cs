@@ -18,7 +18,7 @@ namespace Device;
 
 public sealed class Phone
 {
-    const string Commands = "Commands: tap N, type N TEXT, back, quit";
+    const string Commands = "Commands: tap N, type N TEXT, back, location LAT LON, location off, quit";
 
     readonly Looper looper;
     Dialog dialog;
@@ -26,7 +26,7 @@ public sealed class Phone
 
     Phone()
     {
-        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || (looper.Working && dialog is not { Answered: false }));
+        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this) || (looper.Working && dialog is not { Answered: false }));
     }
 
     public Android.App.Application Application { get; private set; }
@@ -38,17 +38,18 @@ public sealed class Phone
 
     /// <summary>Starts the app in the given assembly; the task ends with the phone once the first
     /// screen has settled. The app keeps its data in dataDirectory (by default the device's folder
-    /// for the app's package, kept between runs).</summary>
-    public static async Task<Phone> Start(Assembly app, string dataDirectory = null)
+    /// for the app's package, kept between runs); the device's locale is en-US unless locale names
+    /// another.</summary>
+    public static async Task<Phone> Start(Assembly app, string dataDirectory = null, string locale = null)
     {
         var phone = new Phone();
-        await phone.looper.RunAndSettle(() => phone.Launch(app, dataDirectory), () => 0);
+        await phone.looper.RunAndSettle(() => phone.Launch(app, dataDirectory, locale ?? "en-US"), () => 0);
         return phone;
     }
 
-    void Launch(Assembly app, string dataDirectory)
+    void Launch(Assembly app, string dataDirectory, string locale)
     {
-        DeviceServices.Install(app, dataDirectory, looper);
+        DeviceServices.Install(app, dataDirectory, looper, locale);
         Dialog.Register(MauiApplication.HostServices, shown => dialog = shown);
 
         var types = app.GetTypes();
@@ -118,6 +119,7 @@ public sealed class Phone
             "tap" => screen?.Tap(number),
             "type" when words.Length == 3 => screen?.Type(number) is Action<string> type ? () => type(words[2]) : null,
             "back" => Back,
+            "location" => DeviceLocation.Command(words[1..]),
             _ => null,
         };
         if (input is null)
@@ -129,12 +131,27 @@ public sealed class Phone
         }, Render);
     }
 
-    /// <summary>The system back: it closes a dialog, else goes to the activity's back dispatcher.</summary>
+    /// <summary>The system back: it closes a dialog, else a modal page or popup, which Android
+    /// shows in a dialog of its own: the modal handles it, or that dialog is dismissed and the modal
+    /// popped; else the shell's open flyout (Android's drawer closes on back); else it goes to the
+    /// activity's back dispatcher.</summary>
     void Back()
     {
         if (dialog != null)
         {
             dialog.Choose(-1);
+            return;
+        }
+        var window = (Window)((IPlatformApplication)Application).Application.Windows[0];
+        if (window.Navigation.ModalStack.LastOrDefault() is Page modal)
+        {
+            if (!modal.SendBackButtonPressed())
+                window.Page.Navigation.PopModalAsync();
+            return;
+        }
+        if (window.Page is Shell { FlyoutIsPresented: true } shell)
+        {
+            shell.FlyoutIsPresented = false;
             return;
         }
         ((ComponentActivity)Activity).OnBackPressedDispatcher.OnBackPressed();
@@ -148,7 +165,7 @@ public sealed class Phone
             return "The app has closed." + Environment.NewLine;
         if (dialog?.Answered == true)
             dialog = null;
-        screen = new Screen(CurrentPage, dialog);
+        screen = new Screen(CurrentPage, dialog, shown => dialog = shown);
         return screen.ToString();
     }
 }
