@@ -31,6 +31,11 @@ public BaseStyle() {
 	Add("LeftContentMargin", new Thickness(20, 0, 0, 0));
 	Add("LeftRightMargin", new Thickness(20, 0));
 	Add("LeftRightLargeMargin", new Thickness(30, 0));
+	Add("FontAwesomeSolid", "FontAwesomeSolid");
+	Add("SmallTopMargin", new Thickness(0, 5, 0, 0));
+	Add("LinkButtonStyle", new Style(typeof(Button)));
+	Add("PillHeight", 40d);
+	Add("ListPadding", new Thickness(5));
 }
 
 private void Initialize() {

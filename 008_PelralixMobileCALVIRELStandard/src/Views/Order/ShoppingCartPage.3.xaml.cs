@@ -69,7 +69,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order
                 imageGrid.Children.Add(productImage);
 
                 var quantityBorder = new Border();
-                quantityBorder.Stroke = (Brush)FindResource("BorderColor");
+                quantityBorder.Stroke = (Color)FindResource("BorderColor");
                 quantityBorder.Padding = (Thickness)FindResource("TinyMargin");
                 Grid.SetRow(quantityBorder, 1);
                 quantityBorder.HorizontalOptions = LayoutOptions.Center;
