@@ -12,8 +12,12 @@ public partial class BaseViewModel<T>
     public async Task GetCartAsync()
     {
         var cart = await Api.GetSingleAsync<ShoppingCart>(AppSettingsManager.Settings?.BaseUrl + "order/cart");
-        if (cart != null)
-            AppData.ShoppingCart = cart;
+        if (cart == null)
+            return;
+        // The saved-for-later flag is the app's own (never sent): the cart's remove and move
+        // requests pick their endpoint by it.
+        cart.SavedProducts?.ForEach(p => p.IsSavedForLater = true);
+        AppData.ShoppingCart = cart;
     }
 
     /// <summary>

@@ -75,12 +75,18 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
 
     T _model;
 
+    /// <summary>
+    /// Compared by reference, not by the equality check the PropertyChanged weaver would add:
+    /// models compare equal on their base fields alone, and a new model (a cart reloaded, a
+    /// checkout answered) must reach the screen.
+    /// </summary>
+    [PropertyChanged.DoNotCheckEquality]
     public T Model
     {
         get => _model;
         set
         {
-            if (Equals(_model, value)) return;
+            if (ReferenceEquals(_model, value)) return;
             _model = value;
             OnPropertyChanged();
         }
