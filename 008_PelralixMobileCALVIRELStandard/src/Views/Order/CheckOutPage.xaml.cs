@@ -13,6 +13,7 @@ public partial class CheckOutPage : BaseContentPage
 	{
 		InitializeComponent();
 		BindingContext = new CheckOutViewModel();
+		BindableLayout.SetItemTemplate(PromotionsLayout, new DataTemplate(CreatePromotionBalanceView));
     }
 
   
