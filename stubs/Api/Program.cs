@@ -24,6 +24,7 @@ public static class Program
         app.MapScannerRoutes(store);
         app.MapBillPayRoutes(store);
         app.MapContentRoutes(store);
+        app.MapOrderRoutes(store);
         return app;
     }
 }

@@ -55,6 +55,8 @@ public class Seed
     public BillPayProgram BillPay { get; set; } = new();
     /// <summary>The content server's texts: site key, then content key.</summary>
     public Dictionary<string, Dictionary<string, string>> Content { get; set; } = [];
+    /// <summary>Online shopping: the catalogue, the banners' rules and each member's cart and orders.</summary>
+    public ShopData Shop { get; set; } = new();
 }
 
 /// <summary>
