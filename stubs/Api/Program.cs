@@ -25,6 +25,7 @@ public static class Program
         app.MapBillPayRoutes(store);
         app.MapContentRoutes(store);
         app.MapOrderRoutes(store);
+        app.MapLoginHelpRoutes(store);
         return app;
     }
 }

@@ -18,7 +18,7 @@ namespace Device;
 
 public sealed class Phone
 {
-    const string Commands = "Commands: tap N, type N TEXT, back, quit";
+    const string Commands = "Commands: tap N, type N TEXT, back, location LAT LON, location off, quit";
 
     readonly Looper looper;
     Dialog dialog;
@@ -26,7 +26,7 @@ public sealed class Phone
 
     Phone()
     {
-        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || (looper.Working && dialog is not { Answered: false }));
+        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this) || (looper.Working && dialog is not { Answered: false }));
     }
 
     public Android.App.Application Application { get; private set; }
@@ -118,6 +118,7 @@ public sealed class Phone
             "tap" => screen?.Tap(number),
             "type" when words.Length == 3 => screen?.Type(number) is Action<string> type ? () => type(words[2]) : null,
             "back" => Back,
+            "location" => DeviceLocation.Command(words[1..]),
             _ => null,
         };
         if (input is null)
@@ -129,12 +130,27 @@ public sealed class Phone
         }, Render);
     }
 
-    /// <summary>The system back: it closes a dialog, else goes to the activity's back dispatcher.</summary>
+    /// <summary>The system back: it closes a dialog, else the shell's open flyout (Android's drawer
+    /// closes on back), else a modal page or popup, which Android shows in a dialog of its own: the
+    /// modal handles it, or that dialog is dismissed and the modal popped; else it goes to the
+    /// activity's back dispatcher.</summary>
     void Back()
     {
         if (dialog != null)
         {
             dialog.Choose(-1);
+            return;
+        }
+        var window = (Window)((IPlatformApplication)Application).Application.Windows[0];
+        if (window.Page is Shell { FlyoutIsPresented: true } shell)
+        {
+            shell.FlyoutIsPresented = false;
+            return;
+        }
+        if (window.Navigation.ModalStack.LastOrDefault() is Page modal)
+        {
+            if (!modal.SendBackButtonPressed())
+                window.Page.Navigation.PopModalAsync();
             return;
         }
         ((ComponentActivity)Activity).OnBackPressedDispatcher.OnBackPressed();
