@@ -1,9 +1,11 @@
 // Stand-in for the app's backend (see README): online shopping for the signed-in member, with the
 // paths, bodies and JSON names of the app's OrderService, cart and checkout view models and order
-// models. The catalogue (each promotion's departments and products, with prices and tax), the
-// banners' order rules and each member's balances, shipping address, cart, saved items and orders
-// come from data.json's "shop"; what the member changes is kept in memory. The card payment
-// service that pays what a benefit does not cover cannot be reached: it declines every card.
+// models. The catalogues (the departments and products, with prices and tax, that promotions buy),
+// the banners' order rules and each member's cart, saved items and orders come from data.json's
+// "shop"; a promotion's balance is the member's promotion's available amount, and orders ship to the
+// member's home address until the member gives another. What the member changes is kept in memory.
+// The card payment service that pays what a benefit does not cover cannot be reached: it declines
+// every card.
 using System.Text.RegularExpressions;
 
 namespace Api;
@@ -25,11 +27,10 @@ public class ShopBanner
     public bool MixTender { get; set; }
 }
 
-/// <summary>The products a promotion's benefit buys, and the banner that sells them.</summary>
+/// <summary>The products the benefits of these promotions buy, and the banner that sells them.</summary>
 public class Catalogue
 {
-    public long PromotionId { get; set; }
-    public string PromotionName { get; set; }
+    public List<long> PromotionIds { get; set; } = [];
     public long BannerId { get; set; }
     public List<ShopDepartment> Departments { get; set; } = [];
     public List<ShopProduct> Products { get; set; } = [];
@@ -96,13 +97,12 @@ public class ShopOrder
     public List<CartLine> Lines { get; set; } = [];
 }
 
-/// <summary>A member's shopping: the benefit balance of each promotion, the address orders ship to,
-/// the cart, the items saved for later and the orders placed.</summary>
+/// <summary>A member's shopping: the address orders ship to (once the member has given one), the
+/// cart, the items saved for later and the orders placed.</summary>
 public class Shopper
 {
     public long MemberId { get; set; }
-    public Dictionary<long, decimal> Balances { get; set; } = [];
-    public ShopAddress ShippingAddress { get; set; } = new();
+    public ShopAddress ShippingAddress { get; set; }
     public List<CartLine> Cart { get; set; } = [];
     public List<CartLine> Saved { get; set; } = [];
     public List<ShopOrder> Orders { get; set; } = [];
@@ -146,7 +146,7 @@ public static class OrderRoutes
         // The departments of a promotion the member has, with how many products each holds.
         routes.MapGet("/departments", (HttpRequest request, long promotionId) => Shop(store, request, (member, shopper) =>
         {
-            var catalogue = CatalogueOf(store, shopper, promotionId);
+            var (catalogue, _) = Offer(store, member, promotionId);
             return Results.Json((catalogue?.Departments ?? []).OrderBy(d => d.GroupDisplayOrder).ThenBy(d => d.DisplayOrder).Select(d => new
             {
                 d.Id, d.Name, DisplayName = d.Name, Description = d.Name, d.DisplayOrder, Active = true,
@@ -159,7 +159,7 @@ public static class OrderRoutes
         // whose names hold the search as the app sends it (lower case, letters and digits only).
         routes.MapPost("/products", (HttpRequest request, ProductsRequest body) => Shop(store, request, (member, shopper) =>
         {
-            var catalogue = CatalogueOf(store, shopper, body.PromotionId ?? 0);
+            var (catalogue, promotion) = Offer(store, member, body.PromotionId ?? 0);
             var search = body.SearchText ?? "";
             var found = (catalogue?.Products ?? []).Select(p => (Product: p, Department: catalogue.Departments.First(d => d.Id == p.DepartmentId)))
                 .Where(x => body.ActiveDepartment == 0 ? body.DepartmentGroupId == 0 || x.Department.GroupId == body.DepartmentGroupId : x.Department.Id == body.ActiveDepartment)
@@ -167,7 +167,7 @@ public static class OrderRoutes
                 .OrderBy(x => x.Department.DisplayOrder).ThenBy(x => x.Product.Name).ToList();
             return Results.Json(new
             {
-                Products = found.Skip(Math.Max(0, body.PageIndex) * PageSize).Take(PageSize).Select(x => ProductJson(store, catalogue, x.Product, 0, false)).ToList(),
+                Products = found.Skip(Math.Max(0, body.PageIndex) * PageSize).Take(PageSize).Select(x => ProductJson(store, catalogue, promotion, x.Product, 0, false)).ToList(),
                 ItemCount = found.Count,
                 Search = new { body.ActiveDepartment, body.SearchText, body.PromotionId },
             });
@@ -175,38 +175,38 @@ public static class OrderRoutes
 
         routes.MapGet("/product-details", (HttpRequest request, long productId, long promotionId) => Shop(store, request, (member, shopper) =>
         {
-            var catalogue = CatalogueOf(store, shopper, promotionId);
+            var (catalogue, promotion) = Offer(store, member, promotionId);
             var product = catalogue?.Products.FirstOrDefault(p => p.Id == productId);
-            return product is null ? Results.NotFound() : Results.Json(ProductJson(store, catalogue, product, 0, true));
+            return product is null ? Results.NotFound() : Results.Json(ProductJson(store, catalogue, promotion, product, 0, true));
         }));
 
         // An available product goes into the cart (onto the line it already has, if any); one that
         // can't be had now is saved for later.
         routes.MapPost("/cart-add-product", (HttpRequest request, ProductRequest body) => Shop(store, request, (member, shopper) =>
         {
-            var catalogue = CatalogueOf(store, shopper, body.PromotionId);
+            var (catalogue, promotion) = Offer(store, member, body.PromotionId);
             var product = catalogue?.Products.FirstOrDefault(p => p.Id == body.Id);
             if (product is null || body.Quantity <= 0)
                 return Results.NotFound();
             var list = Available(product) ? shopper.Cart : shopper.Saved;
-            var line = Line(list, body) ?? Add(list, new CartLine { ProductId = product.Id, PromotionId = catalogue.PromotionId });
+            var line = Line(list, body) ?? Add(list, new CartLine { ProductId = product.Id, PromotionId = promotion.Id });
             line.Quantity += body.Quantity;
-            return Results.Json(ProductJson(store, catalogue, product, line.Quantity, false));
+            return Results.Json(ProductJson(store, catalogue, promotion, product, line.Quantity, false));
         }));
 
-        routes.MapGet("/cart", (HttpRequest request) => Shop(store, request, (member, shopper) => Results.Json(Cart(store, shopper))));
+        routes.MapGet("/cart", (HttpRequest request) => Shop(store, request, (member, shopper) => Results.Json(Cart(store, member, shopper))));
 
         routes.MapPost("/cart-remove-product", (HttpRequest request, ProductRequest body) =>
-            Shop(store, request, (member, shopper) => Move(store, shopper, body, shopper.Cart, null)));
+            Shop(store, request, (member, shopper) => Move(store, member, shopper, body, shopper.Cart, null)));
 
         routes.MapPost("/saveditems-remove-product", (HttpRequest request, ProductRequest body) =>
-            Shop(store, request, (member, shopper) => Move(store, shopper, body, shopper.Saved, null)));
+            Shop(store, request, (member, shopper) => Move(store, member, shopper, body, shopper.Saved, null)));
 
         routes.MapPost("/saveditems-move-product", (HttpRequest request, ProductRequest body) =>
-            Shop(store, request, (member, shopper) => Move(store, shopper, body, shopper.Cart, shopper.Saved)));
+            Shop(store, request, (member, shopper) => Move(store, member, shopper, body, shopper.Cart, shopper.Saved)));
 
         routes.MapPost("/cart-move-product", (HttpRequest request, ProductRequest body) =>
-            Shop(store, request, (member, shopper) => Move(store, shopper, body, shopper.Saved, shopper.Cart)));
+            Shop(store, request, (member, shopper) => Move(store, member, shopper, body, shopper.Saved, shopper.Cart)));
 
         routes.MapPost("/product-update-quantity", (HttpRequest request, ProductRequest body) => Shop(store, request, (member, shopper) =>
         {
@@ -214,7 +214,7 @@ public static class OrderRoutes
             if (line is null || body.Quantity <= 0)
                 return Results.NotFound();
             line.Quantity = body.Quantity;
-            return Results.Json(Balances(store, shopper, body.PromotionId));
+            return Results.Json(Balances(store, member, shopper, body.PromotionId));
         }));
 
         // The member's cart as it stands, to be shipped to the member's address.
@@ -230,7 +230,7 @@ public static class OrderRoutes
         // balances cover it; the balances are charged and the cart emptied.
         routes.MapPost("/submit", (HttpRequest request, CheckoutRequestBody body) => Shop(store, request, (member, shopper) =>
         {
-            var cart = Cart(store, shopper);
+            var cart = Cart(store, member, shopper);
             string refusal = null;
             if (cart.CartProducts.Count == 0)
                 refusal = "Your cart is empty.";
@@ -253,7 +253,7 @@ public static class OrderRoutes
                 Lines = cart.CartProducts.Select(p => new CartLine { ProductId = p.Id, PromotionId = p.PromotionId, Quantity = p.Quantity, Price = p.Price, TaxAmount = p.TaxAmount }).ToList(),
             };
             foreach (var promotion in cart.Promotions)
-                shopper.Balances[promotion.Id] = promotion.CartBalance;
+                member.Promotions.First(p => p.Id == promotion.Id).AvailableAmount = promotion.CartBalance;
             shopper.Orders.Add(order);
             shopper.Cart.Clear();
             return Results.Json(new { OrderId = order.OrderNumber, WarningLevel = 4, Message = $"Thank you. Your order {order.OrderNumber} has been placed." });
@@ -293,9 +293,12 @@ public static class OrderRoutes
         return item;
     }
 
-    /// <summary>The catalogue of a promotion the member has a balance in.</summary>
-    static Catalogue CatalogueOf(Store store, Shopper shopper, long promotionId) =>
-        shopper.Balances.ContainsKey(promotionId) ? store.Data.Shop.Catalogues.FirstOrDefault(c => c.PromotionId == promotionId) : null;
+    /// <summary>The member's promotion and the catalogue its benefit buys from, if the member has it.</summary>
+    static (Catalogue Catalogue, Promotion Promotion) Offer(Store store, Member member, long promotionId)
+    {
+        var promotion = member.Promotions.FirstOrDefault(p => p.Id == promotionId);
+        return (promotion is null ? null : store.Data.Shop.Catalogues.FirstOrDefault(c => c.PromotionIds.Contains(promotionId)), promotion);
+    }
 
     static ShopBanner Banner(Store store, long bannerId) => store.Data.Shop.Banners.FirstOrDefault(b => b.Id == bannerId) ?? new ShopBanner();
 
@@ -307,7 +310,7 @@ public static class OrderRoutes
     static decimal Tax(ShopProduct product) => Math.Round(product.Price * product.TaxRate, 2);
 
     /// <summary>Takes the product's line out of one list and, given another, puts it there.</summary>
-    static IResult Move(Store store, Shopper shopper, ProductRequest body, List<CartLine> from, List<CartLine> to)
+    static IResult Move(Store store, Member member, Shopper shopper, ProductRequest body, List<CartLine> from, List<CartLine> to)
     {
         var line = Line(from, body);
         if (line is null)
@@ -320,12 +323,12 @@ public static class OrderRoutes
             else
                 to.Add(line);
         }
-        return Results.Json(Balances(store, shopper, body.PromotionId));
+        return Results.Json(Balances(store, member, shopper, body.PromotionId));
     }
 
     /// <summary>The product as an OrderProduct; with a quantity, as a cart line, whose quantity
     /// past the product's maximum is marked.</summary>
-    static OrderProductJson ProductJson(Store store, Catalogue catalogue, ShopProduct product, int quantity, bool withDescription)
+    static OrderProductJson ProductJson(Store store, Catalogue catalogue, Promotion promotion, ShopProduct product, int quantity, bool withDescription)
     {
         var banner = Banner(store, catalogue.BannerId);
         return new OrderProductJson
@@ -334,27 +337,27 @@ public static class OrderRoutes
             DepartmentName = catalogue.Departments.FirstOrDefault(d => d.Id == product.DepartmentId)?.Name,
             Price = product.Price, TaxRate = product.TaxRate, TaxAmount = Tax(product), MaxQuantity = product.MaxQuantity,
             QuantityInterval = product.QuantityInterval, Quantity = quantity, DisplayStatus = product.DisplayStatus,
-            Description = withDescription ? product.Description : null, PromotionId = catalogue.PromotionId,
-            PromotionName = catalogue.PromotionName, BannerId = banner.Id, BannerName = banner.Name,
+            Description = withDescription ? product.Description : null, PromotionId = promotion.Id,
+            PromotionName = promotion.Title, BannerId = banner.Id, BannerName = banner.Name,
             ErrorMessage = quantity > product.MaxQuantity ? $"Only {product.MaxQuantity} of this item can be ordered." : null,
         };
     }
 
-    static IEnumerable<OrderProductJson> Lines(Store store, IEnumerable<CartLine> lines) =>
+    static IEnumerable<OrderProductJson> Lines(Store store, Member member, IEnumerable<CartLine> lines) =>
         from line in lines
-        let catalogue = store.Data.Shop.Catalogues.FirstOrDefault(c => c.PromotionId == line.PromotionId)
-        let product = catalogue?.Products.FirstOrDefault(p => p.Id == line.ProductId)
+        let offer = Offer(store, member, line.PromotionId)
+        let product = offer.Catalogue?.Products.FirstOrDefault(p => p.Id == line.ProductId)
         where product != null
-        select ProductJson(store, catalogue, product, line.Quantity, false);
+        select ProductJson(store, offer.Catalogue, offer.Promotion, product, line.Quantity, false);
 
     /// <summary>The cart as the app's ShoppingCart: each promotion's total and tax against its
     /// balance, and the rules of the banner that sells the cart's products.</summary>
-    static CartJson Cart(Store store, Shopper shopper)
+    static CartJson Cart(Store store, Member member, Shopper shopper)
     {
-        var products = Lines(store, shopper.Cart).ToList();
+        var products = Lines(store, member, shopper.Cart).ToList();
         var promotions = products.GroupBy(p => p.PromotionId).Select(g =>
         {
-            var balance = shopper.Balances.GetValueOrDefault(g.Key);
+            var balance = member.Promotions.First(p => p.Id == g.Key).AvailableAmount;
             var total = g.Sum(p => p.Price * p.Quantity);
             var tax = g.Sum(p => p.TaxAmount * p.Quantity);
             return new PromotionJson
@@ -366,30 +369,34 @@ public static class OrderRoutes
         var banner = Banner(store, products.FirstOrDefault()?.BannerId ?? 0);
         return new CartJson
         {
-            CartProducts = products, SavedProducts = Lines(store, shopper.Saved).ToList(), Promotions = promotions,
+            CartProducts = products, SavedProducts = Lines(store, member, shopper.Saved).ToList(), Promotions = promotions,
             TotalPrice = promotions.Sum(p => p.CartTotal), TotalTax = promotions.Sum(p => p.CartTax),
-            RemainingBalance = promotions.Sum(p => p.CartBalance), TaxZip = shopper.ShippingAddress?.Zip,
+            RemainingBalance = promotions.Sum(p => p.CartBalance), TaxZip = ShippingAddress(member, shopper).Zip,
             BannerId = banner.Id, BannerName = banner.Name, MinimumOrderTotal = banner.MinimumOrderTotal, ShippingCost = banner.ShippingCost,
             IsJalvaviaMixTenderEnabled = banner.MixTender, IsFlbMixTenderEnabled = banner.MixTender, IsAmazonMixTenderEnabled = banner.MixTender,
         };
     }
 
     /// <summary>The balances after a cart change, for the changed product's promotion.</summary>
-    static object Balances(Store store, Shopper shopper, long promotionId)
+    static object Balances(Store store, Member member, Shopper shopper, long promotionId)
     {
-        var cart = Cart(store, shopper);
-        var promotion = cart.Promotions.FirstOrDefault(p => p.Id == promotionId);
+        var cart = Cart(store, member, shopper);
+        var available = member.Promotions.FirstOrDefault(p => p.Id == promotionId)?.AvailableAmount ?? 0;
         return new
         {
-            CartBalance = promotion?.CartBalance ?? shopper.Balances.GetValueOrDefault(promotionId),
+            CartBalance = cart.Promotions.FirstOrDefault(p => p.Id == promotionId)?.CartBalance ?? available,
             cart.RemainingBalance, TotalProductPrice = cart.TotalPrice, EstimatedTaxes = cart.TotalTax,
-            AvailableBenefitBalance = shopper.Balances.GetValueOrDefault(promotionId),
+            AvailableBenefitBalance = available,
         };
     }
 
     static ShopAddress ShippingAddress(Member member, Shopper shopper)
     {
-        var address = shopper.ShippingAddress ?? new ShopAddress();
+        var address = shopper.ShippingAddress ?? new ShopAddress
+        {
+            AddressOne = member.HomeAddress?.AddressOne, AddressTwo = member.HomeAddress?.AddressTwo,
+            City = member.HomeAddress?.City, State = member.HomeAddress?.State, Zip = member.HomeAddress?.Zip,
+        };
         return new ShopAddress
         {
             MemberFirstName = address.MemberFirstName ?? member.FirstName, MemberLastName = address.MemberLastName ?? member.LastName,
@@ -401,7 +408,7 @@ public static class OrderRoutes
     /// <summary>The checkout of the cart as the app's CheckoutModel.</summary>
     static object Checkout(Store store, Member member, Shopper shopper)
     {
-        var cart = Cart(store, shopper);
+        var cart = Cart(store, member, shopper);
         return new
         {
             ShippingInfo = ShippingAddress(member, shopper),
@@ -420,8 +427,7 @@ public static class OrderRoutes
         var banner = Banner(store, order.BannerId);
         object Items(string status) => order.Lines.Where(l => status == null || l.Status == status).Select(l =>
         {
-            var catalogue = store.Data.Shop.Catalogues.FirstOrDefault(c => c.PromotionId == l.PromotionId);
-            var product = catalogue?.Products.FirstOrDefault(p => p.Id == l.ProductId);
+            var product = store.Data.Shop.Catalogues.FirstOrDefault(c => c.PromotionIds.Contains(l.PromotionId))?.Products.FirstOrDefault(p => p.Id == l.ProductId);
             return new
             {
                 Id = l.ProductId, product?.Name, product?.OnlineItemId, l.Quantity, Price = (double)l.Price, l.PromotionId,
