@@ -72,6 +72,8 @@ public class Seed
     public Dictionary<string, Dictionary<string, string>> Content { get; set; } = [];
     public List<CheckoutBanner> CheckoutBanners { get; set; } = [];
     public BenefitData Benefits { get; set; } = new();
+    /// <summary>Online shopping: the catalogue, the banners' rules and each member's cart and orders.</summary>
+    public ShopData Shop { get; set; } = new();
 }
 
 /// <summary>
@@ -154,7 +156,10 @@ public class Store
         Data.Benefits.Promotions.Where(p => p.MemberIds.Contains(member.MemberId));
 
     /// <summary>What remains of the member's promotion once what was spent from it (the bill
-    /// payments, all but cancelled ones) is taken off.</summary>
+    /// payments, all but cancelled ones, and the online orders with their tax) is taken off.</summary>
     public decimal Available(Member member, PromotionBenefit promotion) =>
-        Math.Max(0, promotion.OriginalAmount - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X").Sum(p => p.PaymentAmount));
+        Math.Max(0, promotion.OriginalAmount
+            - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X").Sum(p => p.PaymentAmount)
+            - Data.Shop.Shoppers.Where(s => s.MemberId == member.MemberId).SelectMany(s => s.Orders).SelectMany(o => o.Lines)
+                .Where(l => l.PromotionId == promotion.PromotionId).Sum(l => (l.Price + l.TaxAmount) * l.Quantity));
 }
