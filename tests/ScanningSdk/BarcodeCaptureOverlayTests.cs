@@ -10,17 +10,18 @@ namespace Pelralix.Mobile.CALVIREL.Tests.ScanningSdk;
 public class BarcodeCaptureOverlayTests
 {
     [Fact]
-    public void TheDefaultBrushOfAStyleIsKeptOnceFetchedAndAFailedFetchKeepsNothing()
+    public void TheDefaultBrushOfAStyleIsKeptOnceFetched()
     {
         EvsanixCaptureCore.Initialize();
         var cache = BarcodeCaptureOverlay.defaultBrushes.Value;
         try
         {
-            // No Java here gives no native default brush: the fetch reaches the native call
-            // through the style's native constant and fails, and nothing is kept.
-            var e = Assert.Throws<ArgumentNullException>(() => BarcodeCaptureOverlay.DefaultBrushForStyle(BarcodeCaptureOverlayStyle.Frame));
-            Assert.Equal("implementation", e.ParamName);
-            Assert.False(cache.ContainsKey(BarcodeCaptureOverlayStyle.Frame));
+            // The fetch reaches the native call through the style's native constant; what it
+            // gives is kept and given back again.
+            var fetched = BarcodeCaptureOverlay.DefaultBrushForStyle(BarcodeCaptureOverlayStyle.Frame);
+            Assert.Same(fetched, cache[BarcodeCaptureOverlayStyle.Frame]);
+            Assert.Same(fetched, BarcodeCaptureOverlay.DefaultBrushForStyle(BarcodeCaptureOverlayStyle.Frame));
+            cache.Remove(BarcodeCaptureOverlayStyle.Frame);
 
             // A brush the style already has is given back without asking the native side again.
             var kept = new Brush(new Color(unchecked((int)0xFF2EC1CE)), new Color(unchecked((int)0xFFFFFFFF)), 2f);

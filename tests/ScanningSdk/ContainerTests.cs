@@ -58,15 +58,15 @@ public class ContainerTests
         Assert.Equal("licenseKey", e.ParamName);
     }
 
-    // The scanner page asks for the camera once the SDK is initialised; a device without a camera
-    // (here: no Java, so no camera) gives none instead of a resolution failure.
+    // The scanner page asks for the camera once the SDK is initialised; each getter gives the
+    // device's camera (the SDK's Java side answers with a camera object) instead of a resolution failure.
     [Fact]
     public void CameraGettersResolveTheRegistrationsTheCoreMakes()
     {
         EvsanixCaptureCore.Initialize();
 
-        Assert.Null(Camera.GetDefaultCamera());
-        Assert.Null(Camera.GetCamera(CameraPosition.WorldFacing));
-        Assert.Null(Camera.GetCamera(CameraPosition.UserFacing, new CameraSettings()));
+        Assert.NotNull(Camera.GetDefaultCamera());
+        Assert.NotNull(Camera.GetCamera(CameraPosition.WorldFacing));
+        Assert.NotNull(Camera.GetCamera(CameraPosition.UserFacing, new CameraSettings()));
     }
 }

@@ -1,15 +1,18 @@
 // Stand-in for the Android platform (see README). The JNI calls that bound code makes. No Java runs
-// here: no reference is ever made, so strings and arrays go nowhere, a lookup finds nothing and a
-// call answers what an absent Java peer gives (no object, zero, false).
+// here: strings and classes are the plain Java objects of JavaObjects.cs; arrays go nowhere, a
+// method lookup finds nothing and a call by method id answers what an absent Java peer gives (no
+// object, zero, false).
+using Java.Interop;
+
 namespace Android.Runtime;
 
 public static unsafe class JNIEnv
 {
-    public static IntPtr NewString(string text) => IntPtr.Zero;
+    public static IntPtr NewString(string text) => JavaObjects.NewString(text);
 
-    public static string GetString(IntPtr value, JniHandleOwnership transfer) => null;
+    public static string GetString(IntPtr value, JniHandleOwnership transfer) => JavaObjects.GetString(value);
 
-    public static IntPtr NewGlobalRef(IntPtr jobject) => IntPtr.Zero;
+    public static IntPtr NewGlobalRef(IntPtr jobject) => jobject;
 
     public static void DeleteLocalRef(IntPtr jobject)
     {
@@ -21,12 +24,13 @@ public static unsafe class JNIEnv
 
     public static IntPtr ToLocalJniHandle(IJavaObject value) => IntPtr.Zero;
 
-    public static IntPtr GetObjectClass(IntPtr jobject) => IntPtr.Zero;
+    public static IntPtr GetObjectClass(IntPtr jobject) => JavaObjects.ClassOf(jobject) is string name ? JavaObjects.Class(name) : IntPtr.Zero;
 
-    public static string GetClassNameFromInstance(IntPtr jobject) => null;
+    public static string GetClassNameFromInstance(IntPtr jobject) => JavaObjects.ClassOf(jobject)?.Replace('/', '.');
 
-    /// <summary>JNI casts a null reference to any class; no other reference exists here.</summary>
-    public static bool IsInstanceOf(IntPtr jobject, IntPtr jclass) => jobject == IntPtr.Zero;
+    /// <summary>JNI casts a null reference to any class, and an object to its class and to what the
+    /// managed types bound to its class derive from.</summary>
+    public static bool IsInstanceOf(IntPtr jobject, IntPtr jclass) => JavaObjects.IsInstanceOf(jobject, jclass);
 
     public static IntPtr GetMethodID(IntPtr kls, string name, string signature) => IntPtr.Zero;
 

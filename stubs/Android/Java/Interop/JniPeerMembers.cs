@@ -1,6 +1,6 @@
 // Stand-in for the Android platform (see README). The members a bound type reaches its Java class
-// through. No Java runs here: the class is never found, a constructor makes no Java object, and a
-// call or field read answers what an absent Java peer gives (no object, zero, false).
+// through. No Java runs here: a constructor makes, and a call or field read is answered by, the
+// plain Java objects of JavaObjects.cs.
 namespace Java.Interop;
 
 public class JniPeerMembers
@@ -11,9 +11,9 @@ public class JniPeerMembers
         ManagedPeerType = managedPeerType ?? throw new ArgumentNullException(nameof(managedPeerType));
         IsInterface = isInterface;
         JniPeerType = new JniType(jniPeerTypeName);
-        InstanceMethods = new JniInstanceMethods();
-        StaticMethods = new JniStaticMethods();
-        StaticFields = new JniStaticFields();
+        InstanceMethods = new JniInstanceMethods(jniPeerTypeName);
+        StaticMethods = new JniStaticMethods(jniPeerTypeName);
+        StaticFields = new JniStaticFields(jniPeerTypeName);
     }
 
     public string JniPeerTypeName { get; }
@@ -32,74 +32,88 @@ public class JniPeerMembers
 
     public sealed unsafe class JniInstanceMethods
     {
-        internal JniInstanceMethods()
+        readonly string javaClass;
+
+        internal JniInstanceMethods(string javaClass)
         {
+            this.javaClass = javaClass;
         }
 
-        public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters) => default;
+        object Invoke(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+            => JavaObjects.Invoke(javaClass, self.PeerReference.Handle, encodedMember, JavaObjects.Parameters(encodedMember), parameters);
+
+        /// <summary>A new object of the class the managed type is bound to.</summary>
+        public JniObjectReference StartCreateInstance(string constructorSignature, Type declaringType, JniArgumentValue* parameters)
+            => new JniObjectReference(JavaObjects.New(JavaObjects.JavaClassOf(declaringType)));
 
         public void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
         {
         }
 
-        public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-        {
-        }
+        public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters);
 
-        public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-        {
-        }
+        public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters);
 
-        public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
-        {
-        }
+        public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters);
 
-        public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+        public JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => new((IntPtr)Invoke(encodedMember, self, parameters));
 
-        public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+        public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => new((IntPtr)Invoke(encodedMember, self, parameters));
 
-        public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+        public bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToBoolean(Invoke(encodedMember, self, parameters));
 
-        public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+        public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToBoolean(Invoke(encodedMember, self, parameters));
 
-        public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public int InvokeNonvirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToInt32(Invoke(encodedMember, self, parameters));
 
-        public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToInt32(Invoke(encodedMember, self, parameters));
 
-        public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public long InvokeNonvirtualInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToInt64(Invoke(encodedMember, self, parameters));
 
-        public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public long InvokeAbstractInt64Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToInt64(Invoke(encodedMember, self, parameters));
 
-        public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public float InvokeNonvirtualSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToSingle(Invoke(encodedMember, self, parameters));
 
-        public float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public float InvokeAbstractSingleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Convert.ToSingle(Invoke(encodedMember, self, parameters));
     }
 
     public sealed unsafe class JniStaticMethods
     {
-        internal JniStaticMethods()
+        readonly string javaClass;
+
+        internal JniStaticMethods(string javaClass)
         {
+            this.javaClass = javaClass;
         }
 
-        public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters)
-        {
-        }
+        object Invoke(string encodedMember, JniArgumentValue* parameters)
+            => JavaObjects.Invoke(javaClass, IntPtr.Zero, encodedMember, JavaObjects.Parameters(encodedMember), parameters);
 
-        public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default;
+        public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => Invoke(encodedMember, parameters);
 
-        public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
+        public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => new((IntPtr)Invoke(encodedMember, parameters));
 
-        public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => 0;
+        public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => Convert.ToBoolean(Invoke(encodedMember, parameters));
 
-        public float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => 0;
+        public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => Convert.ToInt32(Invoke(encodedMember, parameters));
+
+        public float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => Convert.ToSingle(Invoke(encodedMember, parameters));
     }
 
     public sealed class JniStaticFields
     {
-        internal JniStaticFields()
+        readonly string javaClass;
+
+        internal JniStaticFields(string javaClass)
         {
+            this.javaClass = javaClass;
         }
 
-        public JniObjectReference GetObjectValue(string encodedMember) => default;
+        /// <summary>A static field ("NAME.Ltype;") holds the same object each time.</summary>
+        public JniObjectReference GetObjectValue(string encodedMember)
+        {
+            var dot = encodedMember.IndexOf('.');
+            return new(JavaObjects.StaticField(javaClass, encodedMember[..dot], encodedMember[(dot + 1)..]));
+        }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the Android platform (see README): a Java class by name. No Java runs here, so
-// its reference is null.
+// Stand-in for the Android platform (see README): a Java class by name; its reference is the
+// class's plain Java object (JavaObjects.cs).
 namespace Java.Interop;
 
 public sealed class JniType
@@ -11,5 +11,5 @@ public sealed class JniType
 
     public string Name { get; }
 
-    public JniObjectReference PeerReference => default;
+    public JniObjectReference PeerReference => new(JavaObjects.Class(Name));
 }

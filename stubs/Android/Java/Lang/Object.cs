@@ -1,6 +1,6 @@
 // Stand-in for the Android platform (see README). The managed peer of a Java object. No Java runs
-// here: a peer made in managed code gets no Java object (its handle stays zero), and a Java
-// reference, always null here, gives no peer.
+// here: a managed object made in managed code gets a plain Java object (JavaObjects.cs) as its
+// peer, and a Java reference gives the object's managed peer, made as it is first asked for.
 using Android.Runtime;
 using Java.Interop;
 
@@ -13,6 +13,7 @@ public class Object : IJavaObject, IJavaPeerable
 
     public Object()
     {
+        SetHandle(JavaObjects.New(JavaObjects.JavaClassOf(GetType())), JniHandleOwnership.DoNotTransfer);
     }
 
     public Object(IntPtr handle, JniHandleOwnership transfer)
@@ -33,11 +34,12 @@ public class Object : IJavaObject, IJavaPeerable
     protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
     {
         Handle = value;
+        JavaObjects.Bind(value, this);
     }
 
     public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer)
         where T : class, IJavaObject
-        => null;
+        => (T)JavaObjects.Peer(handle, typeof(T));
 
     public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer)
         where T : class, IJavaObject
@@ -54,6 +56,7 @@ public class Object : IJavaObject, IJavaPeerable
 
     protected virtual void Dispose(bool disposing)
     {
+        JavaObjects.Unbind(Handle, this);
         Handle = IntPtr.Zero;
     }
 }
