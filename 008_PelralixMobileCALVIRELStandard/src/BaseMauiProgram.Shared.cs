@@ -3,6 +3,8 @@ using Microsoft.Maui.Controls.Hosting;
 using Pelralix.Mobile.CALVIREL.Droid.Services;
 using Firebase.Crashlytics;
 using CommunityToolkit.Maui;
+using Evsanix.DataCapture.Barcode;
+using Evsanix.DataCapture.Core;
 using Evsanix.DataCapture.Core.UI.Maui;
 using Pelralix.Mobile.CALVIREL.Standard.Controls;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
@@ -30,11 +32,16 @@ namespace Pelralix.Mobile.CALVIREL.Standard
 
         public static MauiApp CreateMauiApp()
         {
+            // The scanning SDK's barcode modules register their parts in its container, as
+            // UseEvsanixCore does the core's; the scanner resolves them from there.
+            EvsanixBarcodeCapture.Initialize();
+
             var mauiApp = 
                 MauiApp
                 .CreateBuilder()
                 .UseMauiApp<App>()
                 .UseMauiCommunityToolkit()
+                .UseEvsanixCore()
                 .UsePlatformConfiguration()
                 .RegisterAppServices()
                 .ConfigureMopups()
