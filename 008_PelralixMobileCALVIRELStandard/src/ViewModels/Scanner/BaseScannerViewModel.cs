@@ -304,7 +304,13 @@ public class BaseScannerViewModel : BaseViewModel<MemberPromotionBenefit>
 
     public static async Task CloseResultPopup()
     {
-        // Pops the top modal, assumed to be the result popup, with no check of its type.
+        // A result popup pushed through the popup service (the camera scanner's) is closed through
+        // it, so it leaves its PopupStack; else the top modal, the result popup, is popped.
+        if (PopupNavigationService.Instance.PopupStack.LastOrDefault() is ScannerResultPopup)
+        {
+            await PopupNavigationService.Instance.PopAsync();
+            return;
+        }
         await Microsoft.Maui.Controls.Application.Current?.MainPage?.Navigation.PopModalAsync()!;
     }
 
