@@ -12,7 +12,7 @@ public class PopupNavigationService
 
     public IReadOnlyList<Page> PopupStack => _popupStack;
 
-    static INavigation Navigation => (Shell.Current ?? Application.Current?.Windows.FirstOrDefault()?.Page)?.Navigation;
+    static INavigation Navigation => Application.Current?.Windows.FirstOrDefault()?.Navigation;
 
     public async Task PushAsync(Page page, bool animate = true)
     {
