@@ -54,6 +54,9 @@ public sealed class AppOnDevice : IAsyncDisposable
 
     public async Task<string> Send(string command) => Screen = await Phone.Send(command);
 
+    /// <summary>The screen as the app has left it by itself since the last command.</summary>
+    public async Task<string> Look() => Screen = await Phone.Screen();
+
     /// <summary>Taps the first control whose line holds the text.</summary>
     public Task<string> Tap(string text) => Send($"tap {Number(text)}");
 

@@ -27,7 +27,7 @@ public static unsafe class JavaObjects
     static readonly Dictionary<IntPtr, JavaObject> objects = new();
     static readonly Dictionary<string, IntPtr> classes = new();
     static readonly Dictionary<string, List<Type>> managedTypes = new();
-    static int scannedAssemblies;
+    static readonly HashSet<Assembly> scanned = new();
     static long last = 0x1000;
 
     /// <summary>What a class does once an object of it is made, and after a call of one of its
@@ -355,29 +355,25 @@ public static unsafe class JavaObjects
             return new List<Type>();
         lock (managedTypes)
         {
-            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
-            if (assemblies.Length != scannedAssemblies)
+            var android = typeof(JavaObjects).Assembly;
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                scannedAssemblies = assemblies.Length;
-                managedTypes.Clear();
-                var android = typeof(JavaObjects).Assembly;
-                foreach (var assembly in assemblies.Where(a => a == android || a.GetReferencedAssemblies().Any(n => n.Name == android.GetName().Name)))
+                if (!scanned.Add(assembly) || assembly != android && !assembly.GetReferencedAssemblies().Any(n => n.Name == android.GetName().Name))
+                    continue;
+                Type[] types;
+                try
                 {
-                    Type[] types;
-                    try
-                    {
-                        types = assembly.GetTypes();
-                    }
-                    catch (ReflectionTypeLoadException e)
-                    {
-                        types = e.Types.Where(t => t != null).ToArray();
-                    }
-                    foreach (var type in types)
-                        if (type.GetCustomAttribute<RegisterAttribute>(false)?.Name is string name)
-                            (managedTypes.TryGetValue(name, out var list) ? list : managedTypes[name] = new List<Type>()).Add(type);
+                    types = assembly.GetTypes();
                 }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types = e.Types.Where(t => t != null).ToArray();
+                }
+                foreach (var type in types)
+                    if (type.GetCustomAttribute<RegisterAttribute>(false)?.Name is string name)
+                        (managedTypes.TryGetValue(name, out var list) ? list : managedTypes[name] = new List<Type>()).Add(type);
             }
-            return managedTypes.TryGetValue(javaClass, out var found) ? found : new List<Type>();
+            return managedTypes.TryGetValue(javaClass, out var found) ? found.ToList() : new List<Type>();
         }
     }
 
