@@ -27,6 +27,7 @@ public static class Program
         app.MapBillPayRoutes(store);
         app.MapContentRoutes(store);
         app.MapOrderRoutes(store);
+        app.MapMemberRoutes(store);
         app.MapLoginHelpRoutes(store);
         app.MapLandingRoutes(store);
         app.MapBenefitRoutes(store);
