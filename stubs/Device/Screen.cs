@@ -171,7 +171,7 @@ sealed class Screen
         }
         if (Tapper(element) is Action tap)
         {
-            Control(Summary(element), tap);
+            Control(Summary(element) is { Length: > 0 } summary ? summary : AutomationProperties.GetName(element) ?? "", tap);
             controlsOnly = true;
         }
         Children(element, controlsOnly);
