@@ -28,6 +28,7 @@ public static class Program
         app.MapContentRoutes(store);
         app.MapLoginHelpRoutes(store);
         app.MapLandingRoutes(store);
+        app.MapBenefitRoutes(store);
         return app;
     }
 }
