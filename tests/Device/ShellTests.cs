@@ -1,6 +1,7 @@
 using Microsoft.Maui.Storage;
 using Pelralix.Mobile.CALVIREL.Standard;
 using Pelralix.Mobile.CALVIREL.Standard.Views;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Cards;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Profile;
 using Pelralix.Mobile.CALVIREL.Tests.Services;
@@ -26,8 +27,9 @@ public class ShellTests
         Assert.IsType<FaqPage>(app.Phone.CurrentPage);
     }
 
+    // Back closes what is on top, the flyout or a modal page (her card choice), and only that.
     [Fact]
-    public async Task BackClosesTheFlyoutAndLogOutReturnsToTheLoginPage()
+    public async Task BackClosesTheFlyoutOrTheModalOnTopAndLogOutReturnsToTheLoginPage()
     {
         await using var app = await AppOnDevice.StartAsync();
         await app.LogInAsync();
@@ -36,6 +38,11 @@ public class ShellTests
         await app.Back();
         Assert.DoesNotContain("• Log Out", app.Screen);
         Assert.Null(app.Phone.Crash);
+
+        await app.Tap("[ Payment ]");
+        Assert.IsType<CardSelectionPage>(app.Phone.CurrentPage);
+        await app.Back();
+        Assert.IsType<LandingPage>(app.Phone.CurrentPage);
 
         await app.Tap("Hamburger Menu");
         await app.Tap("• Log Out");
@@ -50,8 +57,7 @@ public class ShellTests
         await using var app = await AppOnDevice.StartAsync();
         await app.LogInAsync();
         await app.Tap("Hamburger Menu");
-        // The language row is the last of the shell's pages, just above Log Out.
-        await app.Send($"tap {app.Number("• Log Out") - 1}");
+        await app.Tap("• Language Selection");
 
         await app.Tap("• Spanish");
         Assert.Contains("• Spanish (selected)", app.Screen);
