@@ -4,28 +4,6 @@
 // member's program, with the paths and JSON names of the app's models.
 namespace Api;
 
-/// <summary>One of the member's benefit promotions, as data.json keeps it.</summary>
-public class Promotion
-{
-    public long Id { get; set; }
-    public string Title { get; set; }
-    public string Type { get; set; }
-    public string RewardCategory { get; set; }
-    public string Icon { get; set; }
-    public string SiteKeyCode { get; set; }
-    public bool IsDebit { get; set; }
-    public string NetworkType { get; set; }
-    public bool OnlineShoppingEnabled { get; set; }
-    public bool IsInStoreShoppingEnabled { get; set; }
-    public bool IsBillPayEnabled { get; set; }
-    public bool IsBillPayPurchaseEnabled { get; set; }
-    /// <summary>The partner options (AdditionalOptionsEnum names: UberRides, UberEats) the promotion can be spent on.</summary>
-    public List<string> AdditionalOptions { get; set; } = [];
-    public decimal AvailableAmount { get; set; }
-    public decimal OriginalAmount { get; set; }
-    public string BenefitDescription { get; set; }
-}
-
 public class HomeAddress
 {
     public string AddressOne { get; set; }
@@ -53,16 +31,24 @@ public static class LandingRoutes
     {
         // LandingModel: the section heading is the member's program, the total what the
         // promotions have left; rides and food delivery come from the promotions' partner options.
-        IResult Landing(HttpRequest request) => BillPayRoutes.Signed(store, request, member => Results.Json(new
+        IResult Landing(HttpRequest request) => BillPayRoutes.Signed(store, request, member =>
         {
-            IsValid = true,
-            Heading = member.ProgramName,
-            Cards = member.Cards,
-            member.Promotions,
-            TotalBenefitAmount = member.Promotions.Sum(p => p.AvailableAmount),
-            HasRides = member.Promotions.Any(p => p.AdditionalOptions.Contains("UberRides")),
-            HasFoodDelivery = member.Promotions.Any(p => p.AdditionalOptions.Contains("UberEats")),
-        }));
+            var promotions = store.PromotionsOf(member).ToList();
+            return Results.Json(new
+            {
+                IsValid = true,
+                Heading = member.ProgramName,
+                Cards = member.Cards,
+                Promotions = promotions.Select(p => new
+                {
+                    Id = p.PromotionId, Title = p.PromotionName, Type = p.PromotionType, p.RewardCategory, p.Icon,
+                    SiteKeyCode = p.SiteKey, p.IsDebit, p.NetworkType, OnlineShoppingEnabled = p.IsOnlineShoppingEnabled, p.IsInStoreShoppingEnabled,
+                }),
+                TotalBenefitAmount = promotions.Sum(p => store.Available(member, p)),
+                HasRides = promotions.Any(p => p.AdditionalOptions.Contains("UberRides")),
+                HasFoodDelivery = promotions.Any(p => p.AdditionalOptions.Contains("UberEats")),
+            });
+        });
         app.MapGet("/api/benefit/memberpromotions", Landing);
         app.MapGet("/api/users/member-promotions", Landing);
 

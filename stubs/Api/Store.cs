@@ -42,7 +42,6 @@ public class Member
     public HomeAddress HomeAddress { get; set; }
     /// <summary>The announcement the app shows the member after log-in (text or markup), if any.</summary>
     public string Announcement { get; set; }
-    public List<Promotion> Promotions { get; set; } = [];
 }
 
 public class Card
@@ -79,6 +78,9 @@ public class Seed
     /// <summary>The notification preferences a member starts with.</summary>
     public List<Preference> Preferences { get; set; } = [];
     public List<CheckoutBanner> CheckoutBanners { get; set; } = [];
+    public BenefitData Benefits { get; set; } = new();
+    /// <summary>Online shopping: the catalogue, the banners' rules and each member's cart and orders.</summary>
+    public ShopData Shop { get; set; } = new();
 }
 
 /// <summary>
@@ -155,6 +157,18 @@ public class Store
     /// <summary>The member whose live access token the request carries.</summary>
     public Member SignedMember(HttpRequest request) =>
         Bearer(request, TokenKind.Access) is { } token ? FindMember(token.MemberId) : null;
+
+    /// <summary>The benefit promotions the member has.</summary>
+    public IEnumerable<PromotionBenefit> PromotionsOf(Member member) =>
+        Data.Benefits.Promotions.Where(p => p.MemberIds.Contains(member.MemberId));
+
+    /// <summary>What remains of the member's promotion once what was spent from it (the bill
+    /// payments, all but cancelled ones, and the online orders with their tax) is taken off.</summary>
+    public decimal Available(Member member, PromotionBenefit promotion) =>
+        Math.Max(0, promotion.OriginalAmount
+            - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X").Sum(p => p.PaymentAmount)
+            - Data.Shop.Shoppers.Where(s => s.MemberId == member.MemberId).SelectMany(s => s.Orders).SelectMany(o => o.Lines)
+                .Where(l => l.PromotionId == promotion.PromotionId).Sum(l => (l.Price + l.TaxAmount) * l.Quantity));
 
     /// <summary>Ends every session of the member (the account is removed).</summary>
     public void EndMemberSessions(long memberId)
