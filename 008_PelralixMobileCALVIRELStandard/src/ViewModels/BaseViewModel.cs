@@ -10,6 +10,8 @@ using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Cards;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Content;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Login;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
@@ -75,12 +77,18 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
 
     T _model;
 
+    /// <summary>
+    /// Compared by reference, not by the equality check the PropertyChanged weaver would add:
+    /// models compare equal on their base fields alone, and a new model (a cart reloaded, a
+    /// checkout answered) must reach the screen.
+    /// </summary>
+    [PropertyChanged.DoNotCheckEquality]
     public T Model
     {
         get => _model;
         set
         {
-            if (Equals(_model, value)) return;
+            if (ReferenceEquals(_model, value)) return;
             _model = value;
             OnPropertyChanged();
         }
@@ -236,12 +244,21 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
         AppData.LastName = result.LastName;
         AppData.RefreshTokenExpirationTime = result.RefreshTokenExpirationTime;
         AppData.MustUseLoginPassword = false;
-        AppData.IsAuthenticated = true;
+
         // The app's own email and password are the legacy sign-in (HS ID signs in through its page).
         if (!isRefreshToken)
         {
             PreferLegacyExperience = true;
         }
+
+        // A temporary password is replaced before the member goes on (the older version's flow).
+        if (result.HasTemporaryPassword)
+        {
+            await Shell.Current.Navigation.PushAsync(new LoginTempPasswordPage { BindingContext = new LoginTempPasswordViewModel { UserName = result.UserName } });
+            return;
+        }
+
+        AppData.IsAuthenticated = true;
 
         if (Settings.IsEnrolledInBiometrics && AppData.AreBiometricsAvailable)
         {
