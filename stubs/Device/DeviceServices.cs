@@ -64,6 +64,11 @@ static class DeviceServices
             var name = app.GetName();
             PackageName = (string)manifest.Attribute("package") ?? name.Name.ToLowerInvariant();
             Name = (string)manifest.Element("application")?.Attribute(android + "label") ?? name.Name;
+            // A label may name a string of the app's resources, which ship beside it (res/values).
+            var values = Path.Combine(Path.GetDirectoryName(app.Location), "res", "values");
+            if (Name.StartsWith("@string/") && Directory.Exists(values))
+                Name = Directory.GetFiles(values, "*.xml").SelectMany(file => XDocument.Load(file).Root.Elements("string"))
+                    .FirstOrDefault(s => (string)s.Attribute("name") == Name["@string/".Length..])?.Value ?? Name;
             VersionString = (string)manifest.Attribute(android + "versionName") ?? name.Version.ToString(3);
             BuildString = (string)manifest.Attribute(android + "versionCode") ?? name.Version.Revision.ToString();
         }

@@ -2,7 +2,8 @@
 // app and no more. It finds the app's [Application] class and its MainLauncher [Activity] as the
 // Android build does, installs the device services, creates the application and calls OnCreate,
 // then starts the activity through Android's lifecycle. It shows the screen as text and hands the
-// user's taps, typing and back presses to the app on its main thread.
+// user's taps, typing and back presses to the app on its main thread. A program that is not a MAUI
+// app (the older version) has its activities hosted and drawn by ActivityHost.
 using System.Reflection;
 using Android.App;
 using Android.OS;
@@ -23,15 +24,18 @@ public sealed class Phone
     readonly Looper looper;
     Dialog dialog;
     Screen screen;
+    ActivityHost host;
+    Activity activity;
 
     Phone()
     {
-        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this) || (looper.Working && dialog is not { Answered: false }));
+        looper = new Looper(e => Crash ??= e, () => host != null ? Crash is null && host.Settling() : ShowCurrentPage() || WebPage.Settling(this) || (looper.Working && dialog is not { Answered: false }));
     }
 
     public Android.App.Application Application { get; private set; }
 
-    public Activity Activity { get; private set; }
+    /// <summary>The activity on screen (the older program's top activity; null once it has closed).</summary>
+    public Activity Activity { get => host?.Current ?? activity; private set => activity = value; }
 
     /// <summary>What ended the app, if it has crashed.</summary>
     public Exception Crash { get; private set; }
@@ -58,7 +62,14 @@ public sealed class Phone
         var activityType = types.SingleOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
             ?? throw new InvalidOperationException($"{app.GetName().Name} has no MainLauncher [Activity].");
 
+        ActivityHost.NewProcess();
         Application = (Android.App.Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+        if (Application is not IPlatformApplication)
+        {
+            host = new ActivityHost(looper, () => dialog is { Answered: false });
+            host.Launch(Application, activityType);
+            return;
+        }
         Application.OnCreate();
         ((IPlatformApplication)Application).Services.GetRequiredService<IMauiHandlersFactory>().GetCollection().AddHandler<Page, ScreenPageHandler>();
         Activity = (Activity)Activator.CreateInstance(activityType);
@@ -126,7 +137,7 @@ public sealed class Phone
             return Task.FromResult(Commands + Environment.NewLine);
         return looper.RunAndSettle(() =>
         {
-            Activity.OnUserInteraction();
+            Activity?.OnUserInteraction();
             input();
         }, Render);
     }
@@ -140,6 +151,11 @@ public sealed class Phone
         if (dialog != null)
         {
             dialog.Choose(-1);
+            return;
+        }
+        if (host != null)
+        {
+            host.Back();
             return;
         }
         var window = (Window)((IPlatformApplication)Application).Application.Windows[0];
@@ -161,11 +177,11 @@ public sealed class Phone
     {
         if (Crash != null)
             return $"The app stopped: {Crash}{Environment.NewLine}";
-        if (Activity.IsFinishing)
+        if (Activity is null || Activity.IsFinishing)
             return "The app has closed." + Environment.NewLine;
         if (dialog?.Answered == true)
             dialog = null;
-        screen = new Screen(CurrentPage, dialog, shown => dialog = shown);
+        screen = host != null ? new Screen(dialog, host.Screen.Draw) : new Screen(CurrentPage, dialog, shown => dialog = shown);
         return screen.ToString();
     }
 }

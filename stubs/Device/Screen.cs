@@ -46,6 +46,15 @@ sealed class Screen
         Children(page, false);
     }
 
+    /// <summary>A screen that draw draws (an Android program's views), or the dialog over it.</summary>
+    public Screen(Dialog dialog, Action<Action<string>, Action<string, Action, Action<string>>> draw)
+    {
+        if (dialog != null)
+            Show(dialog);
+        else
+            draw(Line, Control);
+    }
+
     public override string ToString() => text.ToString();
 
     public Action Tap(int number) => number > 0 && number <= controls.Count ? controls[number - 1].Tap : null;

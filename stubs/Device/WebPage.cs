@@ -67,6 +67,19 @@ sealed class WebPage : IWebViewDelegate
         return page;
     }
 
+    /// <summary>The page of an Android web view (the older program's): its HTML, else its address.</summary>
+    public static WebPage Of(string html, string address)
+    {
+        var page = new WebPage(null);
+        if (html != null)
+            ((IWebViewDelegate)page).LoadHtml(html, address);
+        else
+            ((IWebViewDelegate)page).LoadUrl(address);
+        return page;
+    }
+
+    public static bool Loading => Volatile.Read(ref loading) > 0;
+
     /// <summary>Whether the web views have not settled: as the platform shows a page, it gives the
     /// page's web views their platform views, which then load; and whether a page is loading.</summary>
     public static bool Settling(Phone phone)
