@@ -9,5 +9,11 @@ namespace Pelralix.Mobile.CALVIREL
         public bool IsValid { get; set; }
 
         public string Message { get; set; }
+
+        /// <summary>
+        /// The number of the server's message, for a reply whose next step depends on it (a card
+        /// registration).
+        /// </summary>
+        public long MessageNumber { get; set; }
     }
 }

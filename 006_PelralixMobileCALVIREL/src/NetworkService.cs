@@ -26,7 +26,7 @@ namespace Pelralix.Mobile.CALVIREL
         /// Posts the token request as a form: a password grant with the device details, or a
         /// refresh grant. A refused request gives a response without an access token.
         /// </summary>
-        public async Task<TokenResponseModel> AuthenticateAsync(string userName, string password, CancellationToken cancellationToken, string refreshToken = null, bool isRefresh = false, DeviceInfo deviceInfo = null)
+        public async Task<TokenResponseModel> AuthenticateAsync(string userName, string password, CancellationToken cancellationToken = default, string refreshToken = null, bool isRefresh = false, DeviceInfo deviceInfo = null)
         {
             var login = new LoginModel
             {

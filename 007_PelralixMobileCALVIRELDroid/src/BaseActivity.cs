@@ -11,7 +11,6 @@ using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.Droid.Helpers;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
-using Xamarin.Essentials;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {
@@ -23,6 +22,11 @@ namespace Pelralix.Mobile.CALVIREL.Droid
     public partial class BaseActivity
     {
         int _runningIndicators;
+
+        /// <summary>
+        /// Each read returns a new source, as the fragments' does.
+        /// </summary>
+        protected CancellationTokenSource CancellationTokenSource => new CancellationTokenSource();
 
         /// <summary>
         /// The screen's layout, set as its content when it is created; 0 for a screen without one.
@@ -152,6 +156,57 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             }
         }
 
+        protected void DisplayAlert(string title, string message)
+        {
+            new Android.App.AlertDialog.Builder(this)
+                .SetTitle(title)
+                .SetMessage(message)
+                .SetPositiveButton(Resource.String.OK, (sender, e) => { })
+                .Show();
+        }
+
+        /// <summary>
+        /// Records whether the device can sign the member in by biometrics.
+        /// </summary>
+        protected async Task EstablishBiometricAvailabilityAsync()
+        {
+            ((MainApplication)Application).SetBoolForKey(Constants.IsBiometricAvailable, await BiometricsPluginHelper.IsBiometricsSupported());
+        }
+
+        /// <summary>
+        /// After a sign-in, offers a member who has neither turned biometrics on nor declined them
+        /// to sign in by them from now on; once the biometric check passes, the credentials are kept
+        /// for it.
+        /// </summary>
+        protected async Task ShowBiometricsPromptIfnecessary(string userName, string password)
+        {
+            var application = (MainApplication)Application;
+            if (application.BoolForKey("UserSaidNoToBiometrics", false) || application.BoolForKey("UseBiometrics", false) || !await BiometricsPluginHelper.IsBiometricsSupported())
+            {
+                return;
+            }
+
+            if (!await UserDialogs.Instance.ConfirmAsync(Text.Biometrics_would_you_like_to_enroll_logout, Text.Alert_Title))
+            {
+                application.SetBoolForKey("UserSaidNoToBiometrics", true);
+                return;
+            }
+
+            var result = await BiometricsPluginHelper.AuthenticateAsync(Text.EnableBiometricsTitle_No_param, Text.EnableBiometricsTextReason, CancellationToken.None);
+            if (result.Authenticated)
+            {
+                await application.SetSecureStringForKey("BiometricUserName", userName);
+                await application.SetSecureStringForKey("BiometricPassword", password);
+                application.SetBoolForKey("UserSaidNoToBiometrics", false);
+            }
+            else
+            {
+                await UserDialogs.Instance.AlertAsync(Text.Unable_Enable_Biometric, Text.Alert_Error);
+            }
+
+            application.SetBoolForKey("UseBiometrics", result.Authenticated);
+        }
+
         public void ShowDisconnectedPropmpt()
         {
             RunOnUiThread(() => Toast.MakeText(this, Text.Error_Connection, ToastLength.Long).Show());
@@ -162,7 +217,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         /// </summary>
         public void ShowConnectivityAlertIfNeeded(bool showReestablished)
         {
-            if (Connectivity.NetworkAccess != NetworkAccess.Internet)
+            if (Xamarin.Essentials.Connectivity.NetworkAccess != Xamarin.Essentials.NetworkAccess.Internet)
             {
                 UserDialogs.Instance.Alert(Text.Error_Connection_Lost_Message, Text.Error_Connection_Lost_Header);
             }

@@ -26,6 +26,7 @@ using System.Threading.Tasks;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using CollapsingToolbarLayout = Google.Android.Material.AppBar.CollapsingToolbarLayout;
 using Uri = Android.Net.Uri;
+using Text = Pelralix.Mobile.CALVIREL.Resources.Text;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {
@@ -169,7 +170,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
 
             editTextSearchProducts.EditorAction += HandleEditorAction;
 
-            SpannableString allStores = new SpannableString(Resources.Text.OTCOffers_All_Stores);
+            SpannableString allStores = new SpannableString(Text.OTCOffers_All_Stores);
             allStores.SetSpan(new UnderlineSpan(), 0, allStores.Length(), 0);
             textViewMerchantsShowAll.SetText(allStores, TextView.BufferType.Spannable);
 
@@ -287,14 +288,14 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             {
 
                 AlertDialog.Builder alert = new AlertDialog.Builder(Activity);
-                alert.SetTitle(Resources.Text.Tab_Title_Shop);
-                alert.SetMessage(Resources.Text.BenefitTab_Shopping_Jalvavia_Redirect_Message);
-                alert.SetPositiveButton(Resources.Text.Continue, (senderAlert, args) =>
+                alert.SetTitle(Text.Tab_Title_Shop);
+                alert.SetMessage(Text.BenefitTab_Shopping_Jalvavia_Redirect_Message);
+                alert.SetPositiveButton(Text.Continue, (senderAlert, args) =>
                 {
 
                     // Uses the reward's external link and falls back to the default shop link when
                     // it is empty.
-                    Intent intent = new Intent(Intent.ActionView, Uri.Parse(string.IsNullOrEmpty(Reward.ExternalLink) ? Resources.Text.OTCOffers_Jalvavia_Link : Reward.ExternalLink));
+                    Intent intent = new Intent(Intent.ActionView, Uri.Parse(string.IsNullOrEmpty(Reward.ExternalLink) ? Text.OTCOffers_Jalvavia_Link : Reward.ExternalLink));
                     StartActivity(intent);
                     AppTrackingService.Track(TrackingEvent.OTCBenefitsShopJalvaviacom);
                 });
@@ -470,7 +471,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         {
             if (string.IsNullOrEmpty(merchantName))
             {
-                textViewMerchantsHeader.Text = Resources.Text.Offer_Select_Store;
+                textViewMerchantsHeader.Text = Text.Offer_Select_Store;
                 textViewMerchantsHeaderName.Visibility = ViewStates.Gone;
             }
             else
@@ -536,7 +537,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
 
                     if (!offers.Any())
                     {
-                        fragment.DisplayAlert(Resources.Text.OTCOffers_NoneFound);
+                        fragment.DisplayAlert(Text.OTCOffers_NoneFound);
                     }
 
                     if (String.IsNullOrEmpty(Reward.ExternalLink))
@@ -604,7 +605,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             var tokenSource = CancellationTokenSource;
             await ((BaseActivity) Activity).InvokeWithActivityIndicator(RefreshOffers(tokenSource), tokenSource).ConfigureAwait(false);
 
-            AppTrackingService.Track(TrackingEvent.OTCBenefitsSearchBar, textvalue: editTextSearchProducts.Text);
+            AppTrackingService.Track(TrackingEvent.OTCBenefitsSearchBar, AdditionalProperty.TermSearched, editTextSearchProducts.Text);
         }
 
         private async Task RefreshOffers(CancellationTokenSource tokenSource = null)
@@ -636,7 +637,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                 if (!offers.Any())
                 {
                     ToolbarScrolling(false);
-                    DisplayAlert(Resources.Text.OTCOffers_NoneFound_Search);
+                    DisplayAlert(Text.OTCOffers_NoneFound_Search);
                 }
 
                 SetupAdapter(offers, true);
@@ -712,7 +713,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         private void DisplayAlert(string message)
         {
             AlertDialog.Builder alert = new AlertDialog.Builder(Activity);
-            alert.SetTitle(Resources.Text.app_name);
+            alert.SetTitle(Text.app_name);
             alert.SetMessage(message);
             alert.SetPositiveButton(Resource.String.OK, (sender, eventArgs) =>
             {
@@ -727,7 +728,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             // Departments are shown in SortOrder, with an "All" entry inserted at index 0 that has
             // no Id; adapter positions therefore sit one above the sorted list positions.
             _departments = departments.OrderBy(o => o.SortOrder).ToList();
-            _departments.Insert(0, new Department { Name = Resources.Text.OTCOffers_Department_Filter_All });
+            _departments.Insert(0, new Department { Name = Text.OTCOffers_Department_Filter_All });
 
             _departmentFilterAdapter = new Adapters.DepartmentFilterAdapter(Context, _departments.Select(s => s.Name).ToList());
             _departmentFilterAdapter.ItemClick += Adapter_DepartmentFilterClick;
@@ -774,7 +775,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                 _selectedDepartmentId = departmentId;
                 _departmentFilterAdapter.SelectedPosition = position;
                 _departmentFilterAdapter.NotifyDataSetChanged();
-                AppTrackingService.Track(TrackingEvent.OTCBenefitsChooseBanner, AdditionalProperty.Department, textvalue: _selectedDepartmentId.ToString());
+                AppTrackingService.Track(TrackingEvent.OTCBenefitsChooseBanner, AdditionalProperty.Department, _selectedDepartmentId.ToString());
             }
         }
 
@@ -846,7 +847,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             {
                 // A null zip code falls back to the "update location" label so the control stays
                 // tappable with readable text.
-                textViewUpdateLocation.Text = zipcode ?? Resources.Text.Update_Location_Button;
+                textViewUpdateLocation.Text = zipcode ?? Text.Update_Location_Button;
             });
                 
             await setRewardHeaderData;

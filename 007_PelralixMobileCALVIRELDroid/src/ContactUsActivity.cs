@@ -15,6 +15,8 @@ using Pelralix.Mobile.CALVIREL.Models.User;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Services;
 using InquiryType = Pelralix.Mobile.CALVIREL.Standard.Models.User.InquiryType;
+using Inquiry = Pelralix.Mobile.CALVIREL.Standard.Models.User.Inquiry;
+using DeviceInfo = Pelralix.Mobile.CALVIREL.Standard.Models.User.DeviceInfo;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

@@ -93,7 +93,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                         version = PackageManager.GetPackageInfo(this.PackageName, 0).VersionCode.ToString();
                     }
 
-                    var deviceInforDetail = new Models.User.DeviceInfo()
+                    var deviceInforDetail = new Standard.Models.User.DeviceInfo()
                     {
                         Manufacturer = Android.OS.Build.Manufacturer,
                         OSPlatform = "Android",

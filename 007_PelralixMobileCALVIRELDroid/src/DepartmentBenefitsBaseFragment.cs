@@ -33,7 +33,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             var view = inflater.Inflate(GetLayout(), container, false);
             Cheeseknife.Inject(this, view);
 
-            _recyclerViewOffers = view.FindViewById<RecyclerView>(Pelralix.Mobile.CALVIREL.Resource.Id.recyclerViewOffers);
+            _recyclerViewOffers = view.FindViewById<RecyclerView>(Resource.Id.recyclerViewOffers);
 
             SetupAdapter();
 

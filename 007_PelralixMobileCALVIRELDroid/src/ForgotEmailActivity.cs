@@ -16,6 +16,7 @@ using Plugin.CurrentActivity;
 using Pelralix.Mobile.CALVIREL.Models.Registration;
 using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Services;
+using AlertDialog = Android.App.AlertDialog;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

@@ -17,6 +17,7 @@ using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Services;
 using Plugin.CurrentActivity;
 using AndroidX.AppCompat.Widget;
+using AlertDialog = Android.App.AlertDialog;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

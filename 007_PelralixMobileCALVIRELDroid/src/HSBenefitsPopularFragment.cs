@@ -16,13 +16,13 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             AppTrackingService.Track(TrackingEvent.OffersViewTrending);
             // The type filter must be set before the read; the collection holds one filter shared
             // across tabs.
-            HSBenefitCollection.SetTypeFilter(HSBenefitCollectionType.Trending);
+            HSBenefitCollection.SetTypeFilter(HSBenefitCollectionType.Popular);
             return HSBenefitCollection.GetHSBenefits();
         }
 
         public override int GetLayout() => Resource.Layout.fragment_hsbenefits_departmental;
 
-        public override HSBenefitCollectionType GetOfferCollectionType() => HSBenefitCollectionType.Trending;
+        public override HSBenefitCollectionType GetOfferCollectionType() => HSBenefitCollectionType.Popular;
 
         /// <summary>
         /// HeaderLayout is 0 because HasHeader is false and no header is inflated.

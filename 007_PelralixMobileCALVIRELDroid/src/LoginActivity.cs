@@ -19,6 +19,7 @@ using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 using Plugin.Fingerprint;
 using Android.Content.PM;
 using Plugin.Fingerprint.Abstractions;
+using DeviceInfo = Pelralix.Mobile.CALVIREL.Standard.Models.User.DeviceInfo;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Android.Content;
 using Xamarin.Essentials;
@@ -21,6 +22,8 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         public void SetStringForKey(string key, string value) => SaveSet(key, value);
 
         public string StringForKey(string key, string defaultValue) => Preferences.GetString(key, defaultValue);
+
+        public void SetDateTimeForKey(string key, DateTime value) => SaveSet(key, value.ToString("o"));
 
         public void SetBoolForKey(string key, bool value) => Preferences.Edit().PutBoolean(key, value).Commit();
 

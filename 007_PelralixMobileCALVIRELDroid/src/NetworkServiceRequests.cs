@@ -114,6 +114,9 @@ namespace Pelralix.Mobile.CALVIREL
         public static Task<BaseResponse> ForgotPassword(this NetworkService service, ForgotPasswordRequest request)
             => Post<BaseResponse>("/registration/forgotpasswordcms", new { username = request.Email, language = "EN" });
 
+        public static Task<ForgotEmailResponse> ForgotEmail(this NetworkService service, string cardNumber)
+            => Post<ForgotEmailResponse>("/registration/forgotemail", new ForgotEmailRequest { CardNumber = cardNumber });
+
         public static Task<BaseResponse> RegisterCard(this NetworkService service, RegisterCard card)
             => Post<BaseResponse>("/registration/registercardcms", card);
 
@@ -175,9 +178,9 @@ namespace Pelralix.Mobile.CALVIREL
         /// <summary>
         /// Null when the replacement was ordered, else the reason it was not.
         /// </summary>
-        public static async Task<string> RequestReplaceCard(this NetworkService service, ReplaceCard card)
+        public static async Task<string> RequestReplaceCard(this NetworkService service, Card card)
         {
-            var response = await Post<BaseResponse>("/users/replace-card", card).ConfigureAwait(false);
+            var response = await Post<BaseResponse>("/users/replace-card", new { id = card.Id, cardType = card.TypeOfCard }).ConfigureAwait(false);
             return response?.IsValid == true ? null : response?.Message ?? string.Empty;
         }
 
@@ -201,14 +204,14 @@ namespace Pelralix.Mobile.CALVIREL
         public static Task<Benefit[]> GetBenefits(this NetworkService service, BenefitSearch search)
             => Post<Benefit[]>("/benefit/benefits", search);
 
-        public static Task<GetBenefitsResponse> GetBenefitsSummary(this NetworkService service, string searchText, string merchant, long benefitId, long promotionId, CancellationToken cancellationToken = default)
-            => Post<GetBenefitsResponse>("/benefit/memberpromotionbenefitdetails", new { SearchText = searchText, Merchant = merchant, BenefitId = benefitId, PromotionId = promotionId }, cancellationToken);
+        public static Task<GetBenefitsResponse> GetBenefitsSummary(this NetworkService service, string searchText, long merchantId, long benefitId, long promotionId, CancellationToken cancellationToken = default)
+            => Post<GetBenefitsResponse>("/benefit/memberpromotionbenefitdetails", new { SearchText = searchText, MerchantId = merchantId, BenefitId = benefitId, PromotionId = promotionId }, cancellationToken);
 
-        public static Task<GetBenefitsResponse> GetBenefitProducts(this NetworkService service, string searchText, int rowIndex, int maxRows, string merchant, decimal? departmentId, long benefitId, long promotionId, CancellationToken cancellationToken = default)
-            => Post<GetBenefitsResponse>("/benefit/benefitproducts", new { SearchText = searchText, RowIndex = rowIndex, MaxRows = maxRows, Merchant = merchant, DepartmentId = departmentId, BenefitId = benefitId, PromotionId = promotionId }, cancellationToken);
+        public static Task<GetBenefitsResponse> GetBenefitProducts(this NetworkService service, string searchText, int rowIndex, int maxRows, long merchantId, decimal? departmentId, long benefitId, long promotionId, CancellationToken cancellationToken = default)
+            => Post<GetBenefitsResponse>("/benefit/benefitproducts", new { SearchText = searchText, RowIndex = rowIndex, MaxRows = maxRows, MerchantId = merchantId, DepartmentId = departmentId, BenefitId = benefitId, PromotionId = promotionId }, cancellationToken);
 
-        public static async Task<List<Department>> GetBenefitProductDepartments(this NetworkService service, string searchText, string merchant, long benefitId, long promotionId, CancellationToken cancellationToken = default)
-            => await Post<List<Department>>("/benefit/benefitproductdepartments", new { SearchText = searchText, Merchant = merchant, BenefitId = benefitId, PromotionId = promotionId }, cancellationToken).ConfigureAwait(false) ?? new List<Department>();
+        public static async Task<List<Department>> GetBenefitProductDepartments(this NetworkService service, string searchText, long merchantId, long benefitId, long promotionId, CancellationToken cancellationToken = default)
+            => await Post<List<Department>>("/benefit/benefitproductdepartments", new { SearchText = searchText, MerchantId = merchantId, BenefitId = benefitId, PromotionId = promotionId }, cancellationToken).ConfigureAwait(false) ?? new List<Department>();
 
         /// <summary>
         /// The offers at the device's location.
@@ -266,11 +269,29 @@ namespace Pelralix.Mobile.CALVIREL
         public static async Task<Store[]> GetStoresByProductId(this NetworkService service, double latitude, double longitude, long productId, CancellationToken cancellationToken = default)
             => (await Post<StoresResponse>("/stores", new { Latitude = latitude, Longitude = longitude, ProductId = productId }, cancellationToken).ConfigureAwait(false))?.Stores;
 
+        static Position _chosenLocation;
+        static string _chosenZipCode;
+
         /// <summary>
-        /// Where the device is; null when it cannot tell.
+        /// The place the member chose (UpdateLocationActivity), which stands for the device's
+        /// location from then on.
+        /// </summary>
+        public static void UpdateLocation(this NetworkService service, double latitude, double longitude, string zipCode)
+        {
+            _chosenLocation = new Position(latitude, longitude);
+            _chosenZipCode = zipCode;
+        }
+
+        /// <summary>
+        /// Where the device is (or the place the member chose); null when it cannot tell.
         /// </summary>
         public static async Task<Position> GetCurrentLocation(this NetworkService service)
         {
+            if (_chosenLocation != null)
+            {
+                return _chosenLocation;
+            }
+
             try
             {
                 var location = await Geolocation.GetLastKnownLocationAsync().ConfigureAwait(false)
@@ -284,10 +305,16 @@ namespace Pelralix.Mobile.CALVIREL
         }
 
         /// <summary>
-        /// The ZIP code of the device's location; null when it cannot tell.
+        /// The ZIP code of the device's location (or of the place the member chose); null when it
+        /// cannot tell.
         /// </summary>
         public static async Task<string> GetCurrentZipCode(this NetworkService service)
         {
+            if (!string.IsNullOrWhiteSpace(_chosenZipCode))
+            {
+                return _chosenZipCode;
+            }
+
             var position = await service.GetCurrentLocation().ConfigureAwait(false);
             if (position == null)
             {

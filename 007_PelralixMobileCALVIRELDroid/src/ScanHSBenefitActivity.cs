@@ -21,6 +21,7 @@ using Pelralix.Mobile.CALVIREL.Resources;
 using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 using Android.Content;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
+using Permission = Plugin.Permissions.Abstractions.Permission;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

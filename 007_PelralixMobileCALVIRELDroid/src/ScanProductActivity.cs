@@ -22,6 +22,7 @@ using Android.Content;
 using Android.Graphics;
 using AndroidX.Core.Content;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
+using Permission = Plugin.Permissions.Abstractions.Permission;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

@@ -5,7 +5,7 @@ namespace Pelralix.Mobile.CALVIREL.Models
     /// </summary>
     public class Merchant
     {
-        public string Id { get; set; }
+        public long Id { get; set; }
 
         public string Name { get; set; }
 

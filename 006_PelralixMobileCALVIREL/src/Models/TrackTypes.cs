@@ -6,6 +6,7 @@ namespace Pelralix.Mobile.CALVIREL.Models
         /// Default is 0 and Referral 1, so unset fields read as Default.
         /// </summary>
         Default = 0,
-        Referral
+        Referral,
+        BenefitsProductLink
     }
 }

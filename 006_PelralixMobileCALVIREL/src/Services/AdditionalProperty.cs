@@ -16,6 +16,8 @@ namespace Pelralix.Mobile.CALVIREL.Services
         LocationUsed,
         AddressOfStore,
         PromotionId,
-        ProductId
+        ProductId,
+        Department,
+        OfferOrCoupon
     }
 }

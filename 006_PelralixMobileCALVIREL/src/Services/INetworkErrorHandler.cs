@@ -7,7 +7,8 @@ namespace Pelralix.Mobile.CALVIREL.Services
     public enum SignOutReason
     {
         Default = 0,
-        Unauthorized
+        Unauthorized,
+        SignOut
     }
 
     public interface INetworkErrorHandler

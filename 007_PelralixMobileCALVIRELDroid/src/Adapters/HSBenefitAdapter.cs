@@ -327,17 +327,17 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Adapters
             switch (position)
             {
                 case 0:
-                    return Offers.HSBenefitsAllFragment.NewInstance();
+                    return HSBenefitsAllFragment.NewInstance();
                 case 1:
-                    return Offers.HSBenefitsPopularFragment.NewInstance();
+                    return HSBenefitsPopularFragment.NewInstance();
                 case 2:
-                    return Offers.HSBenefitsFavoritesFragment.NewInstance();
+                    return HSBenefitsFavoritesFragment.NewInstance();
                 case 3:
-                    return Offers.HSBenefitsProducePerksFragment.NewInstance();
+                    return HSBenefitsProducePerksFragment.NewInstance();
                 default:
                     // Department tabs are identified by their title string, passed to the
                     // fragment.
-                    return Offers.HSBenefitsDepartmentFragment.NewInstance(titles[position]);
+                    return HSBenefitsDepartmentFragment.NewInstance(titles[position]);
             }
         }
         public override int GetItemPosition(Java.Lang.Object frag)

@@ -17,11 +17,23 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Fragments
     /// </summary>
     public class BaseFragment : Fragment, IFragmentVisible
     {
+        CancellationTokenSource _cancellationTokenSource;
+
         /// <summary>
         /// Each read returns a new source, so cancelling one read's source does not affect a token
-        /// taken from another read.
+        /// taken from another read; once a fragment sets one, reads give that one.
         /// </summary>
-        protected CancellationTokenSource CancellationTokenSource => new CancellationTokenSource();
+        protected CancellationTokenSource CancellationTokenSource
+        {
+            get => _cancellationTokenSource ?? new CancellationTokenSource();
+            set => _cancellationTokenSource = value;
+        }
+
+        /// <summary>
+        /// The extra of the location update screen's intent, and of its broadcast, that names the
+        /// screen that opened it.
+        /// </summary>
+        public const string Arguments_UpdateLocation = "Arguments_UpdateLocation";
 
         public virtual Task BecameVisible(bool shouldReload = false)
         {

@@ -28,9 +28,16 @@ namespace Pelralix.Mobile.CALVIREL
     {
         static IReadOnlyList<ContentImage> _images;
 
-        public static bool IsLoaded => _images != null;
+        /// <summary>
+        /// Set false to have the images loaded again (as a new sign-in does).
+        /// </summary>
+        public static bool IsLoaded { get; set; }
 
-        public static void SetContentImages(IEnumerable<ContentImage> images) => _images = images?.ToList();
+        public static void SetContentImages(IEnumerable<ContentImage> images)
+        {
+            _images = images?.ToList();
+            IsLoaded = _images != null;
+        }
 
         /// <summary>
         /// The image for the key; one without an address when the program has none.

@@ -45,6 +45,18 @@ namespace Firebase.Analytics
         {
         }
 
+        /// <summary>The names of the events and parameters Firebase knows.</summary>
+        public static class Event
+        {
+            public const string ScreenView = "screen_view";
+        }
+
+        public static class Param
+        {
+            public const string ScreenName = "screen_name";
+            public const string ScreenClass = "screen_class";
+        }
+
         public enum ConsentType
         {
             AdStorage,

@@ -15,6 +15,12 @@ namespace Plugin.Fingerprint.Abstractions
     {
         public string Title { get; } = title;
         public string Reason { get; } = reason;
+        public bool AllowAlternativeAuthentication { get; set; }
+    }
+
+    public enum FingerprintAvailability
+    {
+        Available, NoImplementation, NoApi, NoPermission, NoSensor, NoFingerprint, Unknown, Denied
     }
 
     public class FingerprintAuthenticationResult
@@ -27,6 +33,12 @@ namespace Plugin.Fingerprint.Abstractions
     {
         public Task<FingerprintAuthenticationResult> AuthenticateAsync(AuthenticationRequestConfiguration authRequestConfig)
             => Task.FromResult(new FingerprintAuthenticationResult { Status = FingerprintAuthenticationResultStatus.NotAvailable });
+
+        public Task<FingerprintAuthenticationResult> AuthenticateAsync(AuthenticationRequestConfiguration authRequestConfig, CancellationToken cancellationToken)
+            => AuthenticateAsync(authRequestConfig);
+
+        /// <summary>The device has no sensor.</summary>
+        public Task<FingerprintAvailability> GetAvailabilityAsync(bool allowAlternativeAuthentication = false) => Task.FromResult(FingerprintAvailability.NoSensor);
 
         public Task<AuthenticationType> GetAuthenticationTypeAsync() => Task.FromResult(AuthenticationType.None);
 

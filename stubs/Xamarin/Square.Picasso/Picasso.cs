@@ -21,6 +21,9 @@ public class Picasso : Java.Lang.Object
 
     public static Picasso Get() => singleton ??= new Picasso(null);
 
+    /// <summary>The older way to the same instance.</summary>
+    public static Picasso With(Context context) => Get();
+
     /// <summary>Picasso takes one singleton, before Get made its default one.</summary>
     public static void SetSingletonInstance(Picasso picasso)
     {

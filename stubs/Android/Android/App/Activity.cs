@@ -62,6 +62,8 @@ public class Activity : Content.Context
 
     public virtual Window Window { get; } = new Window();
 
+    public virtual IWindowManager WindowManager => Views.WindowManager.Instance;
+
     public virtual string Title { get; set; }
 
     public bool IsDestroyed { get; private set; }

@@ -184,6 +184,13 @@ public class AlertDialog : Dialog
             return this;
         }
 
+        /// <summary>The message and buttons by the app's string resources.</summary>
+        public virtual Builder SetMessage(int messageId) => SetMessage(dialog.Context.GetString(messageId));
+
+        public virtual Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(dialog.Context.GetString(textId), handler);
+
+        public virtual Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(dialog.Context.GetString(textId), handler);
+
         public virtual Builder SetView(View view)
         {
             dialog.SetContentView(view);

@@ -21,6 +21,7 @@ public sealed class PendingIntent : Java.Lang.Object
 [Flags]
 public enum PendingIntentFlags
 {
+    OneShot = 0x40000000,
     UpdateCurrent = 0x08000000,
     Immutable = 0x04000000,
 }

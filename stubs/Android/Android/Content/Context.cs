@@ -57,6 +57,9 @@ public abstract class Context : Java.Lang.Object
 
     public virtual string GetString(int resId) => Resources.GetString(resId);
 
+    /// <summary>The drawable of the app's resource id; it draws nothing here.</summary>
+    public Graphics.Drawables.Drawable GetDrawable(int id) => new Graphics.Drawables.BitmapDrawable(id);
+
     public virtual string GetString(int resId, params Java.Lang.Object[] formatArgs) => string.Format(Resources.GetString(resId), formatArgs);
 
     public virtual PM.PackageManager PackageManager => PM.PackageManager.Instance;

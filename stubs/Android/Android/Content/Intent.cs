@@ -72,6 +72,22 @@ public class Intent : Java.Lang.Object
 
     public const string ActionSend = "android.intent.action.SEND";
 
+    public const string ActionCall = "android.intent.action.CALL";
+
+    /// <summary>The app the intent is for, when the app names one.</summary>
+    public string Package { get; private set; }
+
+    public virtual Intent SetPackage(string packageName)
+    {
+        Package = packageName;
+        return this;
+    }
+
+    /// <summary>The activity that would handle the intent. Only the app itself is installed, so an
+    /// intent for another app's package resolves to none; another is the device's to handle.</summary>
+    public virtual ComponentName ResolveActivity(PM.PackageManager pm)
+        => Package != null && Package != Microsoft.Maui.ApplicationModel.AppInfo.PackageName ? null : new ComponentName(Package ?? "android", Component?.FullName ?? Action);
+
     public string Action { get; set; }
 
     public Net.Uri Data { get; set; }

@@ -40,4 +40,6 @@ public struct Color : IEquatable<Color>
     public static Color White => new Color(unchecked((int)0xFFFFFFFF));
 
     public static Color Black => new Color(unchecked((int)0xFF000000));
+
+    public static Color Red => new Color(unchecked((int)0xFFFF0000));
 }

@@ -11,6 +11,8 @@ public static class Build
     public static class VERSION
     {
         public static BuildVersionCodes SdkInt => BuildVersionCodes.Baklava;
+
+        public static string Release => "16";
     }
 }
 

@@ -15,4 +15,11 @@ public sealed class Bundle : Java.Lang.Object
     public string GetString(string key) => strings.GetValueOrDefault(key);
 
     public ICollection<string> KeySet() => strings.Keys.ToList();
+
+    readonly Dictionary<string, int> ints = new Dictionary<string, int>();
+
+    public void PutInt(string key, int value) => ints[key] = value;
+
+    /// <summary>0 when the bundle has no int under the key.</summary>
+    public int GetInt(string key) => ints.GetValueOrDefault(key);
 }

@@ -77,6 +77,24 @@ public class View : Java.Lang.Object
 
     public virtual void SetBackgroundColor(Graphics.Color color) => BackgroundColor = color;
 
+    public (int Left, int Top, int Right, int Bottom) Padding { get; private set; }
+
+    public virtual void SetPadding(int left, int top, int right, int bottom) => Padding = (left, top, right, bottom);
+
+    /// <summary>The device lays views out as it draws them, so a request needs nothing more.</summary>
+    public virtual void RequestLayout()
+    {
+    }
+
+    static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Content.Context, OS.IBinder> windowTokens = new System.Runtime.CompilerServices.ConditionalWeakTable<Content.Context, OS.IBinder>();
+
+    /// <summary>The token of the window the view is in (its context's), which the keyboard calls name.</summary>
+    public OS.IBinder WindowToken => Context is null ? null : windowTokens.GetValue(Context, _ => new WindowTokenBinder());
+
+    sealed class WindowTokenBinder : Java.Lang.Object, OS.IBinder
+    {
+    }
+
     public virtual bool RequestFocus()
     {
         IsFocused = Focusable || this is Widget.EditText;

@@ -18,6 +18,14 @@ public class Window : Java.Lang.Object
     public virtual void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
 
     public virtual void SetSoftInputMode(SoftInput mode) => SoftInputMode = mode;
+
+    public (int Width, int Height) Layout { get; private set; }
+
+    public GravityFlags Gravity { get; private set; }
+
+    public virtual void SetLayout(int width, int height) => Layout = (width, height);
+
+    public virtual void SetGravity(GravityFlags gravity) => Gravity = gravity;
 }
 
 [Flags]

@@ -97,6 +97,11 @@ public class TextView : Views.View
 
     public virtual void SetSingleLine(bool singleLine) => MaxLines = singleLine ? 1 : int.MaxValue;
 
+    /// <summary>The error the field shows beside its text; null when none.</summary>
+    public virtual string Error { get; set; }
+
+    public virtual Text.TextUtils.TruncateAt Ellipsize { get; set; }
+
     public virtual void SetSelection(int index)
     {
     }

@@ -94,7 +94,7 @@ public sealed class Double : Object
 
 /// <summary>A Java string with its text.</summary>
 [Register("java/lang/String", DoNotGenerateAcw = true)]
-public sealed class String : Object
+public sealed class String : Object, ICharSequence
 {
     readonly string value;
 

@@ -21,6 +21,11 @@ public abstract class Drawable : Java.Lang.Object
     }
 
     public abstract void Draw(Canvas canvas);
+
+    /// <summary>The colour the drawable is tinted with, once the app sets one.</summary>
+    public Color? Tint { get; private set; }
+
+    public virtual void SetTint(int tintColor) => Tint = new Color(tintColor);
 }
 
 [Register("android/graphics/drawable/BitmapDrawable", DoNotGenerateAcw = true)]
@@ -30,6 +35,15 @@ public class BitmapDrawable : Drawable
         : base(javaReference, transfer)
     {
     }
+
+    /// <summary>The drawable of the app's image resource (Context.GetDrawable).</summary>
+    internal BitmapDrawable(int resourceId)
+        : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+    {
+        ResourceId = resourceId;
+    }
+
+    public int ResourceId { get; }
 
     /// <summary>What an absent Java drawable answers: no bitmap.</summary>
     public Bitmap Bitmap => null;

@@ -13,4 +13,7 @@ public sealed class AppCompatDelegate : Java.Lang.Object
     public int LocalNightMode { get; private set; } = -100;
 
     public void SetLocalNightMode(int mode) => LocalNightMode = mode;
+
+    /// <summary>The night mode of all the app's activities; unset (-100) until the app sets one.</summary>
+    public static int DefaultNightMode { get; set; } = -100;
 }

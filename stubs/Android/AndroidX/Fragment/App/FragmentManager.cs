@@ -193,6 +193,13 @@ public class FragmentTransaction : Java.Lang.Object
 
     public virtual FragmentTransaction SetTransition(int transit) => this;
 
+    /// <summary>Runs the runnable once the transaction's operations have run.</summary>
+    public virtual FragmentTransaction RunOnCommit(Java.Lang.IRunnable runnable)
+    {
+        operations.Add(runnable.Run);
+        return this;
+    }
+
     public virtual int Commit()
     {
         manager.Enqueue(this);

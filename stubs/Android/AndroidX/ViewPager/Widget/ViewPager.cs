@@ -14,6 +14,11 @@ public class ViewPager : ViewGroup
     int currentItem;
     Java.Lang.Object currentPage;
 
+    protected ViewPager(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
+        : base(javaReference, transfer)
+    {
+    }
+
     public ViewPager(Android.Content.Context context)
         : base(context)
     {

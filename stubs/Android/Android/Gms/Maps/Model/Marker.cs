@@ -104,6 +104,8 @@ public sealed class BitmapDescriptor : Java.Lang.Object
     public float Hue { get; }
 
     public Graphics.Bitmap Bitmap { get; }
+
+    public int ResourceId { get; internal init; }
 }
 
 [Register("com/google/android/gms/maps/model/BitmapDescriptorFactory", DoNotGenerateAcw = true)]
@@ -118,4 +120,7 @@ public sealed class BitmapDescriptorFactory : Java.Lang.Object
     public static BitmapDescriptor DefaultMarker(float hue) => new BitmapDescriptor(hue, null);
 
     public static BitmapDescriptor FromBitmap(Graphics.Bitmap image) => new BitmapDescriptor(0, image);
+
+    /// <summary>The icon of the app's image resource.</summary>
+    public static BitmapDescriptor FromResource(int resourceId) => new BitmapDescriptor(0, null) { ResourceId = resourceId };
 }
