@@ -156,6 +156,17 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             }
         }
 
+        /// <summary>
+        /// The screen's toolbar as its action bar, untitled, whose up arrow closes the screen.
+        /// </summary>
+        protected void ShowToolbarWithBack(AndroidX.AppCompat.Widget.Toolbar toolbar)
+        {
+            SetSupportActionBar(toolbar);
+            SupportActionBar.SetDisplayShowTitleEnabled(false);
+            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
+            toolbar.NavigationClick += (sender, e) => Finish();
+        }
+
         protected void DisplayAlert(string title, string message)
         {
             new Android.App.AlertDialog.Builder(this)

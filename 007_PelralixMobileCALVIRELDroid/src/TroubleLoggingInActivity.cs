@@ -41,10 +41,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             base.OnCreate(savedInstanceState);
             Cheeseknife.Inject(this);
 
-            SetSupportActionBar(_toolbar);
-            SupportActionBar.SetDisplayShowTitleEnabled(false);
-            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            _toolbar.NavigationClick += (sender, e) => Finish();
+            ShowToolbarWithBack(_toolbar);
 
             _textViewHeader.Text = Text.Login_Help_Header;
             _textViewBody.Text = Text.Login_Help_Body;

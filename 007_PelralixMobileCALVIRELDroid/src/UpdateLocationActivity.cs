@@ -54,10 +54,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             base.OnCreate(savedInstanceState);
             Cheeseknife.Inject(this);
 
-            SetSupportActionBar(_toolbar);
-            SupportActionBar.SetDisplayShowTitleEnabled(false);
-            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            _toolbar.NavigationClick += (sender, e) => Finish();
+            ShowToolbarWithBack(_toolbar);
 
             _textViewTitle.Text = Text.Update_Location_Title;
             _textViewDescription.Text = Text.Update_Location_Description;

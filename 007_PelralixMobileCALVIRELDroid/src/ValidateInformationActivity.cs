@@ -44,10 +44,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             base.OnCreate(savedInstanceState);
             Cheeseknife.Inject(this);
 
-            SetSupportActionBar(_toolbar);
-            SupportActionBar.SetDisplayShowTitleEnabled(false);
-            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            _toolbar.NavigationClick += (sender, e) => Finish();
+            ShowToolbarWithBack(_toolbar);
 
             _editTextCardNumber.Hint = Text.Reg_CardNumber;
             _editTextZipCode.Hint = Text.Reg_Zipcode;
