@@ -73,9 +73,8 @@ namespace Pelralix.Mobile.CALVIREL
             if (isUpdateing)
                 return;
             isUpdateing = true;
-            // The fetch runs only when reload is set or the list is empty. A null list (never
-            // loaded) gives null here, so it goes to the cached branch and reports a count of 0.
-            if (reload || _rewards?.Any() == false)
+            // The fetch runs only when reload is set or the list is empty or was never loaded.
+            if (reload || _rewards?.Any() != true)
             {
                 await NetworkService.Current.GetS3RewardsForLocation(latitude, longitude).ContinueWith(t =>
                 {
@@ -98,7 +97,7 @@ namespace Pelralix.Mobile.CALVIREL
             if (isUpdateing)
                 return;
             isUpdateing = true;
-            if (reload || _rewards?.Any() == false)
+            if (reload || _rewards?.Any() != true)
             {
                 await NetworkService.Current.GetS3Rewards(token).ContinueWith(t =>
                 {

@@ -54,8 +54,8 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         {
             base.OnResume();
             // Started from OnResume rather than OnCreate so the splash theme is drawn first; each
-            // resume starts MainActivity again.
-            StartActivity(new Intent(Application.Context, typeof(MainActivity)));
+            // resume starts MainActivity again, or the log-in while no member is signed in.
+            StartActivity(new Intent(Application.Context, CALVIREL.Services.AuthenticationService.IsAuthenticated ? typeof(MainActivity) : typeof(LoginLandingActivity)));
         }
 
         public override void OnBackPressed()
@@ -76,6 +76,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         public override void OnCreate()
         {
             base.OnCreate();
+            UseBackendOfSettings();
             // Must run before anything reads CrossCurrentActivity, including the analytics service
             // constructor and the fingerprint resolver below.
             CrossCurrentActivity.Current.Init(this);

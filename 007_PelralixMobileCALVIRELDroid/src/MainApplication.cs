@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Android.Content;
+using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Xamarin.Essentials;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
@@ -32,5 +33,19 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         public async Task<string> GetSecureStringForKey(string key, string defaultValue) => await SecureStorage.GetAsync(key) ?? defaultValue;
 
         public Task SetSecureStringForKey(string key, string value) => SecureStorage.SetAsync(key, value);
+
+        /// <summary>
+        /// The older library's services and vault are those the app's settings file names (loaded
+        /// once, as the app loads it).
+        /// </summary>
+        static void UseBackendOfSettings()
+        {
+            if (AppSettingsManager.Settings == null)
+            {
+                AppSettingsManager.LoadAppSettings();
+            }
+            Configuration.ServiceUrl = AppSettingsManager.Settings.BaseUrl.TrimEnd('/');
+            Configuration.VaultServiceUrl = AppSettingsManager.Settings.VaultServiceUrl.TrimEnd('/');
+        }
     }
 }

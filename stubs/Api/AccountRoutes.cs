@@ -50,31 +50,7 @@ public static class AccountRoutes
                 return SignedIn(store, request, member, bearer.Session, biometric);
             }
 
-            switch (body?.GrantType)
-            {
-                case "password":
-                {
-                    var member = store.CheckCredentials(body.UserName, body.Password);
-                    if (member is null)
-                        return Refused("invalid_grant", "The user name or password is incorrect.");
-                    var session = Store.NewSession();
-                    return SignedIn(store, request, member, session, store.Issue(TokenKind.Refresh, member, session, Store.RefreshLifetime));
-                }
-                case "refresh_token":
-                {
-                    var old = store.Find(body.RefreshToken, TokenKind.Refresh, TokenKind.Biometric);
-                    if (old is null)
-                        return Refused("invalid_grant", "The refresh token is invalid or has expired.");
-                    // A refresh token is used once; the biometric one lasts until it expires.
-                    var session = old.Kind == TokenKind.Biometric ? Store.NewSession() : old.Session;
-                    if (old.Kind == TokenKind.Refresh)
-                        store.Revoke(old);
-                    var member = store.FindMember(old.MemberId);
-                    return SignedIn(store, request, member, session, store.Issue(TokenKind.Refresh, member, session, Store.RefreshLifetime));
-                }
-                default:
-                    return Refused("unsupported_grant_type", "The grant type is not supported.");
-            }
+            return Grant(store, request, body);
         });
 
         // Ends the log-in of the access token and of the refresh token sent; a biometric token stays.
@@ -254,6 +230,36 @@ public static class AccountRoutes
             store.EndSession(idTokenHint);
             return string.IsNullOrEmpty(redirectUri) ? Results.Ok() : Results.Redirect(redirectUri);
         });
+    }
+
+    /// <summary>A log-in by password or refresh token (the app's, or the older version's token request).</summary>
+    internal static IResult Grant(Store store, HttpRequest request, LoginRequest body)
+    {
+        switch (body?.GrantType)
+        {
+            case "password":
+            {
+                var member = store.CheckCredentials(body.UserName, body.Password);
+                if (member is null)
+                    return Refused("invalid_grant", "The user name or password is incorrect.");
+                var session = Store.NewSession();
+                return SignedIn(store, request, member, session, store.Issue(TokenKind.Refresh, member, session, Store.RefreshLifetime));
+            }
+            case "refresh_token":
+            {
+                var old = store.Find(body.RefreshToken, TokenKind.Refresh, TokenKind.Biometric);
+                if (old is null)
+                    return Refused("invalid_grant", "The refresh token is invalid or has expired.");
+                // A refresh token is used once; the biometric one lasts until it expires.
+                var session = old.Kind == TokenKind.Biometric ? Store.NewSession() : old.Session;
+                if (old.Kind == TokenKind.Refresh)
+                    store.Revoke(old);
+                var member = store.FindMember(old.MemberId);
+                return SignedIn(store, request, member, session, store.Issue(TokenKind.Refresh, member, session, Store.RefreshLifetime));
+            }
+            default:
+                return Refused("unsupported_grant_type", "The grant type is not supported.");
+        }
     }
 
     static IResult SignedIn(Store store, HttpRequest request, Member member, string session, Token refresh) =>

@@ -299,7 +299,7 @@ public static class BenefitRoutes
 
     /// <summary>The stores within the radius of the position, or, without one, of the seeded
     /// stores of the zip code (their middle), the nearest first.</summary>
-    static IEnumerable<(StoreSite Store, double Miles)> StoresNear(BenefitData data, double? latitude, double? longitude, string zip)
+    internal static IEnumerable<(StoreSite Store, double Miles)> StoresNear(BenefitData data, double? latitude, double? longitude, string zip)
     {
         if (latitude is null or 0 && longitude is null or 0)
         {

@@ -47,6 +47,17 @@ public static class LandingRoutes
                 TotalBenefitAmount = promotions.Sum(p => store.Available(member, p)),
                 HasRides = promotions.Any(p => p.AdditionalOptions.Contains("UberRides")),
                 HasFoodDelivery = promotions.Any(p => p.AdditionalOptions.Contains("UberEats")),
+                // The older version reads the same promotions as its rewards: each with what it has
+                // left, its card's kind (a Visa card of its name, or a Visa network) and its order.
+                MemberPromotions = promotions.Select((p, i) => new
+                {
+                    p.PromotionId, p.PromotionName, p.PromotionType, Title = p.PromotionName, RewardType = p.RewardCategory,
+                    AvailableAmount = store.Available(member, p), p.OriginalAmount, p.IsDebit, p.IsOnlineShoppingEnabled, p.IsInStoreShoppingEnabled,
+                    p.HasAdditionalOptions, p.ExternalLink, p.BenefitDescription, p.SiteKey,
+                    HasProducts = store.Data.Shop.Catalogues.Any(c => c.PromotionIds.Contains(p.PromotionId)),
+                    IsVisa = p.NetworkType == "VISA" || member.Cards.Any(c => c.IsVisa && c.ProgramName == p.PromotionName),
+                    DisplayOrder = promotions.Count - i,
+                }),
             });
         });
         app.MapGet("/api/benefit/memberpromotions", Landing);

@@ -81,6 +81,10 @@ public class Seed
     public BenefitData Benefits { get; set; } = new();
     /// <summary>Online shopping: the catalogue, the banners' rules and each member's cart and orders.</summary>
     public ShopData Shop { get; set; } = new();
+    /// <summary>The app's newest version in each store (the older version asks by platform).</summary>
+    public Dictionary<string, string> AppVersions { get; set; } = [];
+    /// <summary>The brand images of each content site, by the content key they show for.</summary>
+    public Dictionary<string, List<ContentImage>> BrandImages { get; set; } = [];
 }
 
 /// <summary>

@@ -189,7 +189,7 @@ sealed class ActivityHost
             return Screen.LoadingWebViews() || (looper.Working && !deviceDialogOpen() && Screen.TopDialog() is null);
         var top = Current;
         stack.RemoveAll(finishing.Contains);
-        if (states[top] == State.Resumed)
+        if (finishing.Contains(top) && states[top] == State.Resumed)
             Pause(top);
         foreach (var activity in finishing)
             if (forResult.Remove(activity, out var started) && stack.Contains(started.Caller))

@@ -26,6 +26,10 @@ static class RuntimePermissions
 
     static string file;
 
+    /// <summary>The requests Android's dialog is asking, by permission: a request made while one is
+    /// asked gets its answer, as Android asks once.</summary>
+    static readonly Dictionary<string, Task<PermissionStatus>> Asking = new();
+
     public static void Install(string dataDirectory)
     {
         file = Path.Combine(dataDirectory, "permissions.json");
@@ -56,6 +60,11 @@ static class RuntimePermissions
         var state = State(__instance);
         if (!Asks.TryGetValue(name, out var ask) || state is Granted or DeniedAgain)
             return Check(__instance, ref __result);
+        if (Asking.TryGetValue(name, out var asked) && !asked.IsCompleted)
+        {
+            __result = asked;
+            return false;
+        }
         var answer = new TaskCompletionSource<PermissionStatus>();
         Dialog.Show(new Dialog
         {
@@ -74,7 +83,7 @@ static class RuntimePermissions
                 answer.TrySetResult(chosen == 0 ? PermissionStatus.Granted : PermissionStatus.Denied);
             },
         });
-        __result = answer.Task;
+        __result = Asking[name] = answer.Task;
         return false;
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for the Android platform (see README): a pager adapter whose pages are fragments: the
 // page shown is the fragment GetItem makes, added to the pager through the fragment manager, and a
-// page left is removed.
+// page left is removed. While a page is kept, its position gives back the same fragment.
 using Android.Runtime;
 using Android.Views;
 using AndroidX.ViewPager.Widget;
@@ -11,6 +11,7 @@ namespace AndroidX.Fragment.App;
 public abstract class FragmentStatePagerAdapter : PagerAdapter
 {
     readonly FragmentManager fragmentManager;
+    readonly Dictionary<int, Fragment> pages = new Dictionary<int, Fragment>();
 
     protected FragmentStatePagerAdapter(FragmentManager fm)
     {
@@ -26,7 +27,10 @@ public abstract class FragmentStatePagerAdapter : PagerAdapter
 
     public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
     {
-        var fragment = GetItem(position);
+        if (!pages.TryGetValue(position, out var fragment))
+        {
+            fragment = pages[position] = GetItem(position);
+        }
         if (!fragmentManager.Fragments.Contains(fragment))
         {
             fragmentManager.BeginTransaction().Add(container.Id, fragment).CommitNow();
@@ -42,6 +46,10 @@ public abstract class FragmentStatePagerAdapter : PagerAdapter
     {
         if (@object is Fragment fragment)
         {
+            foreach (var page in pages.Where(page => page.Value == fragment).ToList())
+            {
+                pages.Remove(page.Key);
+            }
             if (fragment.View != null)
             {
                 container.RemoveView(fragment.View);
