@@ -434,7 +434,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             //Check the results of the permissions request status
             if (status == Plugin.Permissions.Abstractions.PermissionStatus.Granted)
             {
-                Intent intent = new Intent(Activity, typeof(ScanProductActivity));
+                Intent intent = new Intent(Activity, typeof(ScanHSBenefitActivity));
                 StartActivity(intent);
             }
             else

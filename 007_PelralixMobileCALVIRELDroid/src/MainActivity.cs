@@ -33,7 +33,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         {
             base.OnCreate(savedInstanceState);
 
-            _pager = FindViewById<LockedViewPager>(Resource.Id.pager);
+            _pager = FindViewById<LockedViewPager>(Resource.Id.mainPager);
             _adapter = new TabsAdapter(this, SupportFragmentManager);
             _pager.Adapter = _adapter;
             _pager.PageSelected += (sender, e) => (_adapter.InstantiateItem(_pager, e.Position) as IFragmentVisible)?.BecameVisible();
@@ -60,9 +60,26 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             AuthorizationService.OnPropertySet -= AuthorizationService_OnPropertySet;
         }
 
-        void RewardCollection_Updated(object sender, RewardCollectionUpdatedEventArgs e) => RunOnUiThread(_adapter.NotifyDataSetChanged);
+        void RewardCollection_Updated(object sender, RewardCollectionUpdatedEventArgs e) => RunOnUiThread(RebuildTabsIfFourthChanged);
 
-        void AuthorizationService_OnPropertySet(object sender, EventArgs e) => RunOnUiThread(_adapter.NotifyDataSetChanged);
+        void AuthorizationService_OnPropertySet(object sender, EventArgs e) => RunOnUiThread(RebuildTabsIfFourthChanged);
+
+        /// <summary>
+        /// The fourth tab (TabsAdapter) depends on the online option and on whether the member has
+        /// no reward, one or several; the tabs are rebuilt when that changes (a page that loads the
+        /// same rewards again changes nothing, and rebuilt, would load them again).
+        /// </summary>
+        void RebuildTabsIfFourthChanged()
+        {
+            var fourthTab = (ShouldShowOnlineOption(), Math.Min(RewardCollection.Count, 2));
+            if (fourthTab != _fourthTab)
+            {
+                _fourthTab = fourthTab;
+                _adapter.NotifyDataSetChanged();
+            }
+        }
+
+        (bool, int)? _fourthTab;
 
         /// <summary>
         /// Whether the fourth tab is the online shop: the member may order online.

@@ -77,6 +77,8 @@ public class OfferProduct
     public long Id { get; set; }
     public string Name { get; set; }
     public string ProductCopy { get; set; }
+    /// <summary>The product's UPC, by which the older version looks its offer up.</summary>
+    public string Upc { get; set; }
 }
 
 public class StoreBanner
@@ -275,7 +277,7 @@ public static class BenefitRoutes
         }));
     }
 
-    static object OfferJson(BenefitData data, Member member, DiscountOffer offer) => new
+    internal static object OfferJson(BenefitData data, Member member, DiscountOffer offer) => new
     {
         offer.BenefitId, offer.PromotionId, offer.Name, offer.Brand, offer.DepartmentName,
         DepartmentOrder = offer.DepartmentOrder.ToString(), PopularOrder = offer.PopularOrder.ToString(),

@@ -238,7 +238,8 @@ public static class MemberRoutes
                 return Answer(false, "Choose an inquiry type and write your message.");
             body.MemberId = member.MemberId;
             store.Inquiries.Enqueue(body);
-            return Answer(true, $"Thank you. Your inquiry number is {store.Inquiries.Count}.");
+            // An empty message is the sign of success (the older version reads it so).
+            return Answer(true, "");
         });
     }
 

@@ -62,6 +62,16 @@ public class Card
     public bool IsS3Card { get; set; }
     public bool IsDualCard { get; set; }
     public string IvrCardActivationNumber { get; set; }
+    /// <summary>What the card vault shows of a Visa card besides its number.</summary>
+    [System.Text.Json.Serialization.JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
+    public DateTime? ExpirationDate { get; set; }
+    [System.Text.Json.Serialization.JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
+    public string Cvv { get; set; }
+    /// <summary>The status as a code: A active, W waiting for activation, F frozen, I inactive.</summary>
+    public object Status => new { Code = CardStatus switch { "Active" => "A", "Waiting for Activation" => "W", "Frozen" => "F", _ => "I" } };
+    /// <summary>The card a replacement card was sent in place of.</summary>
+    [System.Text.Json.Serialization.JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
+    public long? ReplacesCardId { get; set; }
 }
 
 /// <summary>What data.json holds.</summary>
@@ -85,13 +95,17 @@ public class Seed
     public Dictionary<string, string> AppVersions { get; set; } = [];
     /// <summary>The brand images of each content site, by the content key they show for.</summary>
     public Dictionary<string, List<ContentImage>> BrandImages { get; set; } = [];
+    /// <summary>The states a card can be sent to.</summary>
+    public List<UsState> States { get; set; } = [];
+    /// <summary>Each member's benefit periods: what each promotion gave, from when to when.</summary>
+    public Dictionary<long, List<BenefitPeriod>> BenefitSchedules { get; set; } = [];
 }
 
 /// <summary>
 /// Access and refresh tokens of the app's own log-in, the long-lived biometric refresh token, and
 /// the HS ID tokens. Tokens of one session (one log-in, or one HS ID sign-in) end together.
 /// </summary>
-public enum TokenKind { Access, Refresh, Biometric, HsIdAccess, HsIdRefresh }
+public enum TokenKind { Access, Refresh, Biometric, HsIdAccess, HsIdRefresh, Vault }
 
 public record Token(string Value, TokenKind Kind, long MemberId, string Session, DateTime Expires);
 

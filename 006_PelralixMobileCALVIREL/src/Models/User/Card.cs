@@ -42,10 +42,10 @@ namespace Pelralix.Mobile.CALVIREL.Models.User
         public CardStatus Status { get; set; }
 
         /// <summary>
-        /// Indicate if card is VISA
+        /// Indicate if card is VISA (DB, or the Visa kinds the service names: VISA, DUAL, DEBIT)
         /// </summary>
         [JsonIgnore]
-        public bool IsVisa => TypeOfCard == CardTypeEnum.DB.ToString();
+        public bool IsVisa => TypeOfCard == CardTypeEnum.DB.ToString() || TypeOfCard is "VISA" or "DUAL" or "DEBIT";
 
         /// <summary>
         /// Each status check reads Status.Code, so a card with a null Status throws here.
