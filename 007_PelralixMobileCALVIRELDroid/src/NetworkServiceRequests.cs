@@ -117,8 +117,11 @@ namespace Pelralix.Mobile.CALVIREL
         public static Task<ForgotEmailResponse> ForgotEmail(this NetworkService service, string cardNumber)
             => Post<ForgotEmailResponse>("/registration/forgotemail", new ForgotEmailRequest { CardNumber = cardNumber });
 
+        /// <summary>
+        /// The card's holder takes the log-in (the service names the user name Email).
+        /// </summary>
         public static Task<BaseResponse> RegisterCard(this NetworkService service, RegisterCard card)
-            => Post<BaseResponse>("/registration/registercardcms", card);
+            => Post<BaseResponse>("/registration/registercardcms", new { card.CardNumber, card.ZipCode, card.DateOfBirth, Email = card.Username, card.Password });
 
         public static Task<BaseResponse> SubmitInquiry(this NetworkService service, Inquiry inquiry)
             => Post<BaseResponse>("/users/inquiry", inquiry);

@@ -246,7 +246,8 @@ public static class BenefitRoutes
                 return Results.Json(new { Message = "This offer is no longer available." });
             if (!Set(data.Clipped, member.MemberId).Add(offer.SyndicatedOfferId))
                 return Results.Json(new { Message = "You have already clipped this offer." });
-            return Results.Json(new { IsValid = true });
+            // Value 1 is the older version's sign of a clipped offer.
+            return Results.Json(new { IsValid = true, Value = 1 });
         }));
 
         // The stores near the place (the position, else the zip code) that take the promotion (any

@@ -110,7 +110,7 @@ sealed class ActivityHost
     void OpenElsewhere(Intent intent)
     {
         var address = intent.Data?.ToString();
-        if (intent.Action is not (Intent.ActionView or Intent.ActionDial) || !Uri.TryCreate(address, UriKind.Absolute, out var uri))
+        if (intent.Action is not (Intent.ActionView or Intent.ActionDial or Intent.ActionCall) || !Uri.TryCreate(address, UriKind.Absolute, out var uri))
             throw new InvalidOperationException($"No Activity found to handle Intent {{ act={intent.Action} dat={address} }}");
         if (uri.Scheme is "http" or "https")
             Browser.Default.OpenAsync(uri, BrowserLaunchMode.External);
@@ -260,6 +260,7 @@ sealed class ActivityHost
         Android.Manifest.Permission.AccessFineLocation or Android.Manifest.Permission.AccessCoarseLocation => new Permissions.LocationWhenInUse(),
         Android.Manifest.Permission.Camera => new Permissions.Camera(),
         Android.Manifest.Permission.PostNotifications => new Permissions.PostNotifications(),
+        Android.Manifest.Permission.CallPhone => new Permissions.Phone(),
         _ => null,
     };
 

@@ -22,6 +22,7 @@ static class RuntimePermissions
         [nameof(Permissions.Camera)] = "take pictures and record video",
         [nameof(Permissions.LocationWhenInUse)] = "access this device's location",
         [nameof(Permissions.PostNotifications)] = "send you notifications",
+        [nameof(Permissions.Phone)] = "make and manage phone calls",
     };
 
     static string file;

@@ -30,7 +30,7 @@ sealed class ViewScreen(ActivityHost host)
     static readonly FieldInfo TouchListeners = typeof(View).GetField(nameof(View.Touch), BindingFlags.Instance | BindingFlags.NonPublic);
     static readonly FieldInfo LongClickListeners = typeof(View).GetField(nameof(View.LongClick), BindingFlags.Instance | BindingFlags.NonPublic);
     static readonly MethodInfo FocusChanged = typeof(View).GetMethod("OnFocusChanged", BindingFlags.Instance | BindingFlags.NonPublic);
-    static readonly ConditionalWeakTable<Assembly, Dictionary<int, string>> IdNames = new ConditionalWeakTable<Assembly, Dictionary<int, string>>();
+    static readonly ConditionalWeakTable<Assembly, Dictionary<(string, int), string>> ResourceNames = new ConditionalWeakTable<Assembly, Dictionary<(string, int), string>>();
     static readonly ConditionalWeakTable<AndroidWebView, Tuple<string, string, WebPage>> Pages = new ConditionalWeakTable<AndroidWebView, Tuple<string, string, WebPage>>();
 
     int toastsSeen;
@@ -150,13 +150,14 @@ sealed class ViewScreen(ActivityHost host)
                 return;
             case EditText field:
                 var text = (field.InputType & Android.Text.InputTypes.TextVariationPassword) != 0 ? new string('•', field.Text.Length) : field.Text;
-                control($"{(string.IsNullOrEmpty(field.Hint) ? Name(field) : field.Hint)}: \"{text}\"{Disabled(field)}", () => Tap(field), typed => Type(field, typed));
+                var error = string.IsNullOrEmpty(field.Error) ? "" : $" (error: {field.Error})";
+                control($"{(string.IsNullOrEmpty(field.Hint) ? Name(field) : field.Hint)}: \"{text}\"{Disabled(field)}{error}", () => Tap(field), typed => Type(field, typed));
                 return;
             case Button button:
                 control($"[ {Label(button)} ]{Disabled(button)}", () => Tap(button), null);
                 return;
             case ImageButton image:
-                control($"[ {Label(image)} ]{Disabled(image)}", () => Tap(image), null);
+                control($"[ {Label(image)}{Picture(image)} ]{Disabled(image)}", () => Tap(image), null);
                 return;
             case AndroidWebView webView:
                 if (Pages.TryGetValue(webView, out var page))
@@ -170,7 +171,7 @@ sealed class ViewScreen(ActivityHost host)
                 return;
             case ImageView image:
                 if (Tappable(image))
-                    control($"[ {Label(image)} ]{Disabled(image)}", () => Tap(image), null);
+                    control($"[ {Label(image)}{Picture(image)} ]{Disabled(image)}", () => Tap(image), null);
                 return;
             case ProgressBar { Indeterminate: true }:
                 if (!controlsOnly)
@@ -228,19 +229,22 @@ sealed class ViewScreen(ActivityHost host)
         return texts.Count > 0 ? string.Join(" ", texts) : view is null ? "" : Name(view);
     }
 
-    /// <summary>The name of the view's id in the program's resources.</summary>
-    static string IdName(View view)
+    static string IdName(View view) => view.Id == Android.Views.View.NoId ? null : ResourceName(view, "Id", view.Id);
+
+    /// <summary>What an image shows, as its drawable's name: an image button's state is its picture.</summary>
+    static string Picture(ImageView image) => ResourceName(image, "Drawable", image.ImageResource) is string name ? $" ({name})" : "";
+
+    /// <summary>The name of a resource of the program's, by its type (Id, Drawable) and id.</summary>
+    static string ResourceName(View view, string type, int id)
     {
-        if (view.Id == Android.Views.View.NoId)
-            return null;
         var assembly = view.Context?.GetType().Assembly;
-        var names = assembly is null ? null : IdNames.GetValue(assembly, a => a.GetTypes()
-            .Where(t => t.Name == "Id" && t.DeclaringType?.Name == "Resource")
-            .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static))
-            .Where(f => f.IsLiteral && f.FieldType == typeof(int))
-            .GroupBy(f => (int)f.GetRawConstantValue())
-            .ToDictionary(g => g.Key, g => g.First().Name));
-        return names?.GetValueOrDefault(view.Id);
+        var names = assembly is null ? null : ResourceNames.GetValue(assembly, a => a.GetTypes()
+            .Where(t => t.DeclaringType?.Name == "Resource" && t.Name is "Id" or "Drawable")
+            .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static).Select(f => (t.Name, f)))
+            .Where(e => e.f.IsLiteral && e.f.FieldType == typeof(int))
+            .GroupBy(e => (e.Name, (int)e.f.GetRawConstantValue()))
+            .ToDictionary(g => g.Key, g => g.First().f.Name));
+        return names?.GetValueOrDefault((type, id));
     }
 
     /// <summary>A finger's tap: down, then up where it went down; a disabled view takes it and does
@@ -265,6 +269,8 @@ sealed class ViewScreen(ActivityHost host)
         if (!field.Enabled)
             return;
         Focus(field, true);
+        // An error set on the field goes once the user edits it, as Android's editor hides it.
+        field.Error = null;
         field.Text = typed;
         field.OnEditorAction(field.ImeOptions == 0 ? Android.Views.InputMethods.ImeAction.Done : field.ImeOptions);
         Focus(field, false);

@@ -36,7 +36,11 @@ sealed class ResourceLayoutInflater : LayoutInflater
     static View Create(XElement element, Content.Context context)
     {
         var type = ViewType(element.Name.LocalName) ?? throw new InflateException($"Binary XML file: Error inflating class {element.Name.LocalName}");
-        var view = (View)Activator.CreateInstance(type, context);
+        // As Android's inflater, the view's (Context, IAttributeSet) constructor makes it; a view
+        // without one is made with its context alone.
+        var view = type.GetConstructor([typeof(Content.Context), typeof(Util.IAttributeSet)]) is { } inflating
+            ? (View)inflating.Invoke([context, null])
+            : (View)Activator.CreateInstance(type, context);
         var id = (string)element.Attribute(ResourceFiles.AndroidNamespace + "id");
         if (id != null)
         {
