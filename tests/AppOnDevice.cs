@@ -1,6 +1,7 @@
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
 using Pelralix.Mobile.Calvirel;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
@@ -18,7 +19,7 @@ public sealed class AppOnDevice : IAsyncDisposable
 
     public WebApplication Server { get; private init; }
 
-    public global::Device.Phone Phone { get; private init; }
+    public global::Device.Phone Phone { get; private set; }
 
     /// <summary>The screen as the last command left it.</summary>
     public string Screen { get; private set; }
@@ -40,6 +41,48 @@ public sealed class AppOnDevice : IAsyncDisposable
         app.Screen = await phone.Screen();
         return app;
     }
+
+    /// <summary>The older library's session state: its static classes' fields as they first were.</summary>
+    static Dictionary<FieldInfo, object> olderFirstState;
+
+    /// <summary>The older version (007) as the device starts it, the program installed with the
+    /// device; it takes its backend from the app's settings, pointed at the test's server first.
+    /// A start is a new process: the older library's session state (its static classes) is as it
+    /// first was.</summary>
+    public static async Task<AppOnDevice> StartOlderAsync()
+    {
+        var program = global::Device.ActivityHost.Install("Pelralix.Mobile.CALVIREL.Droid");
+        olderFirstState ??= program.GetTypes().Concat(typeof(MainApplication).Assembly.GetTypes().Where(t => t.Namespace == "Pelralix.Mobile.CALVIREL.Services"))
+            .Where(t => t.IsAbstract && t.IsSealed && !t.IsGenericType)
+            .SelectMany(t =>
+            {
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+                return t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly);
+            })
+            .ToDictionary(f => f, f => f.GetValue(null));
+        foreach (var (field, value) in olderFirstState)
+            field.SetValue(null, value);
+        AppSettingsManager.LoadAppSettings();
+        var app = new AppOnDevice { Server = Api.Program.Start() };
+        app.PointSettingsAtServer();
+        app.Phone = await global::Device.Phone.Start(program, Directory.CreateTempSubdirectory().FullName);
+        app.Screen = await app.Phone.Screen();
+        return app;
+    }
+
+    /// <summary>Logs the member in on the older version's log-in, from its landing.</summary>
+    public async Task<string> LogInOlderAsync(string email = "mira.caldwell@example.com", string password = "Garden-Path-7")
+    {
+        if (Screen.Contains("#logInButton"))
+            await Tap("#logInButton");
+        await Type("#editTextUserName", email);
+        await Type("#editTextPassword", password);
+        await Tap("#buttonLogin");
+        // The offers ask for the device's location.
+        return Screen.Contains("[ Allow ]") ? await Tap("[ Allow ]") : Screen;
+    }
+
+    public Api.Store Store => Server.Services.GetRequiredService<Api.Store>();
 
     /// <summary>Points the base URLs of the settings the app has loaded at the test's server.</summary>
     public void PointSettingsAtServer()

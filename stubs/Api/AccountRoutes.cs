@@ -291,8 +291,9 @@ public static class AccountRoutes
         };
     }
 
+    /// <summary>An OAuth refusal; its "data" is there and empty, as the older version's token model requires it.</summary>
     static IResult Refused(string error, string description, int statusCode = StatusCodes.Status400BadRequest) =>
-        Results.Json(new { Error = error, ErrorDescription = description }, SnakeCase, statusCode: statusCode);
+        Results.Json(new { Error = error, ErrorDescription = description, Data = (string)null }, SnakeCase, statusCode: statusCode);
 
     internal static IResult Unauthorized() =>
         Refused("invalid_token", "The access token is missing, invalid or has expired.", StatusCodes.Status401Unauthorized);

@@ -39,6 +39,7 @@ sealed class ActivityHost
     readonly List<Activity> stack = new List<Activity>();
     readonly Dictionary<Activity, State> states = new Dictionary<Activity, State>();
     readonly Dictionary<Activity, (Activity Caller, int RequestCode)> forResult = new Dictionary<Activity, (Activity, int)>();
+    DateTime? workingSince;
 
     /// <summary>deviceDialogOpen says whether a dialog of the device's own waits for the user.</summary>
     public ActivityHost(Looper looper, Func<bool> deviceDialogOpen)
@@ -51,7 +52,7 @@ sealed class ActivityHost
             ActivityCompat.PermissionsRequested += (activity, permissions) => current.Ask(permissions);
         }
         current = this;
-        Screen = new ViewScreen(this);
+        Screen = new ViewScreen(this, deviceDialogOpen);
     }
 
     /// <summary>The activity on top of the task, or null once the task is empty.</summary>
@@ -77,10 +78,13 @@ sealed class ActivityHost
     }
 
     /// <summary>A program starts in a new process: its application is the application context,
-    /// and nothing of an earlier one (a dialog on screen, a receiver of broadcasts) is left.</summary>
+    /// and nothing of an earlier one (a dialog on screen, a receiver of broadcasts, the named
+    /// preferences Android's stand-in keeps in memory for a run) is left.</summary>
     public static void NewProcess()
     {
         typeof(Android.App.Application).GetField("context", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        var preferences = typeof(Android.Content.ISharedPreferences).Assembly.GetType("Android.Content.SharedPreferences");
+        ((System.Collections.IDictionary)preferences.GetField("named", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         foreach (var dialog in Android.App.Dialog.Showing)
             dialog.Dismiss();
         var broadcasts = AndroidX.LocalBroadcastManager.Content.LocalBroadcastManager.GetInstance(null);
@@ -181,12 +185,22 @@ sealed class ActivityHost
 
     /// <summary>Takes the finished activities off the stack (as the main thread has time), and
     /// says whether the program has not settled yet: it was given more to do, its web views are
-    /// loading, or it is still working and nothing waits for the user.</summary>
+    /// loading, or it is still working (for up to two seconds of an idle main thread) and nothing
+    /// waits for the user.</summary>
     public bool Settling()
     {
         var finishing = stack.Where(a => a.IsFinishing).ToList();
         if (finishing.Count == 0)
-            return Screen.LoadingWebViews() || (looper.Working && !deviceDialogOpen() && Screen.TopDialog() is null);
+        {
+            if (Screen.LoadingWebViews())
+                return true;
+            // Work that has the main thread idle for a while waits on time (a message shown for a
+            // few seconds): the screen shows as it is meanwhile.
+            var waiting = looper.Working && !deviceDialogOpen() && Screen.TopDialog() is null;
+            workingSince = waiting ? workingSince ?? DateTime.UtcNow : null;
+            return waiting && DateTime.UtcNow - workingSince < TimeSpan.FromSeconds(2);
+        }
+        workingSince = null;
         var top = Current;
         stack.RemoveAll(finishing.Contains);
         if (finishing.Contains(top) && states[top] == State.Resumed)

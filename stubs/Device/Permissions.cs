@@ -34,6 +34,7 @@ static class RuntimePermissions
     public static void Install(string dataDirectory)
     {
         file = Path.Combine(dataDirectory, "permissions.json");
+        Asking.Clear();
         var harmony = new Harmony(typeof(RuntimePermissions).FullName);
         if (harmony.GetPatchedMethods().Any())
             return;

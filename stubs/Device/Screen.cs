@@ -46,13 +46,13 @@ sealed class Screen
         Children(page, false);
     }
 
-    /// <summary>A screen that draw draws (an Android program's views), or the dialog over it.</summary>
+    /// <summary>A screen that draw draws (an Android program's views, or with the dialog over
+    /// them, what shows over a dialog too).</summary>
     public Screen(Dialog dialog, Action<Action<string>, Action<string, Action, Action<string>>> draw)
     {
         if (dialog != null)
             Show(dialog);
-        else
-            draw(Line, Control);
+        draw(Line, Control);
     }
 
     public override string ToString() => text.ToString();

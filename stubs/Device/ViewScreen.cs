@@ -25,7 +25,7 @@ using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace Device;
 
-sealed class ViewScreen(ActivityHost host)
+sealed class ViewScreen(ActivityHost host, Func<bool> deviceDialogOpen)
 {
     static readonly FieldInfo TouchListeners = typeof(View).GetField(nameof(View.Touch), BindingFlags.Instance | BindingFlags.NonPublic);
     static readonly FieldInfo LongClickListeners = typeof(View).GetField(nameof(View.LongClick), BindingFlags.Instance | BindingFlags.NonPublic);
@@ -52,7 +52,11 @@ sealed class ViewScreen(ActivityHost host)
     {
         (this.line, this.control) = (line, control);
         var activity = host.Current;
-        if (TopDialog() is AndroidDialog dialog)
+        if (deviceDialogOpen())
+        {
+            // A dialog of the device's own covers the program; toasts and bars show over it.
+        }
+        else if (TopDialog() is AndroidDialog dialog)
             DrawDialog(dialog);
         else if (activity != null)
         {
