@@ -122,6 +122,12 @@ public static class BillPayRoutes
                 return Results.Json(new { value = "0", message = "The payee is not on your list." });
             if (body.PaymentAmount <= 0)
                 return Results.Json(new { value = "0", message = "The payment amount must be more than zero." });
+            // The payment and the program's fee are charged to the benefit it is paid from.
+            var promotion = store.PromotionsOf(member).FirstOrDefault(p => p.PromotionId == body.PromotionId && p.IsBillPayPurchaseEnabled);
+            if (promotion is null)
+                return Results.Json(new { value = "0", message = "This benefit cannot pay bills." });
+            if (body.PaymentAmount + store.BillPayFee > store.Available(member, promotion))
+                return Results.Json(new { value = "0", message = "The payment and its fee are more than your benefit has left." });
             body.Id = Interlocked.Increment(ref _lastId);
             body.ScheduledDate = DateTime.Today;
             body.DeliveryDate = AddBusinessDays(DateTime.Today, store.Data.BillPay.DeliveryDays);

@@ -163,10 +163,12 @@ public class Store
         Data.Benefits.Promotions.Where(p => p.MemberIds.Contains(member.MemberId));
 
     /// <summary>What remains of the member's promotion once what was spent from it (the bill
-    /// payments, all but cancelled ones, and the online orders with their tax) is taken off.</summary>
+    /// payments, all but cancelled ones, each with the program's fee when it charges one, and the
+    /// online orders with their tax) is taken off.</summary>
     public decimal Available(Member member, PromotionBenefit promotion) =>
         Math.Max(0, promotion.OriginalAmount
-            - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X").Sum(p => p.PaymentAmount)
+            - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X")
+                .Sum(p => p.PaymentAmount + BillPayFee)
             - Data.Shop.Shoppers.Where(s => s.MemberId == member.MemberId).SelectMany(s => s.Orders).SelectMany(o => o.Lines)
                 .Where(l => l.PromotionId == promotion.PromotionId).Sum(l => (l.Price + l.TaxAmount) * l.Quantity));
 
@@ -179,4 +181,7 @@ public class Store
 
     /// <summary>The inquiries members sent through Contact Us.</summary>
     public ConcurrentQueue<Inquiry> Inquiries { get; } = new();
+
+    /// <summary>The program's fee on a bill payment, when it charges one.</summary>
+    public decimal BillPayFee => Data.BillPay.IsFeeRequired ? Data.BillPay.FeeAmount : 0;
 }

@@ -19,8 +19,9 @@ public class LandingTests
         await app.LogInAsync();
 
         Assert.Contains("Hello Mira.", app.Screen);
-        // What her promotions have left: 150 less her earlier order (19.24 + 4.59), 75 and 200.
-        Assert.Contains("401.17", app.Screen);
+        // What her promotions have left: 150 less her earlier order (19.24 + 4.59), 75, and 200
+        // less her earlier bill payment with its fee (42.75 + 1.50).
+        Assert.Contains("356.92", app.Screen);
         // Her S3 card and her dual card, which is a Visa.
         Assert.Contains("[ Continue Shopping ]", app.Screen);
         Assert.Contains("[ View Card Number ]", app.Screen);

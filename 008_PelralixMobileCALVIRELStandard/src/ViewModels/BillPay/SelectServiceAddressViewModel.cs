@@ -292,7 +292,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay
                 else
                 {
                     IsBusy = false;
-                    await ShowAlertAsync(AppResources.BillPay_AddPayeeToHousehold_Success, AppResources.Success);
+                    await ShowAlertAsync(string.Format(AppResources.BillPay_AddPayeeToHousehold_Success, _payee?.PayeeName), AppResources.Success);
                     await Shell.Current.Navigation.PushAsync(new PayBillPage(PromotionId, _houseHoldId));
                 }
             }
@@ -343,7 +343,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay
                 else
                 {
                     IsBusy = false;
-                    await ShowAlertAsync(AppResources.BillPay_AddPayeeToHousehold_Success, AppResources.Success);
+                    await ShowAlertAsync(string.Format(AppResources.BillPay_AddPayeeToHousehold_Success, _payee?.PayeeName), AppResources.Success);
                     await Shell.Current.Navigation.PushAsync(new PayBillPage(PromotionId, _houseHoldId));
 
                 }
@@ -372,7 +372,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay
             }
             else
             {
-                await ShowAlertAsync(AppResources.BillPay_AddPayeeToHousehold_Success, AppResources.Success);   
+                await ShowAlertAsync(string.Format(AppResources.BillPay_AddPayeeToHousehold_Success, _payee?.PayeeName), AppResources.Success);   
                 await Shell.Current.Navigation.PushAsync(new PayBillPage(PromotionId, _houseHoldId));
             }
         }
