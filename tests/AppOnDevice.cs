@@ -23,7 +23,10 @@ public sealed class AppOnDevice : IAsyncDisposable
     /// <summary>The screen as the last command left it.</summary>
     public string Screen { get; private set; }
 
-    public static async Task<AppOnDevice> StartAsync()
+    /// <summary>The phone's folder of the app's data; a start on the same folder is the app's next start.</summary>
+    public string DataDirectory { get; private init; }
+
+    public static async Task<AppOnDevice> StartAsync(string dataDirectory = null)
     {
         // A start is a new process on a phone: the app's session state starts empty.
         foreach (var field in typeof(AppData).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
@@ -34,8 +37,9 @@ public sealed class AppOnDevice : IAsyncDisposable
                 if (t.IsConstructedGenericType && t.GetGenericTypeDefinition() == typeof(BaseViewModel<>))
                     t.GetField("_api", BindingFlags.NonPublic | BindingFlags.Static)!.SetValue(null, null);
         var server = Api.Program.Start();
-        var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, Directory.CreateTempSubdirectory().FullName);
-        var app = new AppOnDevice { Server = server, Phone = phone };
+        dataDirectory ??= Directory.CreateTempSubdirectory().FullName;
+        var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, dataDirectory);
+        var app = new AppOnDevice { Server = server, Phone = phone, DataDirectory = dataDirectory };
         app.PointSettingsAtServer();
         app.Screen = await phone.Screen();
         return app;
@@ -59,6 +63,9 @@ public sealed class AppOnDevice : IAsyncDisposable
     }
 
     public async Task<string> Send(string command) => Screen = await Phone.Send(command);
+
+    /// <summary>The screen as the app has left it without a command (after a timer, say).</summary>
+    public async Task<string> Look() => Screen = await Phone.Screen();
 
     /// <summary>Goes to a page by the route the app's own pages go to it by.</summary>
     public async Task<string> GoTo(string route)

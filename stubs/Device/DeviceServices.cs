@@ -174,9 +174,11 @@ static class DeviceServices
             => Task.FromResult(File.Exists(Path.Combine(packageDirectory, filename)));
     }
 
-    /// <summary>Android's shared preferences: a file a set of preferences, named as on Android.</summary>
+    /// <summary>Android's shared preferences: a file a set of preferences, named as on Android. As
+    /// on Android, any thread may read and write them.</summary>
     sealed class FilePreferences : IPreferences
     {
+        static readonly object Gate = new object();
         readonly string directory;
         readonly string packageName;
 
@@ -189,33 +191,45 @@ static class DeviceServices
         string PathOf(string sharedName) => Path.Combine(directory, (sharedName ?? packageName + "_preferences") + ".json");
 
         Dictionary<string, string> Load(string sharedName)
-            => File.Exists(PathOf(sharedName)) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(PathOf(sharedName))) : new Dictionary<string, string>();
+        {
+            lock (Gate)
+                return File.Exists(PathOf(sharedName)) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(PathOf(sharedName))) : new Dictionary<string, string>();
+        }
 
         void Save(string sharedName, Dictionary<string, string> values)
         {
-            Directory.CreateDirectory(directory);
-            File.WriteAllText(PathOf(sharedName), JsonSerializer.Serialize(values));
+            lock (Gate)
+            {
+                Directory.CreateDirectory(directory);
+                File.WriteAllText(PathOf(sharedName), JsonSerializer.Serialize(values));
+            }
         }
 
         public bool ContainsKey(string key, string sharedName = null) => Load(sharedName).ContainsKey(key);
 
         public void Remove(string key, string sharedName = null)
         {
-            var values = Load(sharedName);
-            if (values.Remove(key))
-                Save(sharedName, values);
+            lock (Gate)
+            {
+                var values = Load(sharedName);
+                if (values.Remove(key))
+                    Save(sharedName, values);
+            }
         }
 
         public void Clear(string sharedName = null) => Save(sharedName, new Dictionary<string, string>());
 
         public void Set<T>(string key, T value, string sharedName = null)
         {
-            var values = Load(sharedName);
-            if (value is null)
-                values.Remove(key);
-            else
-                values[key] = JsonSerializer.Serialize(value);
-            Save(sharedName, values);
+            lock (Gate)
+            {
+                var values = Load(sharedName);
+                if (value is null)
+                    values.Remove(key);
+                else
+                    values[key] = JsonSerializer.Serialize(value);
+                Save(sharedName, values);
+            }
         }
 
         public T Get<T>(string key, T defaultValue, string sharedName = null)

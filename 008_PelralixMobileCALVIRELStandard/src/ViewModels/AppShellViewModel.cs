@@ -181,6 +181,8 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels
             AppData.LoginModel = null;
             AppData.ShoppingCart = null;
             AppData.Cards = null;
+            // The next member's log-in looks for their announcement.
+            AppData.LastMessageCheck = default;
 
             // Stored credentials are overwritten with empty strings rather than removed.
             await SecureSettings.SetAccessTokenAsync(string.Empty);

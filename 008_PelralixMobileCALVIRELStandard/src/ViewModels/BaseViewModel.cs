@@ -75,12 +75,16 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
 
     T _model;
 
+    // By reference, here and not in the woven equality check: a model fetched anew replaces the
+    // shown one even when the models' own equality (BaseModel compares only its shared fields)
+    // calls them equal.
+    [PropertyChanged.DoNotCheckEquality]
     public T Model
     {
         get => _model;
         set
         {
-            if (Equals(_model, value)) return;
+            if (ReferenceEquals(_model, value)) return;
             _model = value;
             OnPropertyChanged();
         }

@@ -15,8 +15,8 @@ public partial class LandingPage : BaseContentPage
 		viewModel?.FetchCommand.Execute(null);
 		// The shell's flyout follows the member signed in (header, Profile, Notifications, Contact Us).
 		DependencyService.Resolve<AppShellViewModel>()?.FetchCommand.Execute(null);
-		// The home address is looked up until it is known, the member's announcement once a run
-		// (AppData.LastMessageCheck); neither holds up the page.
+		// The home address is looked up until it is known, the member's announcement once a log-in
+		// (AppData.LastMessageCheck, which the log-out clears); neither holds up the page.
 		_ = viewModel?.GetHomeAddressAsync();
 		if (AppData.LastMessageCheck == default)
 		{
