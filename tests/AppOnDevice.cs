@@ -64,7 +64,7 @@ public sealed class AppOnDevice : IAsyncDisposable
 
     public async Task<string> Send(string command) => Screen = await Phone.Send(command);
 
-    /// <summary>The screen as the app has left it without a command (after a timer, say).</summary>
+    /// <summary>The screen as the app has left it by itself since the last command.</summary>
     public async Task<string> Look() => Screen = await Phone.Screen();
 
     /// <summary>Goes to a page by the route the app's own pages go to it by.</summary>

@@ -49,7 +49,8 @@ public class LanguageAndLogOutTests
         Assert.Contains("Your new benefit period starts", app.Screen);
         await app.Tap($"[ {AppResources.Popup_Button_Close} ]");
         Assert.Contains("Hello June.", app.Screen);
-        Assert.Contains("$45.00", app.Screen);
+        // What her two promotions have left: 150 and 25.
+        Assert.Contains("$175.00", app.Screen);
         await app.Tap("Hamburger Menu");
         Assert.Contains("• Notifications", app.Screen);
         Assert.DoesNotContain("• Contact Us", app.Screen);
