@@ -1,5 +1,5 @@
+using System.Text.RegularExpressions;
 using Java.Interop;
-using Microsoft.Maui.ApplicationModel;
 using Pelralix.Mobile.CALVIREL.Standard;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Popups;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Scanner;
@@ -20,8 +20,12 @@ public class CameraScannerTests
     {
         await using var app = await AppOnDevice.StartAsync();
         await app.LogInAsync();
-        await MainThread.InvokeOnMainThreadAsync(() => Shell.Current.Navigation.PushModalAsync(new NavigationPage(new EvsaNixScannerPage { PromotionName = "Everyday Health Allowance" }), false));
-        await app.Look();
+        await app.Tap("Over-the-Counter Health Items");
+        // The benefit asks for the device's location, twice on a new device: the member declines.
+        await app.Tap("[ Don't allow ]");
+        await app.Tap("[ Don't allow ]");
+        await TapLine(app, "Shop In Store");
+        await TapLine(app, "Product Scanner");
         Assert.IsType<EvsaNixScannerPage>(app.Phone.CurrentPage);
 
         var shown = await ScanAsync(app, "041220003917");
@@ -32,6 +36,10 @@ public class CameraScannerTests
         Assert.IsType<EvsaNixScannerPage>(app.Phone.CurrentPage);
         Assert.Contains(AppResources.Item_Not_Qualifies, await ScanAsync(app, "012345678905"));
     }
+
+    // Taps the control whose line is the text alone (a section's row repeats its items' texts).
+    static Task<string> TapLine(AppOnDevice app, string text)
+        => app.Send($"tap {Regex.Match(app.Screen, $@"^\[(\d+)\] {Regex.Escape(text)}$", RegexOptions.Multiline).Groups[1].Value}");
 
     // What the SDK does with a code it recognizes while the capture is on: on its own thread, each
     // listener of the capture gets the session, whose newly recognized barcode holds the code.
