@@ -26,9 +26,15 @@ static class RuntimePermissions
 
     static string file;
 
+    /// <summary>The requests whose dialog is on screen, by permission: Android asks once at a time,
+    /// and a request made meanwhile gets the answer to that dialog.</summary>
+    static readonly Dictionary<string, Task<PermissionStatus>> asking = new();
+
     public static void Install(string dataDirectory)
     {
         file = Path.Combine(dataDirectory, "permissions.json");
+        lock (asking)
+            asking.Clear();
         var harmony = new Harmony(typeof(RuntimePermissions).FullName);
         if (harmony.GetPatchedMethods().Any())
             return;
@@ -56,6 +62,14 @@ static class RuntimePermissions
         var state = State(__instance);
         if (!Asks.TryGetValue(name, out var ask) || state is Granted or DeniedAgain)
             return Check(__instance, ref __result);
+        lock (asking)
+        {
+            if (asking.TryGetValue(name, out var asked) && !asked.IsCompleted)
+            {
+                __result = asked;
+                return false;
+            }
+        }
         var answer = new TaskCompletionSource<PermissionStatus>();
         Dialog.Show(new Dialog
         {
@@ -74,6 +88,8 @@ static class RuntimePermissions
                 answer.TrySetResult(chosen == 0 ? PermissionStatus.Granted : PermissionStatus.Denied);
             },
         });
+        lock (asking)
+            asking[name] = answer.Task;
         __result = answer.Task;
         return false;
     }

@@ -21,8 +21,26 @@ public sealed class Phone
     const string Commands = "Commands: tap N, type N TEXT, back, location LAT LON, location off, quit";
 
     readonly Looper looper;
-    Dialog dialog;
+    /// <summary>The dialogs shown, the newest last: Android draws a newer dialog over an older one,
+    /// which shows again once the newer one is answered.</summary>
+    readonly List<Dialog> dialogs = new List<Dialog>();
     Screen screen;
+
+    /// <summary>The dialog on top, until it is answered.</summary>
+    Dialog dialog
+    {
+        get
+        {
+            lock (dialogs)
+                return dialogs.LastOrDefault(shown => !shown.Answered);
+        }
+    }
+
+    void Open(Dialog shown)
+    {
+        lock (dialogs)
+            dialogs.Add(shown);
+    }
 
     Phone()
     {
@@ -50,7 +68,7 @@ public sealed class Phone
     void Launch(Assembly app, string dataDirectory, string locale)
     {
         DeviceServices.Install(app, dataDirectory, looper, locale);
-        Dialog.Register(MauiApplication.HostServices, shown => dialog = shown);
+        Dialog.Register(MauiApplication.HostServices, Open);
 
         var types = app.GetTypes();
         var applicationType = types.SingleOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null)
@@ -163,9 +181,9 @@ public sealed class Phone
             return $"The app stopped: {Crash}{Environment.NewLine}";
         if (Activity.IsFinishing)
             return "The app has closed." + Environment.NewLine;
-        if (dialog?.Answered == true)
-            dialog = null;
-        screen = new Screen(CurrentPage, dialog, shown => dialog = shown);
+        lock (dialogs)
+            dialogs.RemoveAll(shown => shown.Answered);
+        screen = new Screen(CurrentPage, dialog, Open);
         return screen.ToString();
     }
 }
