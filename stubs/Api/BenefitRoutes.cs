@@ -1,8 +1,9 @@
-// Stand-in for the app's backend (see README): the member's benefits, the health-store discount
+// Stand-in for the app's backend (see README): the member's benefits (of the member's promotions,
+// which the landing keeps), the health-store discount
 // offers (departments, popularity, produce perks, locked offers with their unlocks, favourites),
 // the store banners, the offers' products, the Save More (syndicated) offers, the stores near a
 // place and the promotions' shopping partners, with the paths, bodies and JSON names of the app's
-// benefit, discount, store finder and partner view models. All of it comes from data.json's
+// benefit, discount, store finder and partner view models. The rest comes from data.json's
 // "benefits"; favourites, unlocks and clipped offers are kept in memory.
 using System.Globalization;
 
@@ -10,7 +11,6 @@ namespace Api;
 
 public class BenefitData
 {
-    public List<PromotionBenefit> Promotions { get; set; } = [];
     public List<DiscountOffer> Offers { get; set; } = [];
     /// <summary>Each member's favourite offers (benefit ids).</summary>
     public Dictionary<long, HashSet<long>> Favorites { get; set; } = [];
@@ -22,25 +22,8 @@ public class BenefitData
     /// <summary>The Save More offers (syndicated offer ids) each member has clipped.</summary>
     public Dictionary<long, HashSet<long>> Clipped { get; set; } = [];
     public List<ShoppingPartner> Partners { get; set; } = [];
-}
-
-/// <summary>A benefit promotion and the members who have it.</summary>
-public class PromotionBenefit
-{
-    public long PromotionId { get; set; }
-    public string PromotionName { get; set; }
-    public string PromotionType { get; set; }
-    public List<long> MemberIds { get; set; } = [];
-    public decimal OriginalAmount { get; set; }
-    public bool IsDebit { get; set; }
-    public bool IsOnlineShoppingEnabled { get; set; }
-    public bool IsInStoreShoppingEnabled { get; set; }
-    public bool HasAdditionalOptions { get; set; }
-    public bool IsBillPayEnabled { get; set; }
-    public bool IsBillPayPurchaseEnabled { get; set; }
-    public string BenefitDescription { get; set; }
-    public string ExternalLink { get; set; }
-    public string SiteKey { get; set; }
+    /// <summary>The promotions' links to more about them.</summary>
+    public Dictionary<long, string> Links { get; set; } = [];
 }
 
 public class DiscountOffer
@@ -97,10 +80,10 @@ public class StoreSite
     public List<long> PromotionIds { get; set; } = [];
 }
 
+/// <summary>A partner that a promotion's partner option (its AdditionalOptionsEnum name) names.</summary>
 public class ShoppingPartner
 {
-    public List<long> PromotionIds { get; set; } = [];
-    public long BannerId { get; set; }
+    public string Option { get; set; }
     public string BannerName { get; set; }
     public string PartnerText { get; set; }
     public string PartnerSiteUrl { get; set; }
@@ -132,24 +115,28 @@ public static class BenefitRoutes
     /// <summary>How far from the searched place stores and banners are found.</summary>
     const double RadiusMiles = 25;
 
+    /// <summary>The app's AdditionalOptionsEnum: a partner option's banner id.</summary>
+    static readonly Dictionary<string, long> PartnerBannerIds = new() { ["UberEats"] = 4005, ["UberRides"] = 4004 };
+
     public static void MapBenefitRoutes(this WebApplication app, Store store)
     {
         var data = store.Data.Benefits;
 
-        // The member's benefit of a promotion: its flags and texts, and what remains of its amount
-        // once the household's bill payments from it (all but cancelled ones) are taken off.
+        // The member's benefit of one of the member's promotions: its flags and texts, and what
+        // remains of it once the bill payments scheduled from it (all but cancelled ones) are taken off.
         app.MapPost("/api/benefit/memberpromotionbenefitdetails", (HttpRequest request, BenefitRequest body) => BillPayRoutes.Signed(store, request, member =>
         {
-            var promotion = data.Promotions.FirstOrDefault(p => p.PromotionId == body?.PromotionId && p.MemberIds.Contains(member.MemberId));
+            var promotion = member.Promotions.FirstOrDefault(p => p.Id == body?.PromotionId);
             if (promotion is null)
                 return Results.NotFound();
-            var spent = member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X").Sum(p => p.PaymentAmount);
+            var spent = member.Payments.Where(p => p.PromotionId == promotion.Id && p.Status != "X").Sum(p => p.PaymentAmount);
             return Results.Json(new
             {
-                BenefitId = promotion.PromotionId, HouseholdId = member.MemberId, promotion.PromotionId, promotion.PromotionType, promotion.PromotionName,
-                AvailableAmount = Math.Max(0, promotion.OriginalAmount - spent), promotion.OriginalAmount, promotion.IsDebit,
-                promotion.IsOnlineShoppingEnabled, promotion.IsInStoreShoppingEnabled, promotion.HasAdditionalOptions,
-                promotion.IsBillPayEnabled, promotion.IsBillPayPurchaseEnabled, promotion.BenefitDescription, promotion.ExternalLink, promotion.SiteKey,
+                BenefitId = promotion.Id, HouseholdId = member.MemberId, PromotionId = promotion.Id, PromotionType = promotion.Type, PromotionName = promotion.Title,
+                AvailableAmount = Math.Max(0, promotion.AvailableAmount - spent), promotion.OriginalAmount, promotion.IsDebit,
+                IsOnlineShoppingEnabled = promotion.OnlineShoppingEnabled, promotion.IsInStoreShoppingEnabled, HasAdditionalOptions = promotion.AdditionalOptions.Count > 0,
+                promotion.IsBillPayEnabled, promotion.IsBillPayPurchaseEnabled, promotion.BenefitDescription,
+                ExternalLink = data.Links.GetValueOrDefault(promotion.Id), SiteKey = promotion.SiteKeyCode,
             });
         }));
 
@@ -262,12 +249,13 @@ public static class BenefitRoutes
             });
         }));
 
-        // The shopping partners of a promotion (the app names the promotion partnerId).
+        // The partners of the member's promotion's partner options (the app names the promotion
+        // partnerId); a partner's banner id is its option's value in the app's AdditionalOptionsEnum.
         app.MapGet("/api/merchant/promotion-partners", (HttpRequest request, long partnerId) => BillPayRoutes.Signed(store, request, member =>
         {
-            var promotion = data.Promotions.FirstOrDefault(p => p.PromotionId == partnerId && p.MemberIds.Contains(member.MemberId));
-            return Results.Json(data.Partners.Where(p => promotion is { HasAdditionalOptions: true } && p.PromotionIds.Contains(partnerId))
-                .Select(p => new { p.BannerId, p.BannerName, IsPartner = "Y", p.PartnerText, p.PartnerSiteUrl, p.PartnerLearnMore }).ToList());
+            var options = member.Promotions.FirstOrDefault(p => p.Id == partnerId)?.AdditionalOptions ?? [];
+            return Results.Json(data.Partners.Where(p => options.Contains(p.Option))
+                .Select(p => new { BannerId = PartnerBannerIds[p.Option], p.BannerName, IsPartner = "Y", p.PartnerText, p.PartnerSiteUrl, p.PartnerLearnMore }).ToList());
         }));
     }
 

@@ -38,17 +38,18 @@ public sealed class Phone
 
     /// <summary>Starts the app in the given assembly; the task ends with the phone once the first
     /// screen has settled. The app keeps its data in dataDirectory (by default the device's folder
-    /// for the app's package, kept between runs).</summary>
-    public static async Task<Phone> Start(Assembly app, string dataDirectory = null)
+    /// for the app's package, kept between runs); the device's locale is en-US unless locale names
+    /// another.</summary>
+    public static async Task<Phone> Start(Assembly app, string dataDirectory = null, string locale = null)
     {
         var phone = new Phone();
-        await phone.looper.RunAndSettle(() => phone.Launch(app, dataDirectory), () => 0);
+        await phone.looper.RunAndSettle(() => phone.Launch(app, dataDirectory, locale ?? "en-US"), () => 0);
         return phone;
     }
 
-    void Launch(Assembly app, string dataDirectory)
+    void Launch(Assembly app, string dataDirectory, string locale)
     {
-        DeviceServices.Install(app, dataDirectory, looper);
+        DeviceServices.Install(app, dataDirectory, looper, locale);
         Dialog.Register(MauiApplication.HostServices, shown => dialog = shown);
 
         var types = app.GetTypes();
@@ -130,9 +131,9 @@ public sealed class Phone
         }, Render);
     }
 
-    /// <summary>The system back: it closes a dialog, else the shell's open flyout (Android's drawer
-    /// closes on back), else a modal page or popup, which Android shows in a dialog of its own: the
-    /// modal handles it, or that dialog is dismissed and the modal popped; else it goes to the
+    /// <summary>The system back: it closes a dialog, else a modal page or popup, which Android
+    /// shows in a dialog of its own: the modal handles it, or that dialog is dismissed and the modal
+    /// popped; else the shell's open flyout (Android's drawer closes on back); else it goes to the
     /// activity's back dispatcher.</summary>
     void Back()
     {
@@ -142,15 +143,15 @@ public sealed class Phone
             return;
         }
         var window = (Window)((IPlatformApplication)Application).Application.Windows[0];
-        if (window.Page is Shell { FlyoutIsPresented: true } shell)
-        {
-            shell.FlyoutIsPresented = false;
-            return;
-        }
         if (window.Navigation.ModalStack.LastOrDefault() is Page modal)
         {
             if (!modal.SendBackButtonPressed())
                 window.Page.Navigation.PopModalAsync();
+            return;
+        }
+        if (window.Page is Shell { FlyoutIsPresented: true } shell)
+        {
+            shell.FlyoutIsPresented = false;
             return;
         }
         ((ComponentActivity)Activity).OnBackPressedDispatcher.OnBackPressed();
@@ -164,7 +165,7 @@ public sealed class Phone
             return "The app has closed." + Environment.NewLine;
         if (dialog?.Answered == true)
             dialog = null;
-        screen = new Screen(CurrentPage, dialog);
+        screen = new Screen(CurrentPage, dialog, shown => dialog = shown);
         return screen.ToString();
     }
 }
