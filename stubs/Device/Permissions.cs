@@ -4,7 +4,8 @@
 // place of its base permission's. A permission that Android grants at install is granted; one that
 // Android asks the user for shows Android's dialog over the app, and the user's answer is kept in
 // the device's folder for the app, as Android keeps it until the app is uninstalled. After a second
-// refusal Android no longer asks and the request is refused at once.
+// refusal Android no longer asks and the request is refused at once. Android asks for one set of
+// permissions at a time: a request made while its dialog is up is answered at once, granting nothing.
 using System.Text.Json;
 using HarmonyLib;
 using Microsoft.Maui.ApplicationModel;
@@ -26,9 +27,13 @@ static class RuntimePermissions
 
     static string file;
 
+    /// <summary>A request's dialog is on screen.</summary>
+    static bool asking;
+
     public static void Install(string dataDirectory)
     {
         file = Path.Combine(dataDirectory, "permissions.json");
+        asking = false;
         var harmony = new Harmony(typeof(RuntimePermissions).FullName);
         if (harmony.GetPatchedMethods().Any())
             return;
@@ -56,6 +61,12 @@ static class RuntimePermissions
         var state = State(__instance);
         if (!Asks.TryGetValue(name, out var ask) || state is Granted or DeniedAgain)
             return Check(__instance, ref __result);
+        if (asking)
+        {
+            __result = Task.FromResult(PermissionStatus.Denied);
+            return false;
+        }
+        asking = true;
         var answer = new TaskCompletionSource<PermissionStatus>();
         Dialog.Show(new Dialog
         {
@@ -64,6 +75,7 @@ static class RuntimePermissions
             // Back dismisses the dialog: refused this time, and not counted as a refusal.
             Answer = chosen =>
             {
+                asking = false;
                 if (chosen >= 0)
                 {
                     var states = Load();
