@@ -44,4 +44,30 @@ public class BenefitsTests
         Assert.Equal(AppResources.Offer_Unlock_Availability_No_Count, new HsBenefit { UnlockRequired = true, UnlockCountRemaining = 101 }.GetUnlockText());
         Assert.Empty(new HsBenefit { UnlockRequired = true, IsUnlocked = true, UnlockCountRemaining = 7 }.GetUnlockText());
     }
+
+    // The All tab puts offers to unlock first, then tiles, then department order and popularity;
+    // a store's banner keeps the offers sold everywhere (no banner list) and those naming it, in
+    // the tabs and departments, and an offer to unlock that isn't unlocked is locked.
+    [Fact]
+    public void TheOfferTabsOrderTheOffersAndAStoresBannerFiltersThem()
+    {
+        CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+        static HsBenefit Offer(long id, string department, string order, string popular, string banners = null) =>
+            new() { BenefitId = id, PromotionId = 100 + id, DepartmentName = department, DepartmentOrder = order, PopularOrder = popular, BannerList = banners };
+        HsBenefitCollection.SetFilter(new HSBenefitCollectionFilter(null, null, HSBenefitCollectionType.All));
+        HsBenefitCollection.UpdateBenefits(
+        [
+            Offer(1, "Produce", "2", "5", "Corner Market"), Offer(2, "Vitamins", "1", "3"), Offer(3, "Vitamins", "1", "9", "Green Basket,Corner Market"),
+            new HsBenefit { BenefitId = 4, PromotionId = 4, DepartmentName = "Produce", DepartmentOrder = "2", PopularOrder = "1", UnlockRequired = true },
+        ]);
+        Assert.Equal([4, 3, 2, 1], HsBenefitCollection.GetHsBenefits().Select(o => o.BenefitId));
+        Assert.True(HsBenefitCollection.GetHsBenefitByBenefitId(4).IsLocked);
+
+        HsBenefitCollection.SetMerchantFilter("Green Basket");
+        Assert.Equal(["All", AppResources.Tab_Title_Popular, AppResources.Tab_Title_Favorites, AppResources.Tab_Title_ProducePerks, "Vitamins", "Produce"],
+            HsBenefitCollection.Departments.Select(d => d.Name));
+        Assert.Equal([4, 3, 2], HsBenefitCollection.Departments[0].Benefits.Select(o => o.BenefitId));
+        Assert.Equal([4], HsBenefitCollection.Departments[5].Benefits.Select(o => o.BenefitId));
+        HsBenefitCollection.SetMerchantFilter(null);
+    }
 }

@@ -1,0 +1,161 @@
+using System.Text.RegularExpressions;
+using Pelralix.Mobile.CALVIREL.Standard;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
+using Pelralix.Mobile.CALVIREL.Standard.Views.BillPay;
+using Pelralix.Mobile.CALVIREL.Standard.Views.ShopWithPartners;
+using Pelralix.Mobile.CALVIREL.Tests.Services;
+
+namespace Pelralix.Mobile.CALVIREL.Tests.Benefits;
+
+// A member's benefits as the device shows them: from the landing's promotion to the benefit's
+// page, its sections and the pages they open, the health-store discounts and their offers, from
+// the member's data in data.json. The device's location is off unless a test sets it.
+[Collection(nameof(ApiManagerTests))]
+public class BenefitsOnDeviceTests
+{
+    const string Discounts = "Health Store Discounts";
+
+    [Fact]
+    public async Task ABenefitShowsWhatRemainsItsSectionsAndItsDescription()
+    {
+        await using var app = await OpenBenefitAsync("Utilities");
+        Assert.Contains("$60.00", app.Screen);
+        Assert.DoesNotContain("Shop In Store", app.Screen);
+
+        await Expand(app, "Bill Pay");
+        await TapLast(app, "Pay a Bill");
+        Assert.IsType<PayBillPage>(app.Phone.CurrentPage);
+
+        await app.Back();
+        await TapLast(app, "Benefit Details");
+        Assert.IsType<MyBenefitPage>(app.Phone.CurrentPage);
+        Assert.Contains("Electric, gas and water bills.", app.Screen);
+    }
+
+    // The discounts promotion's link holds ? and =, and its description &: the Discounts tap
+    // still opens the page. A tab shows its offers; the search narrows the tab's offers by name
+    // or brand, and finding none shows the app's message.
+    [Fact]
+    public async Task TheDiscountTabsShowTheirOffersAndTheSearchNarrowsThem()
+    {
+        await using var app = await OpenDiscountsAsync();
+        Assert.Contains("Unlocks on 25", app.Screen);
+        Assert.Equal(8, Offers(app).Length);
+
+        await app.Tap("Produce Perks");
+        Assert.Equal(["Fresh Apples, 3 lb bag", "Baby Carrots, 1 lb"], Offers(app));
+        await app.Tap("Popular");
+        Assert.Equal("Blood Pressure Monitor", Offers(app)[0]);
+        await app.Tap("Vitamins");
+        Assert.Equal(["Daily Multivitamin, 100 ct", "Vitamin D3 1000 IU"], Offers(app));
+
+        await app.Tap("All");
+        await app.Type("Search benefits", "sunleaf");
+        Assert.Equal(["Vitamin D3 1000 IU"], Offers(app));
+        await app.Type("Search benefits", "licorice");
+        Assert.Empty(Offers(app));
+        Assert.Contains(AppResources.NoDiscountsFound_HSDiscountsList, app.Screen);
+    }
+
+    // A favourite added in the list shows under Favorites; one removed in the offer's sheet
+    // leaves it. The sheet lists the offer's products, the first one's copy shown.
+    [Fact]
+    public async Task AFavouriteShowsUnderFavoritesAndTheOfferSheetShowsItsProducts()
+    {
+        await using var app = await OpenDiscountsAsync();
+        await app.Tap("[ Add to Favorites ]");
+        await app.Tap("Favorites");
+        Assert.Equal(["Daily Multivitamin, 100 ct", "Vitamin D3 1000 IU"], Offers(app));
+
+        await app.Tap("Vitamin D3 1000 IU");
+        Assert.Contains("SunLeaf Vitamin D3 1000 IU, 90 softgels", app.Screen);
+        Assert.Contains("Supports healthy bones.", app.Screen);
+        await app.Tap("[ Remove from Favorites ]");
+        await app.Back();
+        await app.Tap("Favorites");
+        Assert.Equal(["Daily Multivitamin, 100 ct"], Offers(app));
+    }
+
+    // A locked offer is claimed in its sheet and shows unlocked; one whose unlocks are all claimed
+    // gives the backend's message.
+    [Fact]
+    public async Task AClaimedOfferShowsUnlockedWhileUnlocksRemain()
+    {
+        await using var app = await OpenDiscountsAsync();
+        await app.Tap("Sunscreen SPF 50");
+        await app.Tap("[ Add to Favorites ]");
+        await app.Back();
+        Assert.DoesNotContain("Unlocks on 25", app.Screen);
+        Assert.Contains("Sunscreen SPF 50", app.Screen);
+
+        await app.Tap("Blood Pressure Monitor");
+        await app.Tap("[ Add to Favorites ]");
+        Assert.Contains("All unlocks of this offer have been claimed.", app.Screen);
+    }
+
+    [Fact]
+    public async Task SaveMoreClipsAnOffer()
+    {
+        await using var app = await OpenDiscountsAsync();
+        await app.Tap("Save More 3");
+        Assert.IsType<SyndicatedOffersPage>(app.Phone.CurrentPage);
+        Assert.Contains("Allergy Relief Tablets, 30 ct", app.Screen);
+
+        // The offer's clip button, drawn as an image over its brand.
+        await app.Send($"tap {Regex.Match(app.Screen, @"^\[(\d+)\] .*\n\s+ClearDay", RegexOptions.Multiline).Groups[1].Value}");
+        await app.Back();
+        Assert.Contains("Save More 2", app.Screen);
+    }
+
+    // Healthy Food's partner option is Uber Eats: its partner page and the steps of its Learn More.
+    [Fact]
+    public async Task OrderGroceriesListsThePromotionsPartnersAndLearnMoreTheirSteps()
+    {
+        await using var app = await OpenBenefitAsync("Healthy Food");
+        await Expand(app, "Shop Online");
+        await TapLast(app, "Order groceries");
+        Assert.IsType<AdditionalOptions>(app.Phone.CurrentPage);
+        Assert.Contains("Order groceries for delivery and pay with your card.", app.Screen);
+        Assert.DoesNotContain("Ride to a participating store", app.Screen);
+
+        await app.Tap("[ Learn More ]");
+        Assert.IsType<AdditionalOptionsInstructionPage>(app.Phone.CurrentPage);
+        Assert.Contains("Step 1", app.Screen);
+    }
+
+    static async Task<AppOnDevice> OpenBenefitAsync(string promotion)
+    {
+        var app = await AppOnDevice.StartAsync();
+        await app.LogInAsync();
+        await app.Tap(promotion);
+        if (app.Screen.Contains("[ Allow ]"))
+            await app.Tap("[ Allow ]");
+        return app;
+    }
+
+    static async Task<AppOnDevice> OpenDiscountsAsync()
+    {
+        var app = await OpenBenefitAsync(Discounts);
+        await TapLast(app, "View discounts");
+        Assert.IsType<HSDiscounts>(app.Phone.CurrentPage);
+        return app;
+    }
+
+    /// <summary>Opens a section: the line after its list item is its expander.</summary>
+    static Task<string> Expand(AppOnDevice app, string section) => app.Send($"tap {app.Number("• " + section) + 1}");
+
+    /// <summary>Taps the last control whose line holds the text: a section's header, after its
+    /// list item and its expander.</summary>
+    static Task<string> TapLast(AppOnDevice app, string text) =>
+        app.Send($"tap {Regex.Matches(app.Screen, @"^\[(\d+)\] (.*)$", RegexOptions.Multiline).Last(m => m.Groups[2].Value.Contains(text)).Groups[1].Value}");
+
+    static readonly string[] SeededOffers =
+    [
+        "Daily Multivitamin, 100 ct", "Vitamin D3 1000 IU", "Gentle Whitening Toothpaste", "Fresh Apples, 3 lb bag",
+        "Baby Carrots, 1 lb", "Whole Grain Oats, 42 oz", "Sunscreen SPF 50", "Blood Pressure Monitor",
+    ];
+
+    /// <summary>The seeded offers the list shows, in the list's order.</summary>
+    static string[] Offers(AppOnDevice app) =>
+        SeededOffers.Where(app.Screen.Contains).OrderBy(app.Screen.IndexOf).ToArray();
+}
