@@ -26,6 +26,8 @@ public static class Program
         app.MapScannerRoutes(store);
         app.MapBillPayRoutes(store);
         app.MapContentRoutes(store);
+        app.MapOrderRoutes(store);
+        app.MapMemberRoutes(store);
         app.MapLoginHelpRoutes(store);
         app.MapLandingRoutes(store);
         app.MapBenefitRoutes(store);
