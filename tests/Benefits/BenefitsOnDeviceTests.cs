@@ -18,8 +18,8 @@ public class BenefitsOnDeviceTests
     [Fact]
     public async Task ABenefitShowsWhatRemainsItsSectionsAndItsDescription()
     {
-        await using var app = await OpenBenefitAsync("Utilities");
-        Assert.Contains("$60.00", app.Screen);
+        await using var app = await OpenBenefitAsync("Utility Assistance");
+        Assert.Contains("$200.00", app.Screen);
         Assert.DoesNotContain("Shop In Store", app.Screen);
 
         await Expand(app, "Bill Pay");
@@ -29,7 +29,7 @@ public class BenefitsOnDeviceTests
         await app.Back();
         await TapLast(app, "Benefit Details");
         Assert.IsType<MyBenefitPage>(app.Phone.CurrentPage);
-        Assert.Contains("Electric, gas and water bills.", app.Screen);
+        Assert.Contains("Pay your household's electric, gas, water and phone bills.", app.Screen);
     }
 
     // The discounts promotion's link holds ? and =, and its description &: the Discounts tap
@@ -107,16 +107,16 @@ public class BenefitsOnDeviceTests
         Assert.Contains("Save More 2", app.Screen);
     }
 
-    // Healthy Food's partner option is Uber Eats: its partner page and the steps of its Learn More.
+    // Healthy Food Benefit's partners, and the steps of Uber Eats' Learn More.
     [Fact]
     public async Task OrderGroceriesListsThePromotionsPartnersAndLearnMoreTheirSteps()
     {
-        await using var app = await OpenBenefitAsync("Healthy Food");
+        await using var app = await OpenBenefitAsync("Healthy Food Benefit");
         await Expand(app, "Shop Online");
         await TapLast(app, "Order groceries");
         Assert.IsType<AdditionalOptions>(app.Phone.CurrentPage);
         Assert.Contains("Order groceries for delivery and pay with your card.", app.Screen);
-        Assert.DoesNotContain("Ride to a participating store", app.Screen);
+        Assert.Contains("Same-day grocery delivery from stores near you.", app.Screen);
 
         await app.Tap("[ Learn More ]");
         Assert.IsType<AdditionalOptionsInstructionPage>(app.Phone.CurrentPage);
