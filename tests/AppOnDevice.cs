@@ -28,8 +28,8 @@ public sealed class AppOnDevice : IAsyncDisposable
 
     public static async Task<AppOnDevice> StartAsync(string dataDirectory = null)
     {
-        // A start is a new process on a phone: the app's session state starts empty.
-        foreach (var field in typeof(AppData).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
+        // A start is a new process on a phone: the app's session state (and the place chosen last) starts empty.
+        foreach (var field in new[] { typeof(AppData), typeof(LocationManager) }.SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => !f.IsInitOnly && !f.IsLiteral))
             field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
         // So is the API client that the view models keep once resolved from the app's services.
         foreach (var type in typeof(MainApplication).Assembly.GetTypes())

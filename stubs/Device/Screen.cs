@@ -171,7 +171,9 @@ sealed class Screen
         }
         if (Tapper(element) is Action tap)
         {
-            Control(Summary(element) is { Length: > 0 } summary ? summary : AutomationProperties.GetName(element) ?? "", tap);
+            // Without text of its own it goes by its accessible name (MAUI's semantic description
+            // becomes the Android view's content description too).
+            Control(Summary(element) is { Length: > 0 } summary ? summary : AutomationProperties.GetName(element) ?? SemanticProperties.GetDescription(element) ?? "", tap);
             controlsOnly = true;
         }
         Children(element, controlsOnly);

@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using Pelralix.Mobile.CALVIREL.Standard;
+using Pelralix.Mobile.CALVIREL.Standard.Views;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Views.BillPay;
 using Pelralix.Mobile.CALVIREL.Standard.Views.ShopWithPartners;
@@ -107,6 +108,50 @@ public class BenefitsOnDeviceTests
         Assert.Contains("Save More 2", app.Screen);
     }
 
+    // The device is in Minneapolis: the stores near it that take the benefit, the nearest first;
+    // then those near a typed ZIP code; a place the geocoder doesn't know gives the app's message.
+    [Fact]
+    public async Task TheStoreFinderListsTheStoresNearTheDeviceAndNearATypedZip()
+    {
+        await using var app = await OpenBenefitAsync("Over-the-Counter Health Items", "44.9847 -93.2712");
+        await Expand(app, "Shop In Store");
+        await TapLast(app, "Find a Store");
+        await app.Tap("List");
+        Assert.IsType<StoreFinderPage>(app.Phone.CurrentPage);
+        Assert.Contains("55401", app.Screen);
+        Assert.True(app.Screen.IndexOf("301 Hennepin Ave") < app.Screen.IndexOf("400 Wabasha St N"));
+        Assert.DoesNotContain("Peachtree", app.Screen);
+
+        await app.Type("Update Location", "30303");
+        await app.Tap("Atlanta, Georgia 30303");
+        Assert.Contains("50 Peachtree St NW", app.Screen);
+        Assert.DoesNotContain("Hennepin", app.Screen);
+
+        await app.Type("Update Location", "Atlantis");
+        Assert.Contains(AppResources.StoreFinder_LocationNotFound_Error_Message, app.Screen);
+    }
+
+    // The discounts' ZIP code opens the location page: a ZIP code it doesn't know gives the app's
+    // message; a place chosen becomes the discounts' ZIP code, and its stores' banners are listed.
+    [Fact]
+    public async Task UpdateLocationChangesTheDiscountsZipAndItsBanners()
+    {
+        await using var app = await OpenDiscountsAsync();
+        await app.Tap("Select your store");
+        Assert.Contains("Lakes Pharmacy", app.Screen);
+        await app.Tap("55401");
+        Assert.IsType<UpdateLocationPage>(app.Phone.CurrentPage);
+
+        await app.Type("Update Location", "00000");
+        Assert.Contains(AppResources.StoreFinder_LocationNotFound_Error_Message, app.Screen);
+        await app.Type("Update Location", "85004");
+        await app.Tap("Phoenix, Arizona 85004");
+        Assert.IsType<HSDiscounts>(app.Phone.CurrentPage);
+        Assert.Contains("85004", app.Screen);
+        Assert.Contains("Desert Fresh", app.Screen);
+        Assert.DoesNotContain("Lakes Pharmacy", app.Screen);
+    }
+
     // Healthy Food Benefit's partners, and the steps of Uber Eats' Learn More.
     [Fact]
     public async Task OrderGroceriesListsThePromotionsPartnersAndLearnMoreTheirSteps()
@@ -123,10 +168,12 @@ public class BenefitsOnDeviceTests
         Assert.Contains("Step 1", app.Screen);
     }
 
-    static async Task<AppOnDevice> OpenBenefitAsync(string promotion)
+    static async Task<AppOnDevice> OpenBenefitAsync(string promotion, string location = null)
     {
         var app = await AppOnDevice.StartAsync();
         await app.LogInAsync();
+        if (location != null)
+            await app.Send("location " + location);
         await app.Tap(promotion);
         if (app.Screen.Contains("[ Allow ]"))
             await app.Tap("[ Allow ]");
