@@ -152,7 +152,8 @@ public class BenefitsOnDeviceTests
         Assert.DoesNotContain("Lakes Pharmacy", app.Screen);
     }
 
-    // Healthy Food Benefit's partners, and the steps of Uber Eats' Learn More.
+    // Healthy Food Benefit's partners: a partner's site opens (https added to a bare address), and
+    // Uber Eats' Learn More shows its steps.
     [Fact]
     public async Task OrderGroceriesListsThePromotionsPartnersAndLearnMoreTheirSteps()
     {
@@ -162,6 +163,9 @@ public class BenefitsOnDeviceTests
         Assert.IsType<AdditionalOptions>(app.Phone.CurrentPage);
         Assert.Contains("Order groceries for delivery and pay with your card.", app.Screen);
         Assert.Contains("Same-day grocery delivery from stores near you.", app.Screen);
+        await app.Tap("[ Go to Uber Eats ]");
+        Assert.Contains("https://www.ubereats.com", app.Screen);
+        await app.Back();
 
         await app.Tap("[ Learn More ]");
         Assert.IsType<AdditionalOptionsInstructionPage>(app.Phone.CurrentPage);
