@@ -11,11 +11,14 @@ public static class Build
     public static class VERSION
     {
         public static BuildVersionCodes SdkInt => BuildVersionCodes.Baklava;
+
+        public static string Release => "16";
     }
 }
 
 public enum BuildVersionCodes
 {
     O = 26,
+    Tiramisu = 33,
     Baklava = 36,
 }

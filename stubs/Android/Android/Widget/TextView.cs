@@ -85,6 +85,10 @@ public class TextView : Views.View
 
     public virtual void SetTextColor(Graphics.Color color) => TextColor = color;
 
+    public virtual Content.Res.ColorStateList TextColors => new Content.Res.ColorStateList(TextColor);
+
+    public virtual void SetTextColor(Content.Res.ColorStateList colors) => TextColor = colors?.Color;
+
     public virtual Text.Method.IMovementMethod MovementMethod { get; set; }
 
     public virtual int MaxLines { get; set; }
@@ -92,6 +96,11 @@ public class TextView : Views.View
     public virtual void SetMaxLines(int maxLines) => MaxLines = maxLines;
 
     public virtual void SetSingleLine(bool singleLine) => MaxLines = singleLine ? 1 : int.MaxValue;
+
+    /// <summary>The error the field shows beside its text; null when none.</summary>
+    public virtual string Error { get; set; }
+
+    public virtual Text.TextUtils.TruncateAt Ellipsize { get; set; }
 
     public virtual void SetSelection(int index)
     {

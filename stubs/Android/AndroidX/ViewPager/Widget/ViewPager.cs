@@ -14,6 +14,11 @@ public class ViewPager : ViewGroup
     int currentItem;
     Java.Lang.Object currentPage;
 
+    protected ViewPager(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
+        : base(javaReference, transfer)
+    {
+    }
+
     public ViewPager(Android.Content.Context context)
         : base(context)
     {
@@ -131,7 +136,10 @@ public abstract class PagerAdapter : Java.Lang.Object
 
     public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => throw new Java.Lang.UnsupportedOperationException("Required method instantiateItem was not overridden");
 
-    public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => throw new Java.Lang.UnsupportedOperationException("Required method destroyItem was not overridden");
+    public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) => DestroyItem((View)container, position, @object);
+
+    /// <summary>The older form, which the newer one calls as Android's does.</summary>
+    public virtual void DestroyItem(View container, int position, Java.Lang.Object @object) => throw new Java.Lang.UnsupportedOperationException("Required method destroyItem was not overridden");
 
     public virtual void FinishUpdate(ViewGroup container)
     {
