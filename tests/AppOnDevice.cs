@@ -77,6 +77,14 @@ public sealed class AppOnDevice : IAsyncDisposable
     /// <summary>Taps the first control whose line holds the text.</summary>
     public Task<string> Tap(string text) => Send($"tap {Number(text)}");
 
+    /// <summary>Expands a section of a list of sections by a tap on its header.</summary>
+    public Task<string> Expand(string section) => Send($"tap {Number("• " + section) + 1}");
+
+    /// <summary>Taps the last control whose line holds the text (an expanded section's item,
+    /// which its header's line names too).</summary>
+    public Task<string> TapLast(string text) =>
+        Send($"tap {Regex.Matches(Screen ?? "", @"^\[(\d+)\] (.*)$", RegexOptions.Multiline).Last(m => m.Groups[2].Value.Contains(text)).Groups[1].Value}");
+
     /// <summary>Types into the first control whose line holds the label.</summary>
     public Task<string> Type(string label, string text) => Send($"type {Number(label)} {text}");
 

@@ -20,7 +20,8 @@ public class BenefitsOnDeviceTests
     public async Task ABenefitShowsWhatRemainsItsSectionsAndItsDescription()
     {
         await using var app = await OpenBenefitAsync("Utility Assistance");
-        Assert.Contains("$200.00", app.Screen);
+        // 200.00 less Mira's bill payment with its fee (42.75 + 1.50).
+        Assert.Contains("$155.75", app.Screen);
         Assert.DoesNotContain("Shop In Store", app.Screen);
 
         await Expand(app, "Bill Pay");
@@ -193,12 +194,11 @@ public class BenefitsOnDeviceTests
     }
 
     /// <summary>Opens a section: the line after its list item is its expander.</summary>
-    static Task<string> Expand(AppOnDevice app, string section) => app.Send($"tap {app.Number("• " + section) + 1}");
+    static Task<string> Expand(AppOnDevice app, string section) => app.Expand(section);
 
     /// <summary>Taps the last control whose line holds the text: a section's header, after its
     /// list item and its expander.</summary>
-    static Task<string> TapLast(AppOnDevice app, string text) =>
-        app.Send($"tap {Regex.Matches(app.Screen, @"^\[(\d+)\] (.*)$", RegexOptions.Multiline).Last(m => m.Groups[2].Value.Contains(text)).Groups[1].Value}");
+    static Task<string> TapLast(AppOnDevice app, string text) => app.TapLast(text);
 
     static readonly string[] SeededOffers =
     [
