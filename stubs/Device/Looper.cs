@@ -41,7 +41,10 @@ sealed class Looper : SynchronizationContext, IDispatcher, IDispatcherProvider
 
     /// <summary>Whether an async void method that the main thread started (an event handler, a
     /// command) is still running.</summary>
-    public bool Working => Volatile.Read(ref operations) > 0;
+    public bool Working => Operations > 0;
+
+    /// <summary>How many of those are running.</summary>
+    public int Operations => Volatile.Read(ref operations);
 
     public override void OperationStarted() => Interlocked.Increment(ref operations);
 

@@ -26,6 +26,26 @@ public sealed class Phone
     readonly List<Dialog> dialogs = new List<Dialog>();
     Screen screen;
 
+    /// <summary>The modal page on top when last looked at, and how much of the app's work was
+    /// running when it came: what showed it may await it (a popup's result) as long as it is up.</summary>
+    Page modalSeen;
+    int operationsWhenSeen;
+
+    Page TopModal => Application is IPlatformApplication { Application.Windows: [Window window, ..] } ? window.Navigation.ModalStack.LastOrDefault() : null;
+
+    /// <summary>Whether the app waits on the user: a modal page is up, the network is quiet and no
+    /// work runs but what was running when it came.</summary>
+    bool WaitsOnUser()
+    {
+        var modal = TopModal;
+        if (modal != modalSeen)
+        {
+            modalSeen = modal;
+            operationsWhenSeen = looper.Operations;
+        }
+        return modal != null && looper.Operations <= operationsWhenSeen && !Requests.InFlight;
+    }
+
     /// <summary>The dialog on top, until it is answered.</summary>
     Dialog dialog
     {
@@ -44,7 +64,9 @@ public sealed class Phone
 
     Phone()
     {
-        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this) || (looper.Working && dialog is not { Answered: false }));
+        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this)
+            || (looper.Working && dialog is not { Answered: false } && !WaitsOnUser()));
+        Requests.Watch();
     }
 
     public Android.App.Application Application { get; private set; }
