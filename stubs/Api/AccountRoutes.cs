@@ -90,7 +90,7 @@ public static class AccountRoutes
         });
 
         app.MapGet("/api/features", (HttpRequest request) =>
-            store.Bearer(request, TokenKind.Access) is null ? Unauthorized() : Results.Json(store.Data.Features));
+            store.SignedMember(request) is not { } member ? Unauthorized() : Results.Json(store.FeaturesOf(member)));
 
         app.MapGet("/api/users/profile", (HttpRequest request) =>
         {

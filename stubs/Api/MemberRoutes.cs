@@ -271,5 +271,5 @@ public static class MemberRoutes
         && a.Date == b.Date;
 
     /// <summary>A BaseModel answer: whether the request did what it asked, and the message to show.</summary>
-    static IResult Answer(bool isValid, string message) => Results.Json(new { IsValid = isValid, Message = message });
+    internal static IResult Answer(bool isValid, string message) => Results.Json(new { IsValid = isValid, Message = message });
 }

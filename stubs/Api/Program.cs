@@ -31,6 +31,7 @@ public static class Program
         app.MapLoginHelpRoutes(store);
         app.MapLandingRoutes(store);
         app.MapBenefitRoutes(store);
+        app.MapCardRoutes(store);
         return app;
     }
 }

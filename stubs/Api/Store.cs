@@ -42,6 +42,8 @@ public class Member
     public HomeAddress HomeAddress { get; set; }
     /// <summary>The announcement the app shows the member after log-in (text or markup), if any.</summary>
     public string Announcement { get; set; }
+    /// <summary>The feature flags that are set otherwise for this member than data.json's "features".</summary>
+    public Dictionary<string, bool> Features { get; set; } = [];
 }
 
 public class Card
@@ -62,6 +64,8 @@ public class Card
     public bool IsS3Card { get; set; }
     public bool IsDualCard { get; set; }
     public string IvrCardActivationNumber { get; set; }
+    /// <summary>The number printed below the card's barcode (not the card number).</summary>
+    public string BarcodeNumber { get; set; }
 }
 
 /// <summary>What data.json holds.</summary>
@@ -179,4 +183,14 @@ public class Store
 
     /// <summary>The inquiries members sent through Contact Us.</summary>
     public ConcurrentQueue<Inquiry> Inquiries { get; } = new();
+
+    /// <summary>The feature flags the member's app gets: data.json's, with the member's own in their place.</summary>
+    public Dictionary<string, bool> FeaturesOf(Member member) =>
+        Data.Features.Concat(member.Features).GroupBy(f => f.Key).ToDictionary(g => g.Key, g => g.Last().Value);
+
+    /// <summary>The one-off card tokens that the vault's pages take instead of a log-in: the member and the card.</summary>
+    public ConcurrentDictionary<string, (long MemberId, long CardId)> CardTokens { get; } = new();
+
+    /// <summary>The replacement cards members asked for.</summary>
+    public ConcurrentQueue<ReplacementRequest> Replacements { get; } = new();
 }
