@@ -18,13 +18,16 @@ public partial class WebContentPage : BaseContentPage
 	}
 
 	/// <summary>
-	/// The content to show; setting it loads the content.
+	/// The content to show; setting it loads the content. It reads back what was set: the view
+	/// model's own query property has set the same model by then, and the setter's woven equality
+	/// check would skip a value equal to what the getter reads.
 	/// </summary>
 	public string SerializedContext
 	{
-		get => CurrentViewModel.Model?.ToString();
+		get;
 		set
 		{
+			field = value;
 			CurrentViewModel.SetModel(JsonConvert.DeserializeObject<WebContentModel>(value));
 			CurrentViewModel.FetchCommand.Execute(null);
 		}
