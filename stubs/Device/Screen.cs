@@ -100,7 +100,7 @@ sealed class Screen
                 });
                 return;
             case ImageButton imageButton:
-                Control($"[ {AutomationProperties.GetName(imageButton) ?? "image"} ]{(imageButton.IsEnabled ? "" : " (disabled)")}", () =>
+                Control($"[ {SemanticProperties.GetDescription(imageButton) ?? AutomationProperties.GetName(imageButton) ?? "image"} ]{(imageButton.IsEnabled ? "" : " (disabled)")}", () =>
                 {
                     if (imageButton.IsEnabled)
                         ((IButton)imageButton).Clicked();
