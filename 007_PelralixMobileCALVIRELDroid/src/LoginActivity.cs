@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Android.Text;
 using Android.Widget;
-using Pelralix.Mobile.CALVIREL.Droid.Resources.Layout;
 using System.Threading.Tasks;
 using Pelralix.Mobile.CALVIREL.Services;
 using Android.Views;
@@ -13,7 +12,6 @@ using Com.Lilarcor.Cheeseknife;
 using Newtonsoft.Json;
 using Pelralix.Mobile.CALVIREL.Resources;
 using System.Threading;
-using Pelralix.Mobile.CALVIREL.Services.Models;
 using Acr.UserDialogs;
 using Plugin.CurrentActivity;
 using Android.OS;
@@ -21,6 +19,7 @@ using Pelralix.Mobile.CALVIREL.Droid.Helpers;
 using Plugin.Fingerprint;
 using Android.Content.PM;
 using Plugin.Fingerprint.Abstractions;
+using DeviceInfo = Pelralix.Mobile.CALVIREL.Standard.Models.User.DeviceInfo;
 
 namespace Pelralix.Mobile.CALVIREL.Droid
 {

@@ -100,7 +100,7 @@ sealed class Screen
                 });
                 return;
             case ImageButton imageButton:
-                Control($"[ {SemanticProperties.GetDescription(imageButton) ?? AutomationProperties.GetName(imageButton) ?? "image"} ]{(imageButton.IsEnabled ? "" : " (disabled)")}", () =>
+                Control($"[ {AutomationProperties.GetName(imageButton) ?? SemanticProperties.GetDescription(imageButton) ?? "image"} ]{(imageButton.IsEnabled ? "" : " (disabled)")}", () =>
                 {
                     if (imageButton.IsEnabled)
                         ((IButton)imageButton).Clicked();
@@ -171,7 +171,9 @@ sealed class Screen
         }
         if (Tapper(element) is Action tap)
         {
-            Control(Summary(element) is { Length: > 0 } summary ? summary : AutomationProperties.GetName(element) ?? "", tap);
+            // Without text of its own it goes by its accessible name (MAUI's semantic description
+            // becomes the Android view's content description too).
+            Control(Summary(element) is { Length: > 0 } summary ? summary : AutomationProperties.GetName(element) ?? SemanticProperties.GetDescription(element) ?? "", tap);
             controlsOnly = true;
         }
         Children(element, controlsOnly);

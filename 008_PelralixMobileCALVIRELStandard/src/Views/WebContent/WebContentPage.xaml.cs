@@ -18,18 +18,18 @@ public partial class WebContentPage : BaseContentPage
 	}
 
 	/// <summary>
-	/// The content to show; setting it loads the content. It reads back what was set: the view
-	/// model's own query property has set the same model by then, and the setter's woven equality
-	/// check would skip a value equal to what the getter reads.
+	/// The content to show (Shell hands the route's query to the view model's own query property
+	/// too); the page loads it when it appears.
 	/// </summary>
 	public string SerializedContext
 	{
-		get;
-		set
-		{
-			field = value;
-			CurrentViewModel.SetModel(JsonConvert.DeserializeObject<WebContentModel>(value));
-			CurrentViewModel.FetchCommand.Execute(null);
-		}
+		get => CurrentViewModel.Model?.ToString();
+		set => CurrentViewModel.SetModel(JsonConvert.DeserializeObject<WebContentModel>(value));
+	}
+
+	protected override void OnAppearing()
+	{
+		base.OnAppearing();
+		CurrentViewModel.FetchCommand.Execute(null);
 	}
 }
