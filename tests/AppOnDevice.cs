@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Text.RegularExpressions;
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.AspNetCore.Builder;
 using Pelralix.Mobile.Calvirel;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
@@ -36,6 +37,8 @@ public sealed class AppOnDevice : IAsyncDisposable
             for (var t = type; t != null; t = t.BaseType)
                 if (t.IsConstructedGenericType && t.GetGenericTypeDefinition() == typeof(BaseViewModel<>))
                     t.GetField("_api", BindingFlags.NonPublic | BindingFlags.Static)!.SetValue(null, null);
+        // And nothing of an earlier app listens for the app's messages.
+        WeakReferenceMessenger.Default.Reset();
         var server = Api.Program.Start();
         dataDirectory ??= Directory.CreateTempSubdirectory().FullName;
         var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, dataDirectory);

@@ -101,6 +101,13 @@ public sealed class Phone
         Application = (Android.App.Application)Activator.CreateInstance(applicationType, IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
         Application.OnCreate();
         ((IPlatformApplication)Application).Services.GetRequiredService<IMauiHandlersFactory>().GetCollection().AddHandler<Page, ScreenPageHandler>();
+        // Android's shell and navigation renderers make a pushed page's view as it is pushed, before
+        // it appears (and runs what waited for it, such as an alert).
+        ((Microsoft.Maui.Controls.Application)((IPlatformApplication)Application).Application).DescendantAdded += (_, added) =>
+        {
+            if (added.Element is Page { Handler: null } page && page.Window?.Handler?.MauiContext is IMauiContext context)
+                page.ToPlatform(context);
+        };
         Activity = (Activity)Activator.CreateInstance(activityType);
         Lifecycle("OnCreate", (Bundle)null);
         Lifecycle("OnPostCreate", (Bundle)null);

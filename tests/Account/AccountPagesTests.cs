@@ -41,6 +41,8 @@ public class AccountPagesTests
         await using var app = await OpenAsync("Profile", "tomas.ferrer@example.com", "Blue-Kettle-42");
         await app.Tap("[ Delete Account ]");
         Assert.Contains("Your account has been deleted.", await app.Tap("[ OK ]"));
+        // The log-out that follows says so too.
+        Assert.Contains(AppResources.Account_Deleted_Message, await app.Tap("[ OK ]"));
         await app.Tap("[ OK ]");
 
         Assert.IsType<LoginPage>(app.Phone.CurrentPage);

@@ -56,7 +56,7 @@ public class LanguageAndLogOutTests
         Assert.DoesNotContain("• Contact Us", app.Screen);
     }
 
-    // Each time 15 idle minutes end the session, the member is logged out.
+    // Each time 15 idle minutes end the session, the member is logged out and told why.
     [Fact]
     public async Task TheSessionTimerLogsOutEachSessionLeftIdle()
     {
@@ -66,6 +66,8 @@ public class LanguageAndLogOutTests
             await app.LogInAsync();
             await TimeOutAsync(app);
             Assert.IsType<LoginPage>(app.Phone.CurrentPage);
+            Assert.Contains(AppResources.Inactivity_Logout_Message, app.Screen);
+            await app.Tap("[ OK ]");
         }
     }
 
