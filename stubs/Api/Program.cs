@@ -29,6 +29,7 @@ public static class Program
         app.MapOrderRoutes(store);
         app.MapLoginHelpRoutes(store);
         app.MapLandingRoutes(store);
+        app.MapBenefitRoutes(store);
         return app;
     }
 }

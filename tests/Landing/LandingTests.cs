@@ -19,8 +19,8 @@ public class LandingTests
         await app.LogInAsync();
 
         Assert.Contains("Hello Mira.", app.Screen);
-        // What her three promotions have left: 125.50 + 80 + 60.
-        Assert.Contains("265.50", app.Screen);
+        // What her promotions have left, nothing spent yet: 150 + 75 + 200 (+ 0 of the discounts).
+        Assert.Contains("425.00", app.Screen);
         // Her S3 card and her dual card, which is a Visa.
         Assert.Contains("[ Continue Shopping ]", app.Screen);
         Assert.Contains("[ View Card Number ]", app.Screen);
