@@ -189,7 +189,7 @@ public static class OrderRoutes
             if (product is null || body.Quantity <= 0)
                 return Results.NotFound();
             var list = Available(product) ? shopper.Cart : shopper.Saved;
-            var line = Line(list, body) ?? Add(list, new CartLine { ProductId = product.Id, PromotionId = promotion.Id });
+            var line = Line(list, body) ?? Add(list, new CartLine { ProductId = product.Id, PromotionId = promotion.PromotionId });
             line.Quantity += body.Quantity;
             return Results.Json(ProductJson(store, catalogue, promotion, product, line.Quantity, false));
         }));
@@ -227,7 +227,8 @@ public static class OrderRoutes
         }));
 
         // The cart becomes an order when every line can be had in its quantity and the benefit
-        // balances cover it; the balances are charged and the cart emptied.
+        // balances cover it; the order charges them (what it spent is taken off what the promotions
+        // have left) and the cart is emptied.
         routes.MapPost("/submit", (HttpRequest request, CheckoutRequestBody body) => Shop(store, request, (member, shopper) =>
         {
             var cart = Cart(store, member, shopper);
@@ -252,8 +253,6 @@ public static class OrderRoutes
                 Shipping = cart.TotalPrice > cart.MinimumOrderTotal ? 0 : cart.ShippingCost,
                 Lines = cart.CartProducts.Select(p => new CartLine { ProductId = p.Id, PromotionId = p.PromotionId, Quantity = p.Quantity, Price = p.Price, TaxAmount = p.TaxAmount }).ToList(),
             };
-            foreach (var promotion in cart.Promotions)
-                member.Promotions.First(p => p.Id == promotion.Id).AvailableAmount = promotion.CartBalance;
             shopper.Orders.Add(order);
             shopper.Cart.Clear();
             return Results.Json(new { OrderId = order.OrderNumber, WarningLevel = 4, Message = $"Thank you. Your order {order.OrderNumber} has been placed." });
@@ -294,9 +293,9 @@ public static class OrderRoutes
     }
 
     /// <summary>The member's promotion and the catalogue its benefit buys from, if the member has it.</summary>
-    static (Catalogue Catalogue, Promotion Promotion) Offer(Store store, Member member, long promotionId)
+    static (Catalogue Catalogue, PromotionBenefit Promotion) Offer(Store store, Member member, long promotionId)
     {
-        var promotion = member.Promotions.FirstOrDefault(p => p.Id == promotionId);
+        var promotion = store.PromotionsOf(member).FirstOrDefault(p => p.PromotionId == promotionId);
         return (promotion is null ? null : store.Data.Shop.Catalogues.FirstOrDefault(c => c.PromotionIds.Contains(promotionId)), promotion);
     }
 
@@ -328,7 +327,7 @@ public static class OrderRoutes
 
     /// <summary>The product as an OrderProduct; with a quantity, as a cart line, whose quantity
     /// past the product's maximum is marked.</summary>
-    static OrderProductJson ProductJson(Store store, Catalogue catalogue, Promotion promotion, ShopProduct product, int quantity, bool withDescription)
+    static OrderProductJson ProductJson(Store store, Catalogue catalogue, PromotionBenefit promotion, ShopProduct product, int quantity, bool withDescription)
     {
         var banner = Banner(store, catalogue.BannerId);
         return new OrderProductJson
@@ -337,8 +336,8 @@ public static class OrderRoutes
             DepartmentName = catalogue.Departments.FirstOrDefault(d => d.Id == product.DepartmentId)?.Name,
             Price = product.Price, TaxRate = product.TaxRate, TaxAmount = Tax(product), MaxQuantity = product.MaxQuantity,
             QuantityInterval = product.QuantityInterval, Quantity = quantity, DisplayStatus = product.DisplayStatus,
-            Description = withDescription ? product.Description : null, PromotionId = promotion.Id,
-            PromotionName = promotion.Title, BannerId = banner.Id, BannerName = banner.Name,
+            Description = withDescription ? product.Description : null, PromotionId = promotion.PromotionId,
+            PromotionName = promotion.PromotionName, BannerId = banner.Id, BannerName = banner.Name,
             ErrorMessage = quantity > product.MaxQuantity ? $"Only {product.MaxQuantity} of this item can be ordered." : null,
         };
     }
@@ -357,7 +356,7 @@ public static class OrderRoutes
         var products = Lines(store, member, shopper.Cart).ToList();
         var promotions = products.GroupBy(p => p.PromotionId).Select(g =>
         {
-            var balance = member.Promotions.First(p => p.Id == g.Key).AvailableAmount;
+            var balance = Offer(store, member, g.Key).Promotion is { } promotion ? store.Available(member, promotion) : 0;
             var total = g.Sum(p => p.Price * p.Quantity);
             var tax = g.Sum(p => p.TaxAmount * p.Quantity);
             return new PromotionJson
@@ -381,7 +380,7 @@ public static class OrderRoutes
     static object Balances(Store store, Member member, Shopper shopper, long promotionId)
     {
         var cart = Cart(store, member, shopper);
-        var available = member.Promotions.FirstOrDefault(p => p.Id == promotionId)?.AvailableAmount ?? 0;
+        var available = Offer(store, member, promotionId).Promotion is { } promotion ? store.Available(member, promotion) : 0;
         return new
         {
             CartBalance = cart.Promotions.FirstOrDefault(p => p.Id == promotionId)?.CartBalance ?? available,

@@ -21,12 +21,52 @@ public sealed class Phone
     const string Commands = "Commands: tap N, type N TEXT, back, location LAT LON, location off, quit";
 
     readonly Looper looper;
-    Dialog dialog;
+    /// <summary>The dialogs shown, the newest last: Android draws a newer dialog over an older one,
+    /// which shows again once the newer one is answered.</summary>
+    readonly List<Dialog> dialogs = new List<Dialog>();
     Screen screen;
+
+    /// <summary>The modal page on top when last looked at, and how much of the app's work was
+    /// running when it came: what showed it may await it (a popup's result) as long as it is up.</summary>
+    Page modalSeen;
+    int operationsWhenSeen;
+
+    Page TopModal => Application is IPlatformApplication { Application.Windows: [Window window, ..] } ? window.Navigation.ModalStack.LastOrDefault() : null;
+
+    /// <summary>Whether the app waits on the user: a modal page is up, the network is quiet and no
+    /// work runs but what was running when it came.</summary>
+    bool WaitsOnUser()
+    {
+        var modal = TopModal;
+        if (modal != modalSeen)
+        {
+            modalSeen = modal;
+            operationsWhenSeen = looper.Operations;
+        }
+        return modal != null && looper.Operations <= operationsWhenSeen && !Requests.InFlight;
+    }
+
+    /// <summary>The dialog on top, until it is answered.</summary>
+    Dialog dialog
+    {
+        get
+        {
+            lock (dialogs)
+                return dialogs.LastOrDefault(shown => !shown.Answered);
+        }
+    }
+
+    void Open(Dialog shown)
+    {
+        lock (dialogs)
+            dialogs.Add(shown);
+    }
 
     Phone()
     {
-        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this) || (looper.Working && dialog is not { Answered: false }));
+        looper = new Looper(e => Crash ??= e, () => ShowCurrentPage() || WebPage.Settling(this)
+            || (looper.Working && dialog is not { Answered: false } && !WaitsOnUser()));
+        Requests.Watch();
     }
 
     public Android.App.Application Application { get; private set; }
@@ -50,7 +90,7 @@ public sealed class Phone
     void Launch(Assembly app, string dataDirectory, string locale)
     {
         DeviceServices.Install(app, dataDirectory, looper, locale);
-        Dialog.Register(MauiApplication.HostServices, shown => dialog = shown);
+        Dialog.Register(MauiApplication.HostServices, Open);
 
         var types = app.GetTypes();
         var applicationType = types.SingleOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null)
@@ -163,9 +203,9 @@ public sealed class Phone
             return $"The app stopped: {Crash}{Environment.NewLine}";
         if (Activity.IsFinishing)
             return "The app has closed." + Environment.NewLine;
-        if (dialog?.Answered == true)
-            dialog = null;
-        screen = new Screen(CurrentPage, dialog, shown => dialog = shown);
+        lock (dialogs)
+            dialogs.RemoveAll(shown => shown.Answered);
+        screen = new Screen(CurrentPage, dialog, Open);
         return screen.ToString();
     }
 }

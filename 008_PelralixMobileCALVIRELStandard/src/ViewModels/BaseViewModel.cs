@@ -10,6 +10,8 @@ using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Analytics;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Cards;
 using Pelralix.Mobile.CALVIREL.Standard.Services.Content;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Login;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 
@@ -242,12 +244,21 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
         AppData.LastName = result.LastName;
         AppData.RefreshTokenExpirationTime = result.RefreshTokenExpirationTime;
         AppData.MustUseLoginPassword = false;
-        AppData.IsAuthenticated = true;
+
         // The app's own email and password are the legacy sign-in (HS ID signs in through its page).
         if (!isRefreshToken)
         {
             PreferLegacyExperience = true;
         }
+
+        // A temporary password is replaced before the member goes on (the older version's flow).
+        if (result.HasTemporaryPassword)
+        {
+            await Shell.Current.Navigation.PushAsync(new LoginTempPasswordPage { BindingContext = new LoginTempPasswordViewModel { UserName = result.UserName } });
+            return;
+        }
+
+        AppData.IsAuthenticated = true;
 
         if (Settings.IsEnrolledInBiometrics && AppData.AreBiometricsAvailable)
         {
