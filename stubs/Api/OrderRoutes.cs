@@ -413,6 +413,7 @@ public static class OrderRoutes
             ShippingInfo = ShippingAddress(member, shopper),
             CartInfo = cart,
             PaymentInfo = new { AmountApplied = 0m },
+            CardInfo = new { },
             cart.BannerId, cart.BannerName, cart.IsJalvaviaMixTenderEnabled, cart.IsFlbMixTenderEnabled, cart.IsAmazonMixTenderEnabled,
             IsMobilePayRemainingEnabled = cart.IsJalvaviaMixTenderEnabled,
             S3TransactionId = $"{member.MemberId}-{shopper.Orders.Count + 1}",
