@@ -13,18 +13,26 @@ namespace Pelralix.Mobile.CALVIREL.Tests.Orders;
 [Collection(nameof(ApiManagerTests))]
 public class ShopTests
 {
-    /// <summary>Mira's Over-the-Counter benefit's Shop Online section: the product list.</summary>
     static async Task<AppOnDevice> ShopOnlineAsync()
     {
         var app = await AppOnDevice.StartAsync();
         await app.LogInAsync();
+        await OpenShopAsync(app);
+        return app;
+    }
+
+    /// <summary>Mira's Over-the-Counter benefit's Shop Online section: the product list.</summary>
+    static async Task OpenShopAsync(AppOnDevice app)
+    {
         await app.Tap("Over-the-Counter Health Items");
         while (app.Screen.Contains("[ Don't allow ]"))
             await app.Tap("[ Don't allow ]");
         await Tap(app, "Shop Online", 1);
         await Tap(app, "Over-the-Counter Health Items", 1);
-        return app;
     }
+
+    /// <summary>The landing's total of what the member's benefits have left.</summary>
+    static decimal Total(string landing) => decimal.Parse(Regex.Match(landing, @"^\s+\$([\d,]+\.\d\d)\s*$", RegexOptions.Multiline).Groups[1].Value);
 
     /// <summary>Taps the control of the given occurrence among those whose line holds the text.</summary>
     static Task<string> Tap(AppOnDevice app, string text, int occurrence) => app.Send("tap " + Regex.Matches(app.Screen, @"^\[(\d+)\] (.*)$", RegexOptions.Multiline)
@@ -89,11 +97,13 @@ public class ShopTests
     }
 
     // The order ships to the address the member gives at check-out, and its price and tax come off
-    // what remains of the benefit (401.17 on the landing before).
+    // what remains of the benefit.
     [Fact]
     public async Task CheckOutPlacesTheOrderToTheUpdatedAddressAndOrderHistoryShowsIt()
     {
-        await using var app = await ShopOnlineAsync();
+        await using var app = await AppOnDevice.StartAsync();
+        var total = Total(await app.LogInAsync());
+        await OpenShopAsync(app);
         await AddToCartAsync(app, "Vitamins", "Adult Multivitamin", 3);
         await app.Tap("[ Shopping Cart ]");
         await app.Tap("[ Checkout ]");
@@ -107,7 +117,7 @@ public class ShopTests
         await app.Tap("[ Place Order ]");
         Assert.Contains("700002 has been placed", app.Screen);
         await app.Tap("[ OK ]");
-        Assert.Contains("364.30", app.Screen);
+        Assert.Equal(total - 34.47m - 2.40m, Total(app.Screen));
         await app.Tap("Hamburger Menu");
         await app.Tap("Order History");
         await app.Tap("700002");
