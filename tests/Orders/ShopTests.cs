@@ -27,16 +27,12 @@ public class ShopTests
         await app.Tap("Over-the-Counter Health Items");
         while (app.Screen.Contains("[ Don't allow ]"))
             await app.Tap("[ Don't allow ]");
-        await Tap(app, "Shop Online", 1);
-        await Tap(app, "Over-the-Counter Health Items", 1);
+        await app.Expand("Shop Online");
+        await app.TapLast("Over-the-Counter Health Items");
     }
 
     /// <summary>The landing's total of what the member's benefits have left.</summary>
     static decimal Total(string landing) => decimal.Parse(Regex.Match(landing, @"^\s+\$([\d,]+\.\d\d)\s*$", RegexOptions.Multiline).Groups[1].Value);
-
-    /// <summary>Taps the control of the given occurrence among those whose line holds the text.</summary>
-    static Task<string> Tap(AppOnDevice app, string text, int occurrence) => app.Send("tap " + Regex.Matches(app.Screen, @"^\[(\d+)\] (.*)$", RegexOptions.Multiline)
-        .Where(m => m.Groups[2].Value.Contains(text)).ElementAt(occurrence).Groups[1].Value);
 
     static async Task AddToCartAsync(AppOnDevice app, string department, string product, int quantity = 1)
     {
@@ -83,14 +79,15 @@ public class ShopTests
         await app.Tap("Product Quantity 1");
         await app.Tap("[ 3 ]");
         Assert.Contains("$41.76", app.Screen);
-        await Tap(app, "[ Save for Later ]", 1);
+        await app.TapLast("[ Save for Later ]");
         await app.Tap("[ OK ]");
         Assert.Contains("$34.47", app.Screen);
         await app.Tap("[ See more ]");
-        await Tap(app, "[ Move to Cart ]", 1);
+        await app.TapLast("[ Move to Cart ]");
         await app.Tap("[ OK ]");
         Assert.Contains("$41.76", app.Screen);
-        await Tap(app, "[ Remove ]", 1);
+        await app.Tap("[ See less ]");
+        await app.TapLast("[ Remove ]");
 
         Assert.Contains("$34.47", app.Screen);
         Assert.DoesNotContain("Ibuprofen", app.Screen);
@@ -193,10 +190,10 @@ public class ShopTests
         await app.Tap("Scan your food and pharmacy items");
         Assert.IsType<CheckoutInstructionsPage>(app.Phone.CurrentPage);
 
-        await Tap(app, AppResources.SelfCheckoutCTA, 1);
+        await app.TapLast(AppResources.SelfCheckoutCTA);
         Assert.IsType<WebContentPage>(app.Phone.CurrentPage);
         await app.Back();
-        await Tap(app, AppResources.Cashier, 1);
+        await app.TapLast(AppResources.Cashier);
         Assert.IsType<WebContentPage>(app.Phone.CurrentPage);
     }
 }
