@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Text.RegularExpressions;
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Pelralix.Mobile.Calvirel;
@@ -24,19 +25,25 @@ public sealed class AppOnDevice : IAsyncDisposable
     /// <summary>The screen as the last command left it.</summary>
     public string Screen { get; private set; }
 
-    public static async Task<AppOnDevice> StartAsync()
+    /// <summary>The phone's folder of the app's data; a start on the same folder is the app's next start.</summary>
+    public string DataDirectory { get; private init; }
+
+    public static async Task<AppOnDevice> StartAsync(string dataDirectory = null)
     {
-        // A start is a new process on a phone: the app's session state starts empty.
-        foreach (var field in typeof(AppData).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral))
+        // A start is a new process on a phone: the app's session state (and the place chosen last) starts empty.
+        foreach (var field in new[] { typeof(AppData), typeof(LocationManager) }.SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => !f.IsInitOnly && !f.IsLiteral))
             field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
         // So is the API client that the view models keep once resolved from the app's services.
         foreach (var type in typeof(MainApplication).Assembly.GetTypes())
             for (var t = type; t != null; t = t.BaseType)
                 if (t.IsConstructedGenericType && t.GetGenericTypeDefinition() == typeof(BaseViewModel<>))
                     t.GetField("_api", BindingFlags.NonPublic | BindingFlags.Static)!.SetValue(null, null);
+        // And nothing of an earlier app listens for the app's messages.
+        WeakReferenceMessenger.Default.Reset();
         var server = Api.Program.Start();
-        var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, Directory.CreateTempSubdirectory().FullName);
-        var app = new AppOnDevice { Server = server, Phone = phone };
+        dataDirectory ??= Directory.CreateTempSubdirectory().FullName;
+        var phone = await global::Device.Phone.Start(typeof(MainApplication).Assembly, dataDirectory);
+        var app = new AppOnDevice { Server = server, Phone = phone, DataDirectory = dataDirectory };
         app.PointSettingsAtServer();
         app.Screen = await phone.Screen();
         return app;
@@ -115,6 +122,14 @@ public sealed class AppOnDevice : IAsyncDisposable
 
     /// <summary>Taps the first control whose line holds the text.</summary>
     public Task<string> Tap(string text) => Send($"tap {Number(text)}");
+
+    /// <summary>Expands a section of a list of sections by a tap on its header.</summary>
+    public Task<string> Expand(string section) => Send($"tap {Number("• " + section) + 1}");
+
+    /// <summary>Taps the last control whose line holds the text (an expanded section's item,
+    /// which its header's line names too).</summary>
+    public Task<string> TapLast(string text) =>
+        Send($"tap {Regex.Matches(Screen ?? "", @"^\[(\d+)\] (.*)$", RegexOptions.Multiline).Last(m => m.Groups[2].Value.Contains(text)).Groups[1].Value}");
 
     /// <summary>Types into the first control whose line holds the label.</summary>
     public Task<string> Type(string label, string text) => Send($"type {Number(label)} {text}");

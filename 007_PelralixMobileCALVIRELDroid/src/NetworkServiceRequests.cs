@@ -171,7 +171,7 @@ namespace Pelralix.Mobile.CALVIREL
         /// </summary>
         public static async Task<string> ActivateCard(this NetworkService service, Card card)
         {
-            var response = await Post<BaseResponse>("/users/card-activate", new { cardId = card.Id, cardType = card.TypeOfCard }).ConfigureAwait(false);
+            var response = await Post<BaseResponse>("/users/card-activate", new { id = card.Id, type = card.TypeOfCard }).ConfigureAwait(false);
             return response == null ? Resources.Text.Activate_Card_Failure_Message : response.IsValid ? null : response.Message;
         }
 
@@ -183,7 +183,9 @@ namespace Pelralix.Mobile.CALVIREL
         /// </summary>
         public static async Task<string> RequestReplaceCard(this NetworkService service, Card card)
         {
-            var response = await Post<BaseResponse>("/users/replace-card", new { id = card.Id, cardType = card.TypeOfCard }).ConfigureAwait(false);
+            // The service names the card's type by the current app's CardType number (its Visa
+            // kinds go by VISA).
+            var response = await Post<BaseResponse>("/users/replace-card", new { id = card.Id, cardType = card.TypeOfCard == "S3" ? 0 : card.IsVisa ? 1 : -1, language = "EN" }).ConfigureAwait(false);
             return response?.IsValid == true ? null : response?.Message ?? string.Empty;
         }
 

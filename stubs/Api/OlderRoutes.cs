@@ -125,60 +125,16 @@ public static class OlderRoutes
         app.MapGet("/api/users/card", (HttpRequest request) => BillPayRoutes.Signed(store, request, member =>
             member.Cards.Count == 0 ? Results.NotFound() : Results.Json(member.Cards[0])));
 
-        // A card waiting for activation becomes active.
-        app.MapPost("/api/users/card-activate", (HttpRequest request, OlderRequest body) => BillPayRoutes.Signed(store, request, member =>
-        {
-            var card = member.Cards.FirstOrDefault(c => c.Id == body?.CardId);
-            if (card is null)
-                return Answer(false, "We could not find that card.");
-            if (card.CardStatus != WaitingForActivation)
-                return Answer(false, "This card does not need activation.");
-            card.CardStatus = "Active";
-            return Answer(true, "Your card is active.");
-        }));
-
-        // The member's card that was sent in place of another and waits for activation.
+        // The member's card that waits for activation (a new or replacement card).
         app.MapGet("/api/users/replacement-card", (HttpRequest request) => BillPayRoutes.Signed(store, request, member =>
-            Results.Json(new { member.Cards.FirstOrDefault(c => c.CardStatus == WaitingForActivation && c.ReplacesCardId != null)?.CardNumber })));
+            Results.Json(new { member.Cards.FirstOrDefault(c => c.CardStatus == WaitingForActivation)?.CardNumber })));
 
-        // A card that may be replaced is closed, and a new one of its kind, waiting for activation,
-        // is sent to the member.
-        app.MapPost("/api/users/replace-card", (HttpRequest request, OlderRequest body) => BillPayRoutes.Signed(store, request, member =>
-        {
-            var card = member.Cards.FirstOrDefault(c => c.Id == body?.Id);
-            if (card is null || !card.IsCardReplaceAllowed)
-                return Answer(false, "This card cannot be replaced.");
-            lock (store)
-            {
-                var number = card.CardNumber[..^4] + System.Security.Cryptography.RandomNumberGenerator.GetInt32(10000).ToString("D4");
-                member.Cards.Add(new Card
-                {
-                    Id = store.Data.Members.SelectMany(m => m.Cards).Max(c => c.Id) + 1, CardNumber = number, Type = card.Type,
-                    ProgramName = card.ProgramName, TypeOfCard = card.TypeOfCard, CardProductType = card.CardProductType,
-                    CardStatus = WaitingForActivation, CardText = card.CardText, IsVisa = card.IsVisa, IsS3Card = card.IsS3Card,
-                    IsDualCard = card.IsDualCard, ReplacesCardId = card.Id,
-                });
-                card.CardStatus = "Closed";
-                card.IsCardReplaceAllowed = false;
-            }
-            return Answer(true, "Your new card is on its way.");
-        }));
-
-        // The card vault: a token for the signed-in member, then a Visa card's details.
+        // The card vault: a token for the signed-in member, for a Visa card's details (ViewCard).
         app.MapPost("/vault/token", (HttpRequest request, OlderRequest body) => BillPayRoutes.Signed(store, request, member =>
         {
             var token = store.Issue(TokenKind.Vault, member, Store.NewSession(), TimeSpan.FromHours(1));
             return Results.Json(new Dictionary<string, object> { ["access_token"] = token.Value, ["token_type"] = "bearer", ["expires_in"] = 3600 });
         }));
-
-        app.MapGet("/vault/api/ViewCard", (HttpRequest request, long cardId) =>
-        {
-            var member = store.Bearer(request, TokenKind.Vault) is { } token ? store.FindMember(token.MemberId) : null;
-            var card = member?.Cards.FirstOrDefault(c => c.Id == cardId && c.IsVisa);
-            return member is null ? AccountRoutes.Unauthorized()
-                : card is null ? Results.NotFound()
-                : Results.Json(new { card.Id, PanNumber = card.CardNumber, card.ExpirationDate, card.Cvv });
-        });
 
         // The member's benefit periods (the Visa card's, when asked for those).
         app.MapPost("/api/benefit/benefits", (HttpRequest request, OlderRequest body) => BillPayRoutes.Signed(store, request, member =>
@@ -239,6 +195,17 @@ public static class OlderRoutes
     }
 
     const string WaitingForActivation = "Waiting for Activation";
+
+    /// <summary>The vault's details of one of the vault token's member's Visa cards (the older
+    /// version's ViewCard; the app's opens a page by a card token).</summary>
+    internal static IResult VaultCard(Store store, HttpRequest request, long cardId)
+    {
+        var member = store.Bearer(request, TokenKind.Vault) is { } token ? store.FindMember(token.MemberId) : null;
+        var card = member?.Cards.FirstOrDefault(c => c.Id == cardId && c.IsVisa);
+        return member is null ? AccountRoutes.Unauthorized()
+            : card is null ? Results.NotFound()
+            : Results.Json(new { card.Id, PanNumber = card.CardNumber, card.ExpirationDate, card.Cvv });
+    }
 
     static readonly System.Globalization.CultureInfo Us = System.Globalization.CultureInfo.GetCultureInfo("en-US");
 

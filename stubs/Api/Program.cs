@@ -32,6 +32,7 @@ public static class Program
         app.MapLandingRoutes(store);
         app.MapBenefitRoutes(store);
         app.MapOlderRoutes(store);
+        app.MapCardRoutes(store);
         return app;
     }
 }

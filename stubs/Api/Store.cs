@@ -42,6 +42,8 @@ public class Member
     public HomeAddress HomeAddress { get; set; }
     /// <summary>The announcement the app shows the member after log-in (text or markup), if any.</summary>
     public string Announcement { get; set; }
+    /// <summary>The feature flags that are set otherwise for this member than data.json's "features".</summary>
+    public Dictionary<string, bool> Features { get; set; } = [];
 }
 
 public class Card
@@ -62,6 +64,8 @@ public class Card
     public bool IsS3Card { get; set; }
     public bool IsDualCard { get; set; }
     public string IvrCardActivationNumber { get; set; }
+    /// <summary>The number printed below the card's barcode (not the card number).</summary>
+    public string BarcodeNumber { get; set; }
     /// <summary>What the card vault shows of a Visa card besides its number.</summary>
     [System.Text.Json.Serialization.JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public DateTime? ExpirationDate { get; set; }
@@ -69,9 +73,6 @@ public class Card
     public string Cvv { get; set; }
     /// <summary>The status as a code: A active, W waiting for activation, F frozen, I inactive.</summary>
     public object Status => new { Code = CardStatus switch { "Active" => "A", "Waiting for Activation" => "W", "Frozen" => "F", _ => "I" } };
-    /// <summary>The card a replacement card was sent in place of.</summary>
-    [System.Text.Json.Serialization.JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
-    public long? ReplacesCardId { get; set; }
 }
 
 /// <summary>What data.json holds.</summary>
@@ -181,10 +182,12 @@ public class Store
         Data.Benefits.Promotions.Where(p => p.MemberIds.Contains(member.MemberId));
 
     /// <summary>What remains of the member's promotion once what was spent from it (the bill
-    /// payments, all but cancelled ones, and the online orders with their tax) is taken off.</summary>
+    /// payments, all but cancelled ones, each with the program's fee when it charges one, and the
+    /// online orders with their tax) is taken off.</summary>
     public decimal Available(Member member, PromotionBenefit promotion) =>
         Math.Max(0, promotion.OriginalAmount
-            - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X").Sum(p => p.PaymentAmount)
+            - member.Payments.Where(p => p.PromotionId == promotion.PromotionId && p.Status != "X")
+                .Sum(p => p.PaymentAmount + BillPayFee)
             - Data.Shop.Shoppers.Where(s => s.MemberId == member.MemberId).SelectMany(s => s.Orders).SelectMany(o => o.Lines)
                 .Where(l => l.PromotionId == promotion.PromotionId).Sum(l => (l.Price + l.TaxAmount) * l.Quantity));
 
@@ -197,4 +200,17 @@ public class Store
 
     /// <summary>The inquiries members sent through Contact Us.</summary>
     public ConcurrentQueue<Inquiry> Inquiries { get; } = new();
+
+    /// <summary>The feature flags the member's app gets: data.json's, with the member's own in their place.</summary>
+    public Dictionary<string, bool> FeaturesOf(Member member) =>
+        Data.Features.Concat(member.Features).GroupBy(f => f.Key).ToDictionary(g => g.Key, g => g.Last().Value);
+
+    /// <summary>The one-off card tokens that the vault's pages take instead of a log-in: the member and the card.</summary>
+    public ConcurrentDictionary<string, (long MemberId, long CardId)> CardTokens { get; } = new();
+
+    /// <summary>The replacement cards members asked for.</summary>
+    public ConcurrentQueue<ReplacementRequest> Replacements { get; } = new();
+
+    /// <summary>The program's fee on a bill payment, when it charges one.</summary>
+    public decimal BillPayFee => Data.BillPay.IsFeeRequired ? Data.BillPay.FeeAmount : 0;
 }

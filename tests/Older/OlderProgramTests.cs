@@ -116,9 +116,7 @@ public class OlderProgramTests
         Assert.Contains("#state_spinner: Minnesota", app.Screen);
 
         Assert.Contains("(toast) Request submitted successfully.", await app.Tap("#imageButtonSubmitButton"));
-        var cards = app.Store.FindMember("mira.caldwell@example.com").Cards;
-        Assert.Equal("Closed", cards.Single(c => c.Id == 7001).CardStatus);
-        Assert.Equal(7001, cards.Single(c => c.CardStatus == "Waiting for Activation").ReplacesCardId);
+        Assert.Contains(app.Store.Replacements, r => r.MemberId == 100201 && r.CardId == 7001);
     }
 
     [Fact]
