@@ -167,6 +167,9 @@ sealed class Screen
                     else if (items is SelectableItemsView { SelectionMode: SelectionMode.Multiple } several && !several.SelectedItems.Remove(item))
                         several.SelectedItems.Add(item);
                 });
+                // An empty list shows its empty view in place of items, as Android's does.
+                if (!Flatten(items, items.ItemsSource).Any())
+                    HeaderOrFooter(items, items.EmptyView, items.EmptyViewTemplate);
                 HeaderOrFooter(items, structured?.Footer, structured?.FooterTemplate);
                 return;
             case WebView webView:

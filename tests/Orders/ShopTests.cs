@@ -57,6 +57,10 @@ public class ShopTests
         await app.Tap("Pain Relief");
         Assert.Contains("Ibuprofen Tablets 200 mg", app.Screen);
         Assert.DoesNotContain("Multivitamin", app.Screen);
+        await app.Type("Search by universal product code", "zzz");
+        Assert.Contains(AppResources.NoProductsFound_ProductList, app.Screen);
+        await app.Type("Search by universal product code", "Ibuprofen");
+        Assert.DoesNotContain("Cold Therapy", app.Screen);
         await app.Tap("Ibuprofen Tablets 200 mg");
         Assert.IsType<ProductDetailsPage>(app.Phone.CurrentPage);
         Assert.Contains("$7.29", app.Screen);

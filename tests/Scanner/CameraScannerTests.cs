@@ -1,6 +1,7 @@
 using System.Text.RegularExpressions;
 using Java.Interop;
 using Pelralix.Mobile.CALVIREL.Standard;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Popups;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Scanner;
 using Pelralix.Mobile.CALVIREL.Tests.Services;
@@ -35,6 +36,11 @@ public class CameraScannerTests
         await app.Tap("[ Close ]");
         Assert.IsType<EvsaNixScannerPage>(app.Phone.CurrentPage);
         Assert.Contains(AppResources.Item_Not_Qualifies, await ScanAsync(app, "012345678905"));
+
+        // The scanner's Close (its top bar's) closes it.
+        await app.Tap("[ Close ]");
+        await app.Tap("Close");
+        Assert.IsType<BenefitsLandingPage>(app.Phone.CurrentPage);
     }
 
     // Taps the control whose line is the text alone (a section's row repeats its items' texts).

@@ -18,7 +18,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 /// <summary>
 /// What every view model shares: the API, the busy flag, the screen's Model and Items, alerts,
 /// analytics, and the commands that pages bind to and view models override. The base commands do
-/// nothing.
+/// nothing, but for the back.
 /// </summary>
 public partial class BaseViewModel<T> : INotifyPropertyChanged
 {
@@ -120,7 +120,17 @@ public partial class BaseViewModel<T> : INotifyPropertyChanged
     public virtual ICommand UpdateCommand => new Command(() => { });
     public virtual ICommand DeleteCommand => new Command(() => { });
     public virtual ICommand CreateCommand => new Command(() => { });
-    public virtual ICommand OnBackButtonPressed => new Command(() => { });
+    /// <summary>
+    /// Back from the page: a modal's Close passes "true" and closes the modal, else the page goes
+    /// back one.
+    /// </summary>
+    public virtual ICommand OnBackButtonPressed => new AsyncRelayCommand<string>(async isModal =>
+    {
+        if (bool.TryParse(isModal, out var modal) && modal)
+            await Shell.Current.Navigation.PopModalAsync();
+        else
+            await Shell.Current.GoToAsync("..");
+    });
 
     /// <summary>
     /// The page's navigation, for view models that push pages themselves.
