@@ -32,6 +32,9 @@ public class BenefitsOnDeviceTests
         await TapLast(app, "Benefit Details");
         Assert.IsType<MyBenefitPage>(app.Phone.CurrentPage);
         Assert.Contains("Pay your household's electric, gas, water and phone bills.", app.Screen);
+        await app.Back();
+        await app.Back();
+        Assert.IsType<LandingPage>(app.Phone.CurrentPage);
     }
 
     // The discounts promotion's link holds ? and =, and its description &: the Discounts tap
