@@ -48,10 +48,16 @@ public class App : Application
     }
 
     /// <summary>
-    /// Shows the login page on the shell's current page; signing in goes on to the landing page.
+    /// Shows the login page over the shell's first page, and no log-in page left there by an
+    /// earlier sign-in (a flyout item's own pages stay its own); signing in goes on to the landing page.
     /// </summary>
-    public void ShowLogin()
+    public async void ShowLogin()
     {
-        Shell.Current?.Navigation.PushAsync(new LoginPage());
+        if (Shell.Current is not { } shell)
+            return;
+        shell.CurrentItem = shell.Items[0];
+        var earlier = shell.Navigation.NavigationStack.Skip(1).ToList();
+        await shell.Navigation.PushAsync(new LoginPage());
+        earlier.ForEach(shell.Navigation.RemovePage);
     }
 }
