@@ -32,16 +32,17 @@ public class LanguageAndLogOutTests
         CultureInfo.DefaultThreadCurrentUICulture = null;
     }
 
-    // Log Out ends Mira's session; June's log-in shows her announcement, her landing and only
-    // the flyout items her flags allow.
+    // Log Out (here from her profile) ends Mira's session; June's log-in shows her announcement,
+    // her landing and only the flyout items her flags allow, and the profile opens on hers.
     [Fact]
     public async Task LogOutReturnsToTheLoginPageAndTheNextLogInIsTheNextMembers()
     {
         await using var app = await AppOnDevice.StartAsync();
         await app.LogInAsync();
         await app.Tap("Hamburger Menu");
-        Assert.Contains("• Profile", app.Screen);
         Assert.Contains("• Contact Us", app.Screen);
+        await app.Tap("• Profile");
+        await app.Tap("Hamburger Menu");
         await app.Tap("• Log Out");
         Assert.IsType<LoginPage>(app.Phone.CurrentPage);
 
@@ -54,6 +55,8 @@ public class LanguageAndLogOutTests
         await app.Tap("Hamburger Menu");
         Assert.Contains("• Notifications", app.Screen);
         Assert.DoesNotContain("• Contact Us", app.Screen);
+        await app.Tap("• Profile");
+        Assert.Contains("First Name: \"June\"", app.Screen);
     }
 
     // Each time 15 idle minutes end the session, the member is logged out and told why.
