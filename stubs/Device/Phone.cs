@@ -217,7 +217,15 @@ public sealed class Phone
             shell.FlyoutIsPresented = false;
             return;
         }
+        // MAUI's Android shell runs a page's back button behavior's command from the toolbar's arrow
+        // only: on the system back it goes on as if the page had none (to the page, then a pop).
+        var page = (window.Page as Shell)?.CurrentPage;
+        var behavior = page is null ? null : Shell.GetBackButtonBehavior(page);
+        if (behavior != null)
+            Shell.SetBackButtonBehavior(page, null);
         ((ComponentActivity)Activity).OnBackPressedDispatcher.OnBackPressed();
+        if (behavior != null)
+            Shell.SetBackButtonBehavior(page, behavior);
     }
 
     string Render()

@@ -1,6 +1,7 @@
 using Microsoft.Maui.Storage;
 using Pelralix.Mobile.CALVIREL.Standard;
 using Pelralix.Mobile.CALVIREL.Standard.Views;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Cards;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Login;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Profile;
@@ -47,6 +48,21 @@ public class ShellTests
         await app.Tap("Hamburger Menu");
         await app.Tap("• Log Out");
         Assert.IsType<LoginPage>(app.Phone.CurrentPage);
+    }
+
+    // The system back leaves a page whose back button behavior has a command (the benefit's page,
+    // whose command does nothing), as on Android, where only the toolbar's arrow runs it.
+    [Fact]
+    public async Task BackLeavesAPageWhoseBackButtonHasACommand()
+    {
+        await using var app = await AppOnDevice.StartAsync();
+        await app.LogInAsync();
+        await app.Tap("Health Store Discounts");
+        await app.Tap("[ Allow ]");
+        Assert.IsType<BenefitsLandingPage>(app.Phone.CurrentPage);
+
+        await app.Back();
+        Assert.IsType<LandingPage>(app.Phone.CurrentPage);
     }
 
     // The language page's button is its list's footer, bound to the page's view model; a tap on a
