@@ -97,8 +97,9 @@ sealed class Screen
                     Control(Text(label), tapLabel);
                 else if (!controlsOnly && !string.IsNullOrEmpty(Text(label)))
                     Line(Text(label));
+                // A span without text shows nothing to tap.
                 foreach (var span in label.FormattedText?.Spans ?? [])
-                    if (span.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer spanTap)
+                    if (!string.IsNullOrEmpty(span.Text) && span.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer spanTap)
                         Control(span.Text, () => SendTapped.Invoke(spanTap, [label, null]));
                 return;
             case Button button:
