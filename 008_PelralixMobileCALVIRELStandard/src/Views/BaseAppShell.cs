@@ -32,6 +32,7 @@ public class BaseAppShell : Shell
         if (args.Target?.Location?.OriginalString == _currentPath)
         {
             args.Cancel();
+            deferral?.Complete();
             return;
         }
 

@@ -239,9 +239,6 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits
             }
         }
 
-        // The page's back button and the system back run this command (its BackButtonBehavior).
-        public override ICommand OnBackButtonPressed => new AsyncRelayCommand(async () => await Shell.Current.GoToAsync(".."));
-
         public override ICommand FetchCommand => new AsyncRelayCommand(async () =>
         {
             // Runs the base fetch first; it is started without being awaited.
