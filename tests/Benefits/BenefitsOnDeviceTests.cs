@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
 using Pelralix.Mobile.CALVIREL.Standard;
+using Pelralix.Mobile.CALVIREL.Standard.ViewModels;
 using Pelralix.Mobile.CALVIREL.Standard.Views;
 using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 using Pelralix.Mobile.CALVIREL.Standard.Views.BillPay;
@@ -33,8 +34,11 @@ public class BenefitsOnDeviceTests
         Assert.IsType<MyBenefitPage>(app.Phone.CurrentPage);
         Assert.Contains("Pay your household's electric, gas, water and phone bills.", app.Screen);
         await app.Back();
-        await app.Back();
+        // Home's navigation ends: its button is enabled again.
+        var bar = (CustomNavViewModel)Shell.GetTitleView(app.Phone.CurrentPage).BindingContext;
+        await app.Tap("Home");
         Assert.IsType<LandingPage>(app.Phone.CurrentPage);
+        Assert.True(bar.IsHomeButtonEnabled);
     }
 
     // The discounts promotion's link holds ? and =, and its description &: the Discounts tap
