@@ -48,6 +48,13 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             button.Click += (sender, e) => open();
         }
 
+        /// <summary>Back from a screen over it (the secure log-in), it shows the card again.</summary>
+        public override void OnResume()
+        {
+            base.OnResume();
+            BecameVisible();
+        }
+
         public override Task BecameVisible(bool shouldReload = false)
         {
             if (_card != null)

@@ -117,6 +117,14 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                 else
                 {
                     _cardDetailFragmentContainer.Visibility = ViewStates.Visible;
+
+                    // A single card's detail shows in its container (the layout's card fragment).
+                    if (e.Count == 1 && GetCardFragment() == null)
+                    {
+                        var detail = CardDetailFragment.NewInstance(CardCollection.Cards[0]);
+                        ChildFragmentManager.BeginTransaction().Replace(Resource.Id.container_card_detail_fragment, detail)
+                            .RunOnCommit(new Java.Lang.Runnable(() => detail.BecameVisible())).Commit();
+                    }
                 }
 
                 (Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity as BaseActivity)?.InvokeWithActivityIndicator(CreateView());

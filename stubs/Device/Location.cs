@@ -110,13 +110,23 @@ sealed class DeviceLocation : IGeolocation, IGeocoding
     /// <summary>A ZIP code in the text finds that place; else "city[, state]" (the state by its
     /// name or abbreviation) finds the city's places.</summary>
     public Task<IEnumerable<Location>> GetLocationsAsync(string address)
+        => Task.FromResult(Named(address).Select(p => p.Location).ToList().AsEnumerable());
+
+    IEnumerable<Place> Named(string address)
     {
         var zip = System.Text.RegularExpressions.Regex.Match(address ?? "", @"\b\d{5}\b").Value;
         var parts = (address ?? "").Split(',', StringSplitOptions.TrimEntries);
         bool Same(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
-        var found = places.Where(p => zip.Length > 0
+        return places.Where(p => zip.Length > 0
             ? p.PostalCode == zip
             : Same(p.Locality, parts[0]) && (parts.Length < 2 || Same(p.State, parts[1]) || Same(p.StateName, parts[1])));
-        return Task.FromResult(found.Select(p => p.Location).ToList().AsEnumerable());
     }
+
+    /// <summary>Android's geocoder (the older program's): the same places, as addresses.</summary>
+    public static IList<Android.Locations.Address> Addresses(string name, int maxResults) => device.Named(name).Take(maxResults).Select(p =>
+    {
+        var address = new Android.Locations.Address { PostalCode = p.PostalCode, Latitude = p.Latitude, Longitude = p.Longitude };
+        address.SetAddressLine(0, $"{p.Locality}, {p.State}");
+        return address;
+    }).ToList();
 }

@@ -35,6 +35,7 @@ static class XamarinEssentials
         Patch(typeof(Essentials.Geocoding), "PlatformGetPlacemarksAsync", nameof(Placemarks));
         Patch(typeof(Essentials.Map), "PlatformOpenMapsAsync", nameof(OpenMap), typeof(double), typeof(double), typeof(Essentials.MapLaunchOptions));
         Patch(typeof(Essentials.Map), "PlatformOpenMapsAsync", nameof(OpenPlacemark), typeof(Essentials.Placemark), typeof(Essentials.MapLaunchOptions));
+        Android.Locations.Geocoder.Places = DeviceLocation.Addresses;
     }
 
     static bool SecureGet(string __0, ref Task<string> __result)

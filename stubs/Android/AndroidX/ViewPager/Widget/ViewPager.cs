@@ -42,8 +42,12 @@ public class ViewPager : ViewGroup
                 adapter.Pager = this;
             }
             Populate();
+            AdapterChanged?.Invoke();
         }
     }
+
+    /// <summary>The adapter-change listeners (a tab strip set up with the pager).</summary>
+    internal event Action AdapterChanged;
 
     public virtual int CurrentItem
     {

@@ -75,6 +75,7 @@ public class TabLayout : global::Android.Widget.HorizontalScrollView
         if (pager != null)
         {
             pager.PageSelected -= PagerPageSelected;
+            pager.AdapterChanged -= PagerAdapterChanged;
         }
         pager = viewPager;
         if (pager is null)
@@ -82,6 +83,13 @@ public class TabLayout : global::Android.Widget.HorizontalScrollView
             return;
         }
         pager.PageSelected += PagerPageSelected;
+        pager.AdapterChanged += PagerAdapterChanged;
+        PagerAdapterChanged();
+    }
+
+    /// <summary>As Android's strip set up with a pager: a new adapter gives it its tabs, the pager's page selected.</summary>
+    void PagerAdapterChanged()
+    {
         pager.Adapter?.RegisterObserver(PopulateFromPager);
         PopulateFromPager();
     }
