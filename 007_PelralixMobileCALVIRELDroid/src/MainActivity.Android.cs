@@ -81,6 +81,8 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             // constructor and the fingerprint resolver below.
             CrossCurrentActivity.Current.Init(this);
             CrossFingerprint.SetCurrentActivityResolver(() => CrossCurrentActivity.Current.Activity);
+            // The signed-out member's rewards and cards are not the next member's.
+            CALVIREL.Services.AuthenticationService.SignedOut += (sender, e) => { RewardCollection.ResetRewards(); CALVIREL.Models.Benefit.CardCollection.ResetCollection(); };
         }
     }
 }
