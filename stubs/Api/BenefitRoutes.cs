@@ -70,6 +70,8 @@ public class DiscountOffer
     public List<OfferProduct> Products { get; set; } = [];
     public string SyndicatorRefId { get; set; }
     public long SyndicatedOfferId { get; set; }
+    /// <summary>A locked offer: how many days it stays unlocked (the older version shows it).</summary>
+    public int UnlockLength { get; set; }
 }
 
 public class OfferProduct
@@ -289,6 +291,7 @@ public static class BenefitRoutes
         UnlockRequired = offer.UnlockCount != null,
         UnlockCountRemaining = offer.UnlockCount != null ? UnlocksLeft(data, offer) : 0,
         IsUnlocked = Set(data.Unlocks, member.MemberId).Contains(offer.PromotionId),
+        offer.UnlockLength,
     };
 
     static int UnlocksLeft(BenefitData data, DiscountOffer offer) =>

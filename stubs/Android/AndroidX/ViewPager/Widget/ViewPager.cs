@@ -1,6 +1,7 @@
 // Stand-in for the Android platform (see README): AndroidX's pager and its adapters. The pager shows
 // the adapter's current page as its child; moving to another page makes that page (a fragment
-// adapter adds the page's fragment to the pager) and tells the page-change listeners.
+// adapter adds the page's fragment to the pager), keeps the page it left while that is within the
+// offscreen limit, as Android does, and tells the page-change listeners.
 using Android.Runtime;
 using Android.Views;
 using AndroidX.Fragment.App;
@@ -12,7 +13,9 @@ public class ViewPager : ViewGroup
 {
     PagerAdapter adapter;
     int currentItem;
-    Java.Lang.Object currentPage;
+    /// <summary>The pages made, by position: the current one and, as Android keeps them, those
+    /// within the offscreen limit of it that the pager moved from.</summary>
+    readonly Dictionary<int, Java.Lang.Object> pages = new Dictionary<int, Java.Lang.Object>();
 
     protected ViewPager(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
         : base(javaReference, transfer)
@@ -74,7 +77,7 @@ public class ViewPager : ViewGroup
         item = Math.Clamp(item, 0, adapter.Count - 1);
         var changed = item != currentItem;
         currentItem = item;
-        Populate();
+        Populate(keepNear: true);
         if (changed)
         {
             PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
@@ -83,20 +86,20 @@ public class ViewPager : ViewGroup
     }
 
     /// <summary>Makes the current page anew (after the adapter changed, or the page did).</summary>
-    internal void Populate()
+    internal void Populate(bool keepNear = false)
     {
-        if (currentPage != null && adapter != null)
+        foreach (var page in pages.Where(page => !keepNear || Math.Abs(page.Key - currentItem) > OffscreenPageLimit).ToList())
         {
-            adapter.DestroyItem(this, -1, currentPage);
+            adapter?.DestroyItem(this, -1, page.Value);
+            pages.Remove(page.Key);
         }
-        currentPage = null;
         RemoveAllViews();
         if (adapter is null || adapter.Count == 0)
         {
             return;
         }
         currentItem = Math.Min(currentItem, adapter.Count - 1);
-        currentPage = adapter.InstantiateItem(this, currentItem);
+        pages[currentItem] = adapter.InstantiateItem(this, currentItem);
         adapter.FinishUpdate(this);
     }
 
