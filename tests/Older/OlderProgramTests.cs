@@ -167,6 +167,30 @@ public class OlderProgramTests
         Assert.Contains("Orchard Fresh Fresh Apples, 3 lb bag", produce);
         Assert.DoesNotContain("SunLeaf", produce);
         Assert.Contains("Morning Mill Whole Grain Oats", await app.Tap("( ) Pantry"));
+        // A store picked shows all its offers, and the tabs say so.
+        Assert.Contains("(•) All Offers", await app.Tap("• LinearLayout"));
+    }
+
+    [Fact]
+    public async Task ALockedOfferIsUnlockedForItsDays()
+    {
+        await using var app = await LoggedIn();
+        await app.Tap("ShoreGuard Sunscreen SPF 50 $3.00 25 left to unlock");
+        Assert.Contains("It will be yours for 30 days.", await app.Tap("#buttonGrabOffer"));
+
+        Assert.Contains("Expires 30 days after it is unlocked", await app.Tap("[ OK ]"));
+        Assert.Contains(910L, app.Store.Data.Benefits.Unlocks[100201]);
+    }
+
+    [Fact]
+    public async Task TheLocationScreenFindsThePlaceOfAZipCode()
+    {
+        await using var app = await LoggedIn();
+        await app.Tap("#textViewUpdateLocation");
+        await app.Type("#editTextLocation", "85004");
+
+        await app.Tap("[ Update Location ]");
+        Assert.Contains("] 85004", await app.Tap("• Phoenix, AZ 85004"));
     }
 
     [Fact]
@@ -274,6 +298,31 @@ public class OlderProgramTests
 
         Assert.Contains("== ContactUsSuccessActivity ==", await app.Tap("#buttonContactUsSubmit"));
         Assert.Contains(app.Store.Inquiries, i => i.MemberId == 100201 && i.InquiryTypeId == "6");
+    }
+
+    [Fact]
+    public async Task ARewardOnTheProgramTabOpensOnTheBenefitsTab()
+    {
+        await using var app = await LoggedIn();
+        await app.Tap("( ) Account");
+
+        Assert.Contains("Health Store Discounts", await app.TapLast("#button_see_offers"));
+        Assert.Contains("(•) Benefits", app.Screen);
+    }
+
+    [Fact]
+    public async Task AMembersOnlyCardIsOnTheCardTabAndTheNextMemberSeesTheirOwnRewards()
+    {
+        await using var app = await LoggedIn("tomas.ferrer@example.com", "Blue-Kettle-42");
+        await app.Tap("( ) Card");
+        await app.Tap("[ View Full Card Info ]");
+        await app.Type("#EditText_Password", "Blue-Kettle-42");
+        Assert.Contains("6035000000025560 03/28 915", await app.Tap("#ButtonLogin"));
+
+        await app.Tap("( ) Account");
+        await app.Tap("( ) Profile");
+        await app.Tap("#buttonLogout");
+        Assert.Contains("Over-the-Counter Health Items", await app.LogInOlderAsync());
     }
 
     [Fact]
