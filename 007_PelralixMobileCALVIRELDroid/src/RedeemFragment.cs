@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
@@ -119,11 +120,11 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                     _cardDetailFragmentContainer.Visibility = ViewStates.Visible;
 
                     // A single card's detail shows in its container (the layout's card fragment).
-                    if (e.Count == 1 && GetCardFragment() == null)
+                    if (e.Count == 1 && !ChildFragmentManager.Fragments.OfType<CardDetailFragment>().Any())
                     {
                         var detail = CardDetailFragment.NewInstance(CardCollection.Cards[0]);
                         ChildFragmentManager.BeginTransaction().Replace(Resource.Id.container_card_detail_fragment, detail)
-                            .RunOnCommit(new Java.Lang.Runnable(() => detail.BecameVisible())).Commit();
+                            .RunOnCommit(new Java.Lang.Runnable(() => detail.BecameVisible())).CommitNow();
                     }
                 }
 
