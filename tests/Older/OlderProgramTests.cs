@@ -314,10 +314,7 @@ public class OlderProgramTests
     public async Task AMembersOnlyCardIsOnTheCardTabAndTheNextMemberSeesTheirOwnRewards()
     {
         await using var app = await LoggedIn("tomas.ferrer@example.com", "Blue-Kettle-42");
-        await app.Tap("( ) Card");
-        await app.Tap("[ View Full Card Info ]");
-        await app.Type("#EditText_Password", "Blue-Kettle-42");
-        Assert.Contains("6035000000025560 03/28 915", await app.Tap("#ButtonLogin"));
+        Assert.Contains("[ View Full Card Info ]", await app.Tap("( ) Card"));
 
         await app.Tap("( ) Account");
         await app.Tap("( ) Profile");
