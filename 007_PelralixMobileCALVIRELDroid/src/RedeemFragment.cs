@@ -123,8 +123,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                     if (e.Count == 1 && !ChildFragmentManager.Fragments.OfType<CardDetailFragment>().Any())
                     {
                         var detail = CardDetailFragment.NewInstance(CardCollection.Cards[0]);
-                        ChildFragmentManager.BeginTransaction().Replace(Resource.Id.container_card_detail_fragment, detail)
-                            .RunOnCommit(new Java.Lang.Runnable(() => detail.BecameVisible())).CommitNow();
+                        ChildFragmentManager.BeginTransaction().Replace(Resource.Id.container_card_detail_fragment, detail).CommitNow();
                     }
                 }
 
