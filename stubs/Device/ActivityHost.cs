@@ -78,8 +78,9 @@ sealed class ActivityHost
     }
 
     /// <summary>A program starts in a new process: its application is the application context,
-    /// and nothing of an earlier one (a dialog on screen, a receiver of broadcasts, the named
-    /// preferences Android's stand-in keeps in memory for a run) is left.</summary>
+    /// and nothing of an earlier one (a dialog on screen, a receiver of broadcasts or the main
+    /// thread they reach, the named preferences Android's stand-in keeps in memory for a run) is
+    /// left.</summary>
     public static void NewProcess()
     {
         typeof(Android.App.Application).GetField("context", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
@@ -87,8 +88,8 @@ sealed class ActivityHost
         ((System.Collections.IDictionary)preferences.GetField("named", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         foreach (var dialog in Android.App.Dialog.Showing)
             dialog.Dismiss();
-        var broadcasts = AndroidX.LocalBroadcastManager.Content.LocalBroadcastManager.GetInstance(null);
-        ((System.Collections.IList)broadcasts.GetType().GetField("receivers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(broadcasts)).Clear();
+        typeof(AndroidX.LocalBroadcastManager.Content.LocalBroadcastManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic)
+            .SetValue(null, new AndroidX.LocalBroadcastManager.Content.LocalBroadcastManager());
     }
 
     /// <summary>Creates the application, then starts the launcher activity as a new task.</summary>

@@ -246,6 +246,23 @@ public class OlderProgramTests
     }
 
     [Fact]
+    public async Task ASaveMoreOfferIsClippedAfterALogOutAndANewLogIn()
+    {
+        await using var app = await LoggedIn();
+        foreach (var (email, password) in new[] { ("tomas.ferrer@example.com", "Blue-Kettle-42"), ("mira.caldwell@example.com", "Garden-Path-7") })
+        {
+            await app.Tap("( ) Account");
+            await app.Tap("( ) Profile");
+            await app.Tap("#buttonLogout");
+            await app.LogInOlderAsync(email, password);
+        }
+        await app.Tap("#textviewAddSyndicatedOffers");
+
+        Assert.Contains("(star_clipped)", await app.Tap("#ButtonFavorite"));
+        Assert.Null(app.Phone.Crash);
+    }
+
+    [Fact]
     public async Task TheCardTabActivatesTheCardWaitingForActivation()
     {
         await using var app = await LoggedIn("june.okafor@example.com", "Quiet-Harbor-19");

@@ -1,7 +1,8 @@
 // Stand-in for the Android platform (see README): AndroidX's fragment manager, which a renderer
 // switches a screen's fragments with. It keeps the fragments added to its host, in the containers
-// named by id, and brings each to its host's state; transactions run on the main thread after what
-// is queued there, or at once when the app executes the pending ones.
+// named by id, and brings each to its host's state (a destroyed host's fragments, and theirs, are
+// destroyed and detached); transactions run on the main thread after what is queued there, or at
+// once when the app executes the pending ones.
 using Android.Runtime;
 using Android.Views;
 
@@ -99,6 +100,7 @@ public class FragmentManager : Java.Lang.Object
             return;
         }
         MoveTo(fragment, State.Destroyed);
+        fragment.childManager?.Dispatch(State.Destroyed);
         (fragment.View?.Parent as ViewGroup)?.RemoveView(fragment.View);
         fragment.OnDestroyView();
         fragment.OnDestroy();
@@ -119,13 +121,21 @@ public class FragmentManager : Java.Lang.Object
         }
     }
 
-    /// <summary>The host's lifecycle reaches each fragment.</summary>
+    /// <summary>The host's lifecycle reaches each fragment; a destroyed host's fragments are
+    /// destroyed and detached.</summary>
     internal void Dispatch(State newState)
     {
         state = newState;
         foreach (var fragment in fragments.ToList())
         {
-            MoveTo(fragment, newState);
+            if (newState == State.Destroyed)
+            {
+                Remove(fragment);
+            }
+            else
+            {
+                MoveTo(fragment, newState);
+            }
         }
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for the Android platform (see README): AndroidX's broadcasts within the app. A broadcast
-// reaches, on the main thread, each registered receiver whose filter has the intent's action.
+// reaches, on the main thread, each registered receiver whose filter has the intent's action. There
+// is one a process: the device makes a new one on the main thread of each program it starts.
 using Android.Content;
 using Android.Runtime;
 
@@ -8,7 +9,7 @@ namespace AndroidX.LocalBroadcastManager.Content;
 [Register("androidx/localbroadcastmanager/content/LocalBroadcastManager", DoNotGenerateAcw = true)]
 public sealed class LocalBroadcastManager : Java.Lang.Object
 {
-    static readonly LocalBroadcastManager instance = new LocalBroadcastManager();
+    static LocalBroadcastManager instance = new LocalBroadcastManager();
 
     readonly List<(BroadcastReceiver receiver, IntentFilter filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
     readonly SynchronizationContext mainThread = SynchronizationContext.Current;
