@@ -315,6 +315,10 @@ public class OlderProgramTests
     {
         await using var app = await LoggedIn("tomas.ferrer@example.com", "Blue-Kettle-42");
         Assert.Contains("[ View Full Card Info ]", await app.Tap("( ) Card"));
+        // Their site has no shop-online text: the shop's web view shows an empty page.
+        await app.Tap("( ) Stores");
+        Assert.DoesNotContain("Webpage not available", await app.Tap("• Wellness Card"));
+        await app.Back();
 
         await app.Tap("( ) Account");
         await app.Tap("( ) Profile");

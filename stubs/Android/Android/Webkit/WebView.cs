@@ -52,7 +52,8 @@ public class WebView : Views.ViewGroup
     public virtual void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
     {
         Url = baseUrl;
-        Data = data;
+        // No data is an empty page, as Android shows it: the base URL is not gone to.
+        Data = data ?? "";
     }
 
     public virtual void Reload()
