@@ -137,7 +137,7 @@ sealed class ViewScreen(ActivityHost host, Func<bool> deviceDialogOpen)
             case Spinner spinner:
                 var items = Enumerable.Range(0, spinner.Count).Select(i => ItemText(spinner, i)).ToList();
                 var selected = spinner.SelectedItemPosition >= 0 ? items[spinner.SelectedItemPosition] : "";
-                control($"{Name(spinner)}: {selected} ▾", () => Dialog.Show(new Dialog
+                control($"{Name(spinner)}: {selected} ▾{Disabled(spinner)}", () => { if (spinner.Enabled) Dialog.Show(new Dialog
                 {
                     Title = Name(spinner),
                     Buttons = items,
@@ -146,7 +146,7 @@ sealed class ViewScreen(ActivityHost host, Func<bool> deviceDialogOpen)
                         if (chosen >= 0 && spinner.Enabled)
                             spinner.SetSelection(chosen);
                     },
-                }), null);
+                }); }, null);
                 return;
             case CompoundButton toggle:
                 var state = toggle is CheckBox ? (toggle.Checked ? "[x]" : "[ ]") : (toggle.Checked ? "(on)" : "(off)");

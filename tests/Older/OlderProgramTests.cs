@@ -329,6 +329,8 @@ public class OlderProgramTests
         await app.Tap("( ) Account");
         Assert.Contains("Utility Assistance", app.Screen);
         await app.Tap("( ) Profile");
+        Assert.Contains("#spinnerGender", await app.Tap("#spinnerGender: Female ▾ (disabled)"));
+        Assert.DoesNotContain("Prefer not to say", app.Screen);
         await app.Type("#editTextZipCode", "55402");
         Assert.Contains("(toast) Profile updated successfully.", await app.Tap("#buttonUpdateProfile"));
         await app.Tap("( ) Password");
