@@ -77,14 +77,17 @@ public static class OlderRoutes
         })));
 
         // The banners (store chains) near the position, else the member's ZIP code, with a store
-        // that takes the promotion (any of the member's when the promotion is not a real one).
+        // that takes the promotion (any of the member's when the promotion is not a real one); for
+        // an offer (the benefit id of one), those of the offer's banner list.
         app.MapGet("/api/benefit/banners", (HttpRequest request, long benefitId, long promotionId, double latitude, double longitude) => BillPayRoutes.Signed(store, request, member =>
         {
             var promotions = store.PromotionsOf(member).Select(p => p.PromotionId).ToHashSet();
+            var offer = store.Data.Benefits.Offers.FirstOrDefault(o => benefitId != 0 && o.BenefitId == benefitId);
             var near = BenefitRoutes.StoresNear(store.Data.Benefits, latitude, longitude, member.ZipCode)
-                .Where(s => promotionId > 0 ? s.Store.PromotionIds.Contains(promotionId) : s.Store.PromotionIds.Any(promotions.Contains))
+                .Where(s => offer != null || (promotionId > 0 ? s.Store.PromotionIds.Contains(promotionId) : s.Store.PromotionIds.Any(promotions.Contains)))
                 .Select(s => s.Store.BannerId).ToHashSet();
-            return Results.Json(new { IsValid = true, Banners = store.Data.Benefits.Banners.Where(b => near.Contains(b.Id)).Select(b => new { b.Id, b.Name }) });
+            return Results.Json(new { IsValid = true, Banners = store.Data.Benefits.Banners
+                .Where(b => near.Contains(b.Id) && (offer is null || (offer.BannerList ?? "").Split(',', StringSplitOptions.TrimEntries).Contains(b.Name))).Select(b => new { b.Id, b.Name }) });
         }));
 
         // What the member has saved with the program: the benefit dollars of the member's approved

@@ -201,6 +201,10 @@ public class OlderProgramTests
         var detail = await app.Tap("VitaWell Daily Multivitamin, 100 ct");
         Assert.Contains("== HSBenefitDetailActivity ==", detail);
         Assert.Contains("• VitaWell Daily Multivitamin 200 ct", detail);
+        // Where it can be used: its stores near the member, drawn as logos (tiles without text).
+        Assert.Equal(2, detail.Split("• LinearLayout").Length - 1);
+        dynamic merchants = app.Phone.Activity.GetType().GetField("_adapterMerchants", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(app.Phone.Activity);
+        Assert.Equal(["Green Basket", "Corner Market"], ((IEnumerable<Models.Merchant>)merchants._merchants).Select(m => m.Name));
 
         Assert.Contains("(icon_favorited)", await app.Tap("#buttonFavorite"));
         Assert.Contains(5001, app.Store.Data.Benefits.Favorites[100201]);
