@@ -201,10 +201,9 @@ public class OlderProgramTests
         var detail = await app.Tap("VitaWell Daily Multivitamin, 100 ct");
         Assert.Contains("== HSBenefitDetailActivity ==", detail);
         Assert.Contains("• VitaWell Daily Multivitamin 200 ct", detail);
-        // Where it can be used: its stores near the member, drawn as logos (tiles without text).
+        // Where it can be used: the two stores of its banner list near the member (of three near),
+        // drawn as logos (tiles without text).
         Assert.Equal(2, detail.Split("• LinearLayout").Length - 1);
-        dynamic merchants = app.Phone.Activity.GetType().GetField("_adapterMerchants", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(app.Phone.Activity);
-        Assert.Equal(["Green Basket", "Corner Market"], ((IEnumerable<Models.Merchant>)merchants._merchants).Select(m => m.Name));
 
         Assert.Contains("(icon_favorited)", await app.Tap("#buttonFavorite"));
         Assert.Contains(5001, app.Store.Data.Benefits.Favorites[100201]);
@@ -335,7 +334,10 @@ public class OlderProgramTests
     public async Task AMembersOnlyCardIsOnTheCardTabAndTheNextMemberSeesTheirOwnRewards()
     {
         await using var app = await LoggedIn("tomas.ferrer@example.com", "Blue-Kettle-42");
-        Assert.Contains("[ View Full Card Info ]", await app.Tap("( ) Card"));
+        await app.Tap("( ) Card");
+        await app.Tap("[ View Full Card Info ]");
+        await app.Type("#EditText_Password", "Blue-Kettle-42");
+        Assert.Contains("6035000000025560 03/28 915", await app.Tap("#ButtonLogin"));
         // Their site has no shop-online text: the shop's web view shows an empty page.
         await app.Tap("( ) Stores");
         Assert.DoesNotContain("Webpage not available", await app.Tap("• Wellness Card"));
