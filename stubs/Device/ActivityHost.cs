@@ -186,14 +186,17 @@ sealed class ActivityHost
 
     /// <summary>Takes the finished activities off the stack (as the main thread has time), and
     /// says whether the program has not settled yet: it was given more to do, its web views are
-    /// loading, or it is still working (for up to two seconds of an idle main thread) and nothing
-    /// waits for the user.</summary>
+    /// loading, its window takes no touches while it works, or it is still working (for up to two
+    /// seconds of an idle main thread) and nothing waits for the user.</summary>
     public bool Settling()
     {
         var finishing = stack.Where(a => a.IsFinishing).ToList();
         if (finishing.Count == 0)
         {
             if (Screen.LoadingWebViews())
+                return true;
+            // A window that takes no touches while the program works (its loader shows) waits for it.
+            if (Current?.Window.Flags.HasFlag(Android.Views.WindowManagerFlags.NotTouchable) == true && Screen.TopDialog() is null && !deviceDialogOpen())
                 return true;
             // Work that has the main thread idle for a while waits on time (a message shown for a
             // few seconds): the screen shows as it is meanwhile.
