@@ -1,7 +1,7 @@
 // Stand-in for the Android device (see README): the screen of an Android program (the older
 // version, 007) as text. It draws the activity on top, or the dialog over it: the views of its
-// layout that show (text, fields, buttons, switches, spinners, lists through their adapters, pagers
-// and tab strips through their fragments, the toolbar, web views), then the toasts and bars shown
+// layout that show (text, fields, buttons, switches, spinners, lists through their adapters, a
+// pager's current page, tab strips, the toolbar, web views), then the toasts and bars shown
 // since. What can be tapped or typed into gets a number, as on the MAUI app's screen; a view that
 // shows no text of its own is named by its id, as Android's accessibility tools name it. A tap is a
 // touch, down then up, as a finger gives it; typing takes the focus, sets the text and presses the
@@ -12,6 +12,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.RecyclerView.Widget;
+using AndroidX.ViewPager.Widget;
 using Google.Android.Material.Snackbar;
 using Google.Android.Material.Tabs;
 using AndroidDialog = Android.App.Dialog;
@@ -30,6 +31,7 @@ sealed class ViewScreen(ActivityHost host, Func<bool> deviceDialogOpen)
     static readonly FieldInfo TouchListeners = typeof(View).GetField(nameof(View.Touch), BindingFlags.Instance | BindingFlags.NonPublic);
     static readonly FieldInfo LongClickListeners = typeof(View).GetField(nameof(View.LongClick), BindingFlags.Instance | BindingFlags.NonPublic);
     static readonly MethodInfo FocusChanged = typeof(View).GetMethod("OnFocusChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+    static readonly FieldInfo PagerPages = typeof(ViewPager).GetField("pages", BindingFlags.Instance | BindingFlags.NonPublic);
     static readonly ConditionalWeakTable<Assembly, Dictionary<(string, int), string>> ResourceNames = new ConditionalWeakTable<Assembly, Dictionary<(string, int), string>>();
     static readonly ConditionalWeakTable<AndroidWebView, Tuple<string, string, WebPage>> Pages = new ConditionalWeakTable<AndroidWebView, Tuple<string, string, WebPage>>();
 
@@ -95,9 +97,20 @@ sealed class ViewScreen(ActivityHost host, Func<bool> deviceDialogOpen)
         if (view is null || view.Visibility != ViewStates.Visible)
             yield break;
         yield return view;
-        for (var i = 0; i < ((view as ViewGroup)?.ChildCount ?? 0); i++)
-            foreach (var descendant in Descendants(((ViewGroup)view).GetChildAt(i)))
+        foreach (var child in Shown(view))
+            foreach (var descendant in Descendants(child))
                 yield return descendant;
+    }
+
+    /// <summary>The children that show: of a pager, only its current page.</summary>
+    static IEnumerable<View> Shown(View view)
+    {
+        var group = view as ViewGroup;
+        var pager = view as ViewPager;
+        var current = pager is null ? null : ((Dictionary<int, Java.Lang.Object>)PagerPages.GetValue(pager)).GetValueOrDefault(pager.CurrentItem);
+        for (var i = 0; i < (group?.ChildCount ?? 0); i++)
+            if (pager is null || current != null && pager.Adapter.IsViewFromObject(group.GetChildAt(i), current))
+                yield return group.GetChildAt(i);
     }
 
     void DrawDialog(AndroidDialog dialog)
@@ -205,8 +218,8 @@ sealed class ViewScreen(ActivityHost host, Func<bool> deviceDialogOpen)
 
     void Children(View view, bool controlsOnly)
     {
-        for (var i = 0; i < ((view as ViewGroup)?.ChildCount ?? 0); i++)
-            DrawView(((ViewGroup)view).GetChildAt(i), controlsOnly);
+        foreach (var child in Shown(view))
+            DrawView(child, controlsOnly);
     }
 
     static bool Tappable(View view) => view.HasOnClickListeners || TouchListeners.GetValue(view) != null || LongClickListeners.GetValue(view) != null;

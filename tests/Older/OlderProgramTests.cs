@@ -144,8 +144,9 @@ public class OlderProgramTests
     public async Task TheTransactionHistoryAndTheBenefitScheduleListTheMembersOwn()
     {
         await using var app = await LoggedIn();
-        await app.Tap("( ) Card");
-        await app.Tap("• Over-the-Counter Health Items");
+        // Right after log-in, the Benefits tab opens its reward's card (the Account tab's page,
+        // made beside it, has loaded the cards).
+        Assert.Contains("== CardDetailActivity ==", await app.Tap("[ View Card ]"));
 
         var history = await app.Tap("[ Transaction History ]");
         Assert.Contains("Lakeside Pharmacy", history);

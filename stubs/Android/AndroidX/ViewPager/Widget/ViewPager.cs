@@ -1,7 +1,8 @@
-// Stand-in for the Android platform (see README): AndroidX's pager and its adapters. The pager shows
-// the adapter's current page as its child; moving to another page makes that page (a fragment
-// adapter adds the page's fragment to the pager), keeps the page it left while that is within the
-// offscreen limit, as Android does, and tells the page-change listeners.
+// Stand-in for the Android platform (see README): AndroidX's pager and its adapters. As Android's,
+// the pager makes and holds as its children the adapter's current page and the pages within the
+// offscreen limit on each side of it (a fragment adapter adds the page's fragment to the pager),
+// destroys those beyond it, and tells the page-change listeners when it moves; the device draws
+// only the current page.
 using Android.Runtime;
 using Android.Views;
 using AndroidX.Fragment.App;
@@ -13,8 +14,8 @@ public class ViewPager : ViewGroup
 {
     PagerAdapter adapter;
     int currentItem;
-    /// <summary>The pages made, by position: the current one and, as Android keeps them, those
-    /// within the offscreen limit of it that the pager moved from.</summary>
+    /// <summary>The pages made, by position: the current one and those within the offscreen limit
+    /// of it.</summary>
     readonly Dictionary<int, Java.Lang.Object> pages = new Dictionary<int, Java.Lang.Object>();
 
     protected ViewPager(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
@@ -58,7 +59,17 @@ public class ViewPager : ViewGroup
         set => SetCurrentItem(value, false);
     }
 
-    public virtual int OffscreenPageLimit { get; set; } = 1;
+    int offscreenPageLimit = 1;
+
+    public virtual int OffscreenPageLimit
+    {
+        get => offscreenPageLimit;
+        set
+        {
+            offscreenPageLimit = Math.Max(value, 1);
+            Populate(keepNear: true);
+        }
+    }
 
     public event EventHandler<PageSelectedEventArgs> PageSelected;
 
@@ -85,7 +96,9 @@ public class ViewPager : ViewGroup
         }
     }
 
-    /// <summary>Makes the current page anew (after the adapter changed, or the page did).</summary>
+    /// <summary>Makes the current page and those within the offscreen limit of it, first the
+    /// current one, then those before it and those after it, as Android does; all of them anew
+    /// after the adapter changed, or its pages did.</summary>
     internal void Populate(bool keepNear = false)
     {
         foreach (var page in pages.Where(page => !keepNear || Math.Abs(page.Key - currentItem) > OffscreenPageLimit).ToList())
@@ -93,13 +106,23 @@ public class ViewPager : ViewGroup
             adapter?.DestroyItem(this, -1, page.Value);
             pages.Remove(page.Key);
         }
-        RemoveAllViews();
+        if (!keepNear)
+        {
+            RemoveAllViews();
+        }
         if (adapter is null || adapter.Count == 0)
         {
             return;
         }
         currentItem = Math.Min(currentItem, adapter.Count - 1);
-        pages[currentItem] = adapter.InstantiateItem(this, currentItem);
+        var near = Enumerable.Range(1, OffscreenPageLimit);
+        foreach (var position in near.Select(i => currentItem - i).Where(i => i >= 0).Concat(near.Select(i => currentItem + i).Where(i => i < adapter.Count)).Prepend(currentItem))
+        {
+            if (!pages.ContainsKey(position))
+            {
+                pages[position] = adapter.InstantiateItem(this, position);
+            }
+        }
         adapter.FinishUpdate(this);
     }
 
