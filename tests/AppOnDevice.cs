@@ -145,8 +145,11 @@ public sealed class AppOnDevice : IAsyncDisposable
         throw new Xunit.Sdk.XunitException($"No control holds \"{text}\" on the screen:{Environment.NewLine}{Screen}");
     }
 
+    /// <summary>Lets the app's work end while its backend still answers: the app goes on after the
+    /// test in this process, where on a phone nothing of it would reach the next start.</summary>
     public async ValueTask DisposeAsync()
     {
+        await Phone.Screen();
         await Server.DisposeAsync();
     }
 }

@@ -2,6 +2,7 @@
 // the resource id and makes its views: an element names a framework view (TextView, ...) or the
 // Java name of a view class, which is the [Register] name of the managed class or, for the app's
 // own views, its namespace and name in lower case; android:id gives the view its id.
+using System.Collections.Concurrent;
 using System.Reflection;
 using System.Xml.Linq;
 using Android.Content.Res;
@@ -56,7 +57,12 @@ sealed class ResourceLayoutInflater : LayoutInflater
         return view;
     }
 
-    static Type ViewType(string name)
+    /// <summary>The view type found for each element name: each name is looked up once.</summary>
+    static readonly ConcurrentDictionary<string, Type> ViewTypes = new ConcurrentDictionary<string, Type>();
+
+    static Type ViewType(string name) => ViewTypes.TryGetValue(name, out var type) ? type : FindViewType(name) is { } found ? ViewTypes[name] = found : null;
+
+    static Type FindViewType(string name)
     {
         var types = AppDomain.CurrentDomain.GetAssemblies().Where(assembly => !assembly.IsDynamic).SelectMany(assembly =>
         {

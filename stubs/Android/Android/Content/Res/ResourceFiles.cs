@@ -2,6 +2,7 @@
 // build gives each resource its id in the app's Resource class (AndroidResources.targets) and ships
 // the resource files beside the app (res/); a resource is found by its id through that class, then
 // read from its file (a layout) or its values file (a string, an array, a colour).
+using System.Collections.Concurrent;
 using System.Reflection;
 using System.Xml.Linq;
 
@@ -11,11 +12,14 @@ static class ResourceFiles
 {
     public static readonly XNamespace AndroidNamespace = "http://schemas.android.com/apk/res/android";
 
+    /// <summary>Each loaded assembly's resource type classes, found once.</summary>
+    static readonly ConcurrentDictionary<Assembly, (Type type, string directory)[]> AssemblyGroups = new ConcurrentDictionary<Assembly, (Type type, string directory)[]>();
+
     /// <summary>The resource type classes (Layout, Id, String...) of the loaded apps' Resource classes.</summary>
     static IEnumerable<(Type type, string directory)> Groups(string typeName)
         => AppDomain.CurrentDomain.GetAssemblies()
             .Where(assembly => !assembly.IsDynamic && !string.IsNullOrEmpty(assembly.Location))
-            .SelectMany(assembly =>
+            .SelectMany(assembly => AssemblyGroups.GetOrAdd(assembly, _ =>
             {
                 Type[] types;
                 try
@@ -26,10 +30,10 @@ static class ResourceFiles
                 {
                     types = e.Types.Where(type => type != null).ToArray();
                 }
-                return types.Where(type => type.IsNested && type.Name == typeName && type.DeclaringType.Name is "Resource" or "ResourceConstant")
-                    .Select(type => (type, Path.Combine(Path.GetDirectoryName(assembly.Location), "res")));
-            })
-            .Where(group => Directory.Exists(group.Item2));
+                return types.Where(type => type.IsNested && type.DeclaringType.Name is "Resource" or "ResourceConstant")
+                    .Select(type => (type, Path.Combine(Path.GetDirectoryName(assembly.Location), "res"))).ToArray();
+            }))
+            .Where(group => group.type.Name == typeName && Directory.Exists(group.directory));
 
     /// <summary>The name and the res folder of the resource with that id, or nulls.</summary>
     public static (string name, string directory) Find(string typeName, int id)
