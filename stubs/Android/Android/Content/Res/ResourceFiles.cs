@@ -12,7 +12,8 @@ static class ResourceFiles
 {
     public static readonly XNamespace AndroidNamespace = "http://schemas.android.com/apk/res/android";
 
-    /// <summary>Each loaded assembly's resource type classes, found once.</summary>
+    /// <summary>Each loaded assembly's resource type classes, found once (none for an assembly
+    /// shipped without a res folder).</summary>
     static readonly ConcurrentDictionary<Assembly, (Type type, string directory)[]> AssemblyGroups = new ConcurrentDictionary<Assembly, (Type type, string directory)[]>();
 
     /// <summary>The resource type classes (Layout, Id, String...) of the loaded apps' Resource classes.</summary>
@@ -21,6 +22,11 @@ static class ResourceFiles
             .Where(assembly => !assembly.IsDynamic && !string.IsNullOrEmpty(assembly.Location))
             .SelectMany(assembly => AssemblyGroups.GetOrAdd(assembly, _ =>
             {
+                var directory = Path.Combine(Path.GetDirectoryName(assembly.Location), "res");
+                if (!Directory.Exists(directory))
+                {
+                    return [];
+                }
                 Type[] types;
                 try
                 {
@@ -31,9 +37,9 @@ static class ResourceFiles
                     types = e.Types.Where(type => type != null).ToArray();
                 }
                 return types.Where(type => type.IsNested && type.DeclaringType.Name is "Resource" or "ResourceConstant")
-                    .Select(type => (type, Path.Combine(Path.GetDirectoryName(assembly.Location), "res"))).ToArray();
+                    .Select(type => (type, directory)).ToArray();
             }))
-            .Where(group => group.type.Name == typeName && Directory.Exists(group.directory));
+            .Where(group => group.type.Name == typeName);
 
     /// <summary>The name and the res folder of the resource with that id, or nulls.</summary>
     public static (string name, string directory) Find(string typeName, int id)
