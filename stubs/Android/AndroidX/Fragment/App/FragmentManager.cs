@@ -2,7 +2,8 @@
 // switches a screen's fragments with. It keeps the fragments added to its host, in the containers
 // named by id, and brings each to its host's state (a destroyed host's fragments, and theirs, are
 // destroyed and detached); transactions run on the main thread after what is queued there, or at
-// once when the app executes the pending ones.
+// once when the app executes the pending ones. A transaction run at once (CommitNow) off the main
+// thread the manager was made on is refused, as Android refuses it, and changes nothing.
 using Android.Runtime;
 using Android.Views;
 
@@ -23,6 +24,7 @@ public class FragmentManager : Java.Lang.Object
     readonly Func<View> root;
     readonly List<Fragment> fragments = new List<Fragment>();
     readonly List<FragmentTransaction> pending = new List<FragmentTransaction>();
+    readonly SynchronizationContext mainThread = SynchronizationContext.Current;
     State state = State.Created;
 
     internal FragmentManager(Func<FragmentActivity> host, Func<View> root)
@@ -54,6 +56,14 @@ public class FragmentManager : Java.Lang.Object
         else
         {
             ExecutePendingTransactions();
+        }
+    }
+
+    internal void CheckMainThread()
+    {
+        if (mainThread != null && SynchronizationContext.Current != mainThread)
+        {
+            throw new Java.Lang.IllegalStateException("Must be called from main thread of fragment host");
         }
     }
 
@@ -218,7 +228,11 @@ public class FragmentTransaction : Java.Lang.Object
 
     public virtual int CommitAllowingStateLoss() => Commit();
 
-    public virtual void CommitNow() => Run();
+    public virtual void CommitNow()
+    {
+        manager.CheckMainThread();
+        Run();
+    }
 
     internal void Run() => operations.ForEach(operation => operation());
 }

@@ -1,6 +1,8 @@
 // Stand-in for the Android platform (see README): a pager adapter whose pages are fragments: the
 // page shown is the fragment GetItem makes, added to the pager through the fragment manager, and a
-// page left is removed. While a page is kept, its position gives back the same fragment.
+// page left is removed. While a page is kept, its position gives back the same fragment. A page's
+// fragment is kept, or forgotten, once the manager has added or removed it, so a refused change
+// leaves the pages as they were.
 using Android.Runtime;
 using Android.Views;
 using AndroidX.ViewPager.Widget;
@@ -29,12 +31,13 @@ public abstract class FragmentStatePagerAdapter : PagerAdapter
     {
         if (!pages.TryGetValue(position, out var fragment))
         {
-            fragment = pages[position] = GetItem(position);
+            fragment = GetItem(position);
         }
         if (!fragmentManager.Fragments.Contains(fragment))
         {
             fragmentManager.BeginTransaction().Add(container.Id, fragment).CommitNow();
         }
+        pages[position] = fragment;
         if (fragment.View != null && fragment.View.Parent is null)
         {
             container.AddView(fragment.View);
@@ -46,6 +49,7 @@ public abstract class FragmentStatePagerAdapter : PagerAdapter
     {
         if (@object is Fragment fragment)
         {
+            fragmentManager.BeginTransaction().Remove(fragment).CommitNow();
             foreach (var page in pages.Where(page => page.Value == fragment).ToList())
             {
                 pages.Remove(page.Key);
@@ -54,7 +58,6 @@ public abstract class FragmentStatePagerAdapter : PagerAdapter
             {
                 container.RemoveView(fragment.View);
             }
-            fragmentManager.BeginTransaction().Remove(fragment).CommitNow();
         }
     }
 
