@@ -54,10 +54,6 @@ public abstract class FragmentStatePagerAdapter : PagerAdapter
             {
                 pages.Remove(page.Key);
             }
-            if (fragment.View != null)
-            {
-                container.RemoveView(fragment.View);
-            }
         }
     }
 
