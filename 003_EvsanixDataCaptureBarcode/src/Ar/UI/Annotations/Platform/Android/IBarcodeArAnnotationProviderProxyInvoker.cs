@@ -44,10 +44,16 @@ namespace Evsanix.DataCapture.Barcode.Ar.UI.Annotations.Platform.Android
         public IBarcodeArAnnotationProviderProxyInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
         /// <summary>
-        /// Holds the marshaling delegate once it is created; it stays null until something assigns
-        /// it.
+        /// Holds the marshaling delegate once the handler below has created it.
         /// </summary>
         static global::System.Delegate cb_annotationForBarcode_AnnotationForBarcode_Landroid_content_Context_Lcom_evsanix_datacapture_barcode_data_Barcode_Lcom_evsanix_datacapture_barcode_ar_ui_annotations_BarcodeArAnnotationProvider_Callback__V;
+
+        static global::System.Delegate GetAnnotationForBarcode_Landroid_content_Context_Lcom_evsanix_datacapture_barcode_data_Barcode_Lcom_evsanix_datacapture_barcode_ar_ui_annotations_BarcodeArAnnotationProvider_Callback_Handler ()
+        {
+            if (cb_annotationForBarcode_AnnotationForBarcode_Landroid_content_Context_Lcom_evsanix_datacapture_barcode_data_Barcode_Lcom_evsanix_datacapture_barcode_ar_ui_annotations_BarcodeArAnnotationProvider_Callback__V == null)
+                cb_annotationForBarcode_AnnotationForBarcode_Landroid_content_Context_Lcom_evsanix_datacapture_barcode_data_Barcode_Lcom_evsanix_datacapture_barcode_ar_ui_annotations_BarcodeArAnnotationProvider_Callback__V = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLLL_V) n_AnnotationForBarcode_Landroid_content_Context_Lcom_evsanix_datacapture_barcode_data_Barcode_Lcom_evsanix_datacapture_barcode_ar_ui_annotations_BarcodeArAnnotationProvider_Callback_);
+            return cb_annotationForBarcode_AnnotationForBarcode_Landroid_content_Context_Lcom_evsanix_datacapture_barcode_data_Barcode_Lcom_evsanix_datacapture_barcode_ar_ui_annotations_BarcodeArAnnotationProvider_Callback__V;
+        }
 #pragma warning disable 0169
         /// <summary>
         /// Entry point Java calls into. Every handle is wrapped with DoNotTransfer because the
