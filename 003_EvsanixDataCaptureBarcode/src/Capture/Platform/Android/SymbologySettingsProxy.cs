@@ -140,7 +140,7 @@ namespace Evsanix.DataCapture.Barcode.Capture.Platform.Android
             [global::Android.Runtime.Register ("getChecksums", "()Ljava/util/EnumSet;", "")]
             get {
                 const string __id = "getChecksums.()Ljava/util/EnumSet;";
-                return global::Java.Lang.Object.GetObject<global::Java.Util.EnumSet> (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+                return global::Java.Lang.Object.GetObject<global::Java.Util.EnumSet> (_members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
             }
 
             [global::Android.Runtime.Register ("setChecksums", "(Ljava/util/EnumSet;)V", "")]
@@ -151,7 +151,7 @@ namespace Evsanix.DataCapture.Barcode.Capture.Platform.Android
                     // A null EnumSet is passed to Java as a null reference rather than failing
                     // here.
                     __args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
-                    _members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+                    _members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);
                 } finally {
                     global::System.GC.KeepAlive (value);
                 }
