@@ -84,7 +84,11 @@ namespace Evsanix.DataCapture.Barcode.Check.UI.Annotations.Platform.Android
       }
     }
 
-    public global::Android.Graphics.Color TextColor { get; set; }
+    public global::Android.Graphics.Color TextColor
+    {
+      get => new global::Android.Graphics.Color(TextColorProxy);
+      set => TextColorProxy = value.ToArgb();
+    }
     
     public BarcodeCheckAnnotationTrigger AnnotationTrigger
     {
