@@ -130,9 +130,9 @@ namespace Evsanix.DataCapture.Barcode.Count.Capture.Map.Platform.Android
         {
             JniArgumentValue* args = stackalloc JniArgumentValue[1];
             args[0] = new JniArgumentValue(index);
-            // A nonvirtual call runs the method as declared on BarcodeSpatialGrid itself, not an
-            // override.
-            var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod("column.(I)Ljava/util/List;", this, args);
+            // An abstract call dispatches virtually, so the implementation of the Java object's
+            // actual class runs.
+            var result = _members.InstanceMethods.InvokeAbstractObjectMethod("column.(I)Ljava/util/List;", this, args);
             // TransferLocalRef hands the returned local reference to the list wrapper, which
             // releases it. Do not delete it here as well.
             return JavaList<BarcodeSpatialGridElementProxy>.FromJniHandle(result.Handle, JniHandleOwnership.TransferLocalRef);
@@ -176,7 +176,7 @@ namespace Evsanix.DataCapture.Barcode.Count.Capture.Map.Platform.Android
         {
             JniArgumentValue* args = stackalloc JniArgumentValue[1];
             args[0] = new JniArgumentValue(index);
-            var result = _members.InstanceMethods.InvokeNonvirtualObjectMethod("row.(I)Ljava/util/List;", this, args);
+            var result = _members.InstanceMethods.InvokeAbstractObjectMethod("row.(I)Ljava/util/List;", this, args);
             return JavaList<BarcodeSpatialGridElementProxy>.FromJniHandle(result.Handle, JniHandleOwnership.TransferLocalRef);
         }
 
