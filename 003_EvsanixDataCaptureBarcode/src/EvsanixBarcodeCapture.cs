@@ -1741,6 +1741,7 @@ public static class EvsanixBarcodeCapture
         AddBarcodeArInfoAnnotationBodyComponent();
         AddBarcodeArInfoAnnotationFooter();
         AddBarcodeArInfoAnnotationHeader();
+        AddBarcodeArPopoverAnnotation();
         AddBarcodeArPopoverAnnotationButton();
         AddBarcodeArRectangleHighlight();
         AddBarcodeArResponsiveAnnotation();
