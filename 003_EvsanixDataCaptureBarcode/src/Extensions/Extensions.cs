@@ -207,7 +207,8 @@ namespace Evsanix.DataCapture.Barcode.Extensions
         flags.Add(Data.Platform.Android.Checksum.Mod16);
       }
       // java.util.EnumSet.of has fixed-arity overloads, so the list count picks which one is
-      // called. Each of the counts one to five below calls the overload of that size.
+      // called. Each of the counts one to five below calls the overload of that size; a longer
+      // list is added to an empty set one flag at a time.
       if (flags.Count == 1)
       {
         return EnumSet.Of(flags[0]);
@@ -227,6 +228,15 @@ namespace Evsanix.DataCapture.Barcode.Extensions
       if (flags.Count == 5)
       {
         return EnumSet.Of(flags[0], flags[1], flags[2], flags[3], flags[4]);
+      }
+      if (flags.Count > 5)
+      {
+        var set = EnumSet.NoneOf(Java.Lang.Class.FromType(typeof(Data.Platform.Android.Checksum)));
+        foreach (var flag in flags)
+        {
+          set.Add(flag);
+        }
+        return set;
       }
       // An empty list has no element for EnumSet to infer its type from. NoneOf is therefore given
       // the Checksum class explicitly, and a value of 0 becomes an empty set of the right type.
