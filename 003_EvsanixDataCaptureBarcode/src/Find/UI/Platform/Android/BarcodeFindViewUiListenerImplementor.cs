@@ -35,6 +35,10 @@ namespace Evsanix.DataCapture.Barcode.Find.UI.Platform.Android
 
         static System.Collections.Generic.ICollection<BarcodeFindItem> GetFindItems(System.Collections.Generic.ICollection<BarcodeFindItemProxy> foundItemsProxy)
         {
+            if (foundItemsProxy == null)
+            {
+                return new System.Collections.Generic.HashSet<BarcodeFindItem>();
+            }
             // Reuses the public item that already owns a proxy so handlers see the same instances
             // they created; ToHashSet drops duplicates.
             return foundItemsProxy.Select(proxy => proxy.HasOwner ? proxy.Owner : new BarcodeFindItem(proxy)).ToHashSet();
