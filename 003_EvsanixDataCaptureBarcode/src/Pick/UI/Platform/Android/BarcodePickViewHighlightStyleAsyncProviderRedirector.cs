@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using Android.Runtime;
 using Java.Interop;
 using Evsanix.DataCapture.Barcode.Pick.UI;
@@ -25,14 +26,18 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
             BarcodePickViewHighlightStyleAsyncCallbackProxy callbackProxy)
         {
             var request = new BarcodePickViewHighlightStyleRequest(requestProxy);
-            // .Result blocks this thread until the task completes, and a faulted task rethrows
-            // wrapped in AggregateException.
+            // The callback is invoked once the task completes, without blocking this thread; a
+            // faulted or cancelled task reaches the callback as null.
             var resultTask = provider.StyleForRequestAsync(request);
 
             // A null result, or one whose implementation is not a response proxy, reaches the
             // callback as null.
-            var responseProxy = resultTask.Result?.Implementation as BarcodePickViewHighlightStyleResponseProxy;
-            callbackProxy.OnDataProxy(responseProxy);
+            resultTask.ContinueWith(t =>
+            {
+                var result = t.Status == TaskStatus.RanToCompletion ? t.Result : null;
+                var responseProxy = result?.Implementation as BarcodePickViewHighlightStyleResponseProxy;
+                callbackProxy.OnDataProxy(responseProxy);
+            }, TaskScheduler.Default);
         }
     }
 }
