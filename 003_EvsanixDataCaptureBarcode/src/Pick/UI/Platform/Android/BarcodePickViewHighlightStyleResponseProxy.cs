@@ -118,7 +118,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
                 new BarcodePickViewHighlightStyleResponseProxy(
                     brush?.Implementation as BrushProxy,
                     selectedBrush?.Implementation as BrushProxy,
-                    (EvsanixIconProxy)icon.Implementation,
+                    icon?.Implementation as EvsanixIconProxy,
                     selectedIcon?.Implementation as EvsanixIconProxy,
                     statusIconStyle?.Implementation as BarcodePickStatusIconStyleProxy);
 
@@ -128,7 +128,7 @@ namespace Evsanix.DataCapture.Barcode.Pick.UI.Platform.Android
             BarcodePickStatusIconStyle statusIconStyle) =>
                 new BarcodePickViewHighlightStyleResponseProxy(
                     brush?.Implementation as BrushProxy,
-                    (EvsanixIconProxy)icon.Implementation,
+                    icon?.Implementation as EvsanixIconProxy,
                     statusIconStyle?.Implementation as BarcodePickStatusIconStyleProxy);
 
         internal static IntPtr class_ref => _members.JniPeerType.PeerReference.Handle;
