@@ -406,7 +406,7 @@ namespace Evsanix.DataCapture.Barcode.Selection.Capture.Platform.Android
             get
             {
                 // The feedback wrapper is created once from the Java feedback and cached. Later
-                // reads return the same instance.
+                // reads return the cached instance, which the setter replaces.
                 if (feedback == null)
                 {
                     feedback = new BarcodeSelectionFeedback(FeedbackProxy);
@@ -419,6 +419,7 @@ namespace Evsanix.DataCapture.Barcode.Selection.Capture.Platform.Android
                 // value.Implementation must be a BarcodeSelectionFeedbackProxy. A null value
                 // throws a NullReferenceException here before any JNI call is made.
                 FeedbackProxy = (BarcodeSelectionFeedbackProxy)value.Implementation;
+                feedback = value;
             }
         }
 
