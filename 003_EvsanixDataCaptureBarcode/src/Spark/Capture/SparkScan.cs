@@ -120,8 +120,8 @@ namespace Evsanix.DataCapture.Barcode.Spark.Capture
         // </summary>
         public event EventHandler<SparkScanEventArgs> SessionUpdated
         {
-            add => Implementation.BarcodeScanned += value;
-            remove => Implementation.BarcodeScanned -= value;
+            add => Implementation.SessionUpdated += value;
+            remove => Implementation.SessionUpdated -= value;
         }
     }
 }
