@@ -36,9 +36,10 @@ namespace Evsanix.DataCapture.Core.Capture.Platform.Android
         public EventHandler<ModeChangedEventArgs>? OnModeAddedHandler;
         public void OnModeAdded(DataCaptureContextProxy dataCaptureContext, IDataCaptureModeProxy mode)
         {
-            // The managed mode is read from the context's added-mode collection without removing
-            // it; if that collection is empty, the event is skipped.
-            if (dataCaptureContext.AddedModes.TryPeek(out var addedMode))
+            // The managed mode is the one in the context's added-mode collection whose proxy is the
+            // reported native mode; if none is, the event is skipped.
+            var addedMode = dataCaptureContext.AddedModes.FirstOrDefault(m => m.GetProxy() == mode);
+            if (addedMode != null)
             {
                 OnModeAddedHandler?.Invoke(
                     sender, new ModeChangedEventArgs(sender, addedMode));
@@ -49,9 +50,10 @@ namespace Evsanix.DataCapture.Core.Capture.Platform.Android
         public void OnModeRemoved(DataCaptureContextProxy dataCaptureContext,
             IDataCaptureModeProxy mode)
         {
-            // The removed mode is read from the context's own collection in the same way; if
-            // nothing is recorded, no event is raised.
-            if (dataCaptureContext.RemovedModes.TryPeek(out var removedMode))
+            // The removed mode is found in the context's own collection in the same way; if
+            // nothing matches, no event is raised.
+            var removedMode = dataCaptureContext.RemovedModes.FirstOrDefault(m => m.GetProxy() == mode);
+            if (removedMode != null)
             {
                 OnModeRemovedHandler?.Invoke(
                     sender, new ModeChangedEventArgs(sender, removedMode));
