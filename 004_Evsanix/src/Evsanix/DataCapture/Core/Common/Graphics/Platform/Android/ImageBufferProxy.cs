@@ -69,7 +69,7 @@ namespace Evsanix.DataCapture.Core.Common.Graphics.Platform.Android {
 		}
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.evsanix.datacapture.core.common.graphic']/class[@name='ImageBuffer']/constructor[@name='ImageBuffer' and count(parameter)=3 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='java.util.List&lt;com.evsanix.datacapture.core.common.graphic.ImagePlane&gt;']]"
-		[global::Android.Runtime.Register (".ctor", "(IILjava/util/ArrayList;)V", "")]
+		[global::Android.Runtime.Register (".ctor", "(IILjava/util/List;)V", "")]
 		public unsafe ImageBufferProxy (int width, int height, global::System.Collections.Generic.IList<Evsanix.DataCapture.Core.Common.Graphics.Platform.Android.ImagePlaneProxy>? planes)
 			: base (
 				IntPtr.Zero,
@@ -88,13 +88,13 @@ namespace Evsanix.DataCapture.Core.Common.Graphics.Platform.Android {
 				__args [0] = new JniArgumentValue (width);
 				__args [1] = new JniArgumentValue (height);
 				__args [2] = new JniArgumentValue (native_planes);
-				// The JNI signature names ArrayList, so the planes always arrive on the Java side
-				// as an ArrayList, whatever IList the caller passed in.
-				var __r = _members.InstanceMethods.StartCreateInstance ("(IILjava/util/ArrayList;)V", ((object) this).GetType (), __args);
+				// The JNI signature names List; the planes arrive on the Java side as the Java list
+				// built above, whatever IList the caller passed in.
+				var __r = _members.InstanceMethods.StartCreateInstance ("(IILjava/util/List;)V", ((object) this).GetType (), __args);
 				// The handle has to be bound before FinishCreateInstance so the Java constructor
 				// and the managed peer refer to one object.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("(IILjava/util/ArrayList;)V", this, __args);
+				_members.InstanceMethods.FinishCreateInstance ("(IILjava/util/List;)V", this, __args);
 			} finally {
 				// Only the temporary local reference is released; the Java object holds its own
 				// reference to the list it was given.
