@@ -167,7 +167,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android {
 
     public void AddTorchListener(ITorchListener? listener) {
       ITorchListenerProxy? torchProxy = null;
-      // Unlike AddListener, Java is called only the first time a given listener is added.
+      // Unlike AddListener, Java is called only when the listener is not already registered.
       if (listener != null && !torchListeners.TryGetValue(listener, out torchProxy)) {
         torchProxy = new TorchListenerRedirector(listener);
         torchListeners[listener] = torchProxy;
@@ -178,6 +178,7 @@ namespace Evsanix.DataCapture.Core.Source.Platform.Android {
     public void RemoveTorchListener(ITorchListener? listener) {
       if (listener != null && torchListeners.TryGetValue(listener, out var torchProxy)) {
         RemoveTorchListenerProxy(torchProxy);
+        torchListeners.Remove(listener);
       }
     }
 
