@@ -422,7 +422,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android
             }
         }
 
-        [Register("SetHeightAndAspectRatioProxy", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "")]
+        [Register("setHeightAndAspectRatio", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "")]
         public unsafe void SetHeightAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy? height, float widthToHeightAspect)
         {
             try
@@ -432,7 +432,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android
                 // with it.
                 __args[0] = new JniArgumentValue((height == null) ? IntPtr.Zero : ((global::Android.Runtime.IJavaObject)height).Handle);
                 __args[1] = new JniArgumentValue(widthToHeightAspect);
-                _members.InstanceMethods.InvokeAbstractVoidMethod("SetHeightAndAspectRatioProxy.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", this, __args);
+                _members.InstanceMethods.InvokeAbstractVoidMethod("setHeightAndAspectRatio.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", this, __args);
             }
             finally
             {
@@ -470,7 +470,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android
             }
         }
 
-        [Register("SetWidthAndAspectRatioProxy", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "")]
+        [Register("setWidthAndAspectRatio", "(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", "")]
         public unsafe void SetWidthAndAspectRatioProxy(global::Evsanix.DataCapture.Core.Common.Geometry.Platform.Android.FloatWithUnitProxy? width, float heightToWidthAspect)
         {
             try
@@ -478,7 +478,7 @@ namespace Evsanix.DataCapture.Core.UI.Viewfinder.Platform.Android
                 JniArgumentValue* __args = stackalloc JniArgumentValue[2];
                 __args[0] = new JniArgumentValue((width == null) ? IntPtr.Zero : ((global::Android.Runtime.IJavaObject)width).Handle);
                 __args[1] = new JniArgumentValue(heightToWidthAspect);
-                _members.InstanceMethods.InvokeAbstractVoidMethod("SetWidthAndAspectRatioProxy.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", this, __args);
+                _members.InstanceMethods.InvokeAbstractVoidMethod("setWidthAndAspectRatio.(Lcom/evsanix/datacapture/core/common/geometry/FloatWithUnit;F)V", this, __args);
             }
             finally
             {
