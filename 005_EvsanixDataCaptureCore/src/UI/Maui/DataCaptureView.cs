@@ -102,6 +102,8 @@ public class DataCaptureView : View
             ReplayPendingCommands();
         }
 
+        AttachSizeChanged();
+
         // Fire event outside of lock to avoid deadlocks
         HandlerReady?.Invoke(this, EventArgs.Empty);
     }
@@ -112,6 +114,12 @@ public class DataCaptureView : View
         using (commandLock.EnterScope())
         {
             isHandlerReady = false;
+        }
+
+        if (sizeChangedSource != null)
+        {
+            sizeChangedSource.SizeChanged -= OnPlatformSizeChanged;
+            sizeChangedSource = null;
         }
     }
 
@@ -248,26 +256,49 @@ public class DataCaptureView : View
         set => SetValue(ZoomGestureProperty, value);
     }
 
+    private EventHandler<DataCaptureViewEventArgs>? sizeChanged;
+    private DataCaptureViewMauiWrapper? sizeChangedSource;
+
     /// <summary>
-    /// Subscribes straight to the native view; adding before the handler exists is silently
-    /// dropped, and is not queued like commands.
+    /// Subscribers are kept on this view and forwarded from the native view whenever the handler
+    /// is ready, so adding before the handler exists is kept.
     /// </summary>
     public event EventHandler<DataCaptureViewEventArgs> SizeChanged
     {
         add
         {
-            if (Handler?.PlatformView is DataCaptureViewMauiWrapper platformView)
-            {
-                platformView.SizeChanged += value;
-            }
+            sizeChanged += value;
+            AttachSizeChanged();
         }
         remove
         {
-            if (Handler?.PlatformView is DataCaptureViewMauiWrapper platformView)
-            {
-                platformView.SizeChanged -= value;
-            }
+            sizeChanged -= value;
         }
+    }
+
+    private void AttachSizeChanged()
+    {
+        var platformView = Handler?.PlatformView as DataCaptureViewMauiWrapper;
+        if (ReferenceEquals(platformView, sizeChangedSource))
+        {
+            return;
+        }
+
+        if (sizeChangedSource != null)
+        {
+            sizeChangedSource.SizeChanged -= OnPlatformSizeChanged;
+        }
+
+        sizeChangedSource = platformView;
+        if (platformView != null)
+        {
+            platformView.SizeChanged += OnPlatformSizeChanged;
+        }
+    }
+
+    private void OnPlatformSizeChanged(object? sender, DataCaptureViewEventArgs e)
+    {
+        sizeChanged?.Invoke(sender, e);
     }
 
     /// <summary>
