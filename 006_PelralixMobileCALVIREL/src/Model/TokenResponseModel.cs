@@ -85,7 +85,7 @@ namespace Pelralix.Mobile.CALVIREL.Model
         {
             get
             {
-                var d = JsonConvert.DeserializeObject<ExtraData>(Data, new JsonSerializerSettings
+                var d = JsonConvert.DeserializeObject<ExtraData>(Data ?? "null", new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore,
@@ -100,7 +100,7 @@ namespace Pelralix.Mobile.CALVIREL.Model
         {
             get
             {
-                var d = JsonConvert.DeserializeObject<ExtraData>(Data, new JsonSerializerSettings
+                var d = JsonConvert.DeserializeObject<ExtraData>(Data ?? "null", new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore,
@@ -114,7 +114,7 @@ namespace Pelralix.Mobile.CALVIREL.Model
         {
             get
             {
-                var d = JsonConvert.DeserializeObject<ExtraData>(Data, new JsonSerializerSettings
+                var d = JsonConvert.DeserializeObject<ExtraData>(Data ?? "null", new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore,
@@ -129,7 +129,7 @@ namespace Pelralix.Mobile.CALVIREL.Model
         {
             get
             {
-                var d = JsonConvert.DeserializeObject<ExtraData>(Data, new JsonSerializerSettings
+                var d = JsonConvert.DeserializeObject<ExtraData>(Data ?? "null", new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore,
@@ -144,7 +144,7 @@ namespace Pelralix.Mobile.CALVIREL.Model
         {
             get
             {
-                var d = JsonConvert.DeserializeObject<ExtraData>(Data, new JsonSerializerSettings
+                var d = JsonConvert.DeserializeObject<ExtraData>(Data ?? "null", new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore,
@@ -159,7 +159,7 @@ namespace Pelralix.Mobile.CALVIREL.Model
         {
             get
             {
-                var d = JsonConvert.DeserializeObject<ExtraData>(Data, new JsonSerializerSettings
+                var d = JsonConvert.DeserializeObject<ExtraData>(Data ?? "null", new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore,
