@@ -58,9 +58,15 @@ namespace Pelralix.Mobile.CALVIREL.Models.Benefit
             {
                 NetworkService.Current.GetCards(token).ContinueWith(t =>
                 {
-                    // t.Result throws if the fetch faulted or was cancelled, and then neither the
-                    // cache nor Updated changes.
-                    _cards = t.Result?.OrderBy(o => o.IsVisa).ToList();
+                    // If the fetch faulted or was cancelled, the cache is kept and Updated still fires.
+                    if (t.Status == TaskStatus.RanToCompletion)
+                    {
+                        _cards = t.Result?.OrderBy(o => o.IsVisa).ToList();
+                    }
+                    else
+                    {
+                        Console.WriteLine("Card fetch failed: " + (t.Exception?.GetBaseException().Message ?? "cancelled"));
+                    }
                     // Raised after each fetch, even when the result was null and Count is 0.
                     InvokeUpateEvent(null, new CardCollectionUpdatedEventArgs(Count));
                 });
