@@ -342,7 +342,9 @@ namespace Pelralix.Mobile.CALVIREL
             {
                 var benefits = await NetworkService.Current.GetHSBenefits(tokenSource?.Token ?? CancellationToken.None).ConfigureAwait(false);
                 
-                UpdateBenefits(benefits, forceReload);
+                _benefits = benefits?.ToArray();
+                IsLoaded = _benefits != null;
+                OnUpdated(true, forceReload);
             }
             else
             {
