@@ -87,8 +87,8 @@ namespace Pelralix.Mobile.CALVIREL.Services
 
         public static async Task SetAuthorization()
         {
-            // The continuation is an async lambda, so this await finishes before the store options
-            // call completes. IsCompleted is also true for faulted tasks, so reading Result there
+            // The continuation is an async lambda, so its task is unwrapped and this await also waits
+            // for the store options call. IsCompleted is also true for faulted tasks, so reading Result there
             // would throw.
             await NetworkService.Current.HasSettingsAsync().ContinueWith(async (hasSettings) =>
             {
@@ -97,7 +97,7 @@ namespace Pelralix.Mobile.CALVIREL.Services
                     var storeVerify = await NetworkService.Current.GetStoreOptions();
                     AuthorizationService.SetAuthorization(hasSettings.Result, storeVerify);
                 }
-            });
+            }).Unwrap();
         }
 
         public static Task SignOutAsync(SignOutReason reason = SignOutReason.Default)
