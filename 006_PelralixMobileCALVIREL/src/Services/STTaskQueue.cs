@@ -49,6 +49,7 @@ namespace Pelralix.Mobile.CALVIREL.Services
                 }
 
                 var t = new STCancellableTask(task, cancellationTokenSource);
+                task.ContinueWith(_ => GC.KeepAlive(t), TaskContinuationOptions.ExecuteSynchronously);
 
                 Add(t, Id);
                 _lastTask = new WeakReference<STCancellableTask>(t);
@@ -74,6 +75,7 @@ namespace Pelralix.Mobile.CALVIREL.Services
                 }
 
                 var t = new STCancellableTask(task, cancellationTokenSource);
+                task.ContinueWith(_ => GC.KeepAlive(t), TaskContinuationOptions.ExecuteSynchronously);
 
                 Add(t, Id);
                 _lastTask = new WeakReference<STCancellableTask>(t);
@@ -97,6 +99,7 @@ namespace Pelralix.Mobile.CALVIREL.Services
                 }
 
                 var t = new STCancellableTask(task, cancellationTokenSource);
+                task.ContinueWith(_ => GC.KeepAlive(t), TaskContinuationOptions.ExecuteSynchronously);
 
                 Add(t, Id);
                 _lastTask = new WeakReference<STCancellableTask>(t);
