@@ -121,11 +121,15 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Adapters
             _textViewBrand.Text = benefit.Brand;
             _textViewName.Text = benefit.ProductName; //ProductName
 
-            // With no URL, no image is loaded at all, so a recycled row can go on showing the
-            // previous benefit's image.
+            // With no URL, any pending load is cancelled and the generic image is shown instead.
             if (!string.IsNullOrEmpty(benefit.ImageUrl))
             {
                 Picasso.Get().Load(benefit.ImageUrl).Placeholder(Resource.Drawable.calvirel_generic_offer).Error(Resource.Drawable.calvirel_generic_offer).Into(_imageViewOffer);
+            }
+            else
+            {
+                Picasso.Get().CancelRequest(_imageViewOffer);
+                _imageViewOffer.SetImageResource(Resource.Drawable.calvirel_generic_offer);
             }
 
             _textViewAvailability.Text = benefit.AvailableAtValue;

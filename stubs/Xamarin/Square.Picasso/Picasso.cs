@@ -1,6 +1,7 @@
 // Stand-in for the Square.Picasso package (see README): loads an image into an image view. A
 // resource loads at once; an address shows the placeholder while it is fetched, then the image at
-// that address, or the error image (and the listener hears) when the fetch fails.
+// that address, or the error image (and the listener hears) when the fetch fails, unless the view's
+// request was cancelled or a later load into the view took its place.
 using Android.Content;
 using Android.Widget;
 using Java.Util.Concurrent;
@@ -13,6 +14,7 @@ public class Picasso : Java.Lang.Object
     static readonly HttpClient client = new HttpClient();
 
     readonly IListener listener;
+    readonly Dictionary<ImageView, RequestCreator> requests = new Dictionary<ImageView, RequestCreator>();
 
     Picasso(IListener listener)
     {
@@ -39,6 +41,33 @@ public class Picasso : Java.Lang.Object
     public RequestCreator Load(Android.Net.Uri uri) => new RequestCreator(this, uri, 0);
 
     public RequestCreator Load(int resourceId) => new RequestCreator(this, null, resourceId);
+
+    /// <summary>A load into the view that has not finished no longer sets its image.</summary>
+    public void CancelRequest(ImageView view)
+    {
+        lock (requests)
+        {
+            requests.Remove(view);
+        }
+    }
+
+    /// <summary>The request becomes the view's pending load, in place of any earlier one.</summary>
+    internal void Begin(ImageView view, RequestCreator request)
+    {
+        lock (requests)
+        {
+            requests[view] = request;
+        }
+    }
+
+    /// <summary>Whether the request is still the view's pending load; it no longer is afterwards.</summary>
+    internal bool Finish(ImageView view, RequestCreator request)
+    {
+        lock (requests)
+        {
+            return requests.TryGetValue(view, out var pending) && pending == request && requests.Remove(view);
+        }
+    }
 
     internal async Task<bool> Fetch(Android.Net.Uri uri)
     {
@@ -111,6 +140,7 @@ public class RequestCreator
 
     public async void Into(ImageView target)
     {
+        picasso.CancelRequest(target);
         if (resourceId != 0)
         {
             target.SetImageResource(resourceId);
@@ -122,9 +152,14 @@ public class RequestCreator
             return;
         }
         target.SetImageResource(placeholder);
+        picasso.Begin(target, this);
         var loaded = await picasso.Fetch(uri);
         target.Post(() =>
         {
+            if (!picasso.Finish(target, this))
+            {
+                return;
+            }
             if (loaded)
             {
                 target.SetImageURI(uri);
