@@ -47,6 +47,8 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Adapters
                 return;
             }
 
+            this.ItemView.Visibility = Android.Views.ViewStates.Visible;
+
             // The background is set on every bind, and the optional tint below applies to this
             // drawable.
             this.ItemView.Background = _context.GetDrawable(Resource.Drawable.button_light_gray_large_squared_border);
