@@ -91,6 +91,11 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Adapters
             {
                 Picasso.Get().Load(reward.ImageUrl).Placeholder(Resource.Drawable.calvirel_generic_offer).Error(Resource.Drawable.calvirel_generic_offer).Into(_imageViewRewardBackground);
             }
+            else
+            {
+                Picasso.Get().CancelRequest(_imageViewRewardBackground);
+                _imageViewRewardBackground.SetImageDrawable(null);
+            }
             // Color.ParseColor throws on a string it cannot parse, so BackgroundColor must be a
             // valid colour string. When it is empty the previous colour stays on the recycled
             // card.
