@@ -180,6 +180,13 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             return view;
         }
 
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+
+            LocalBroadcastManager.GetInstance(Activity).UnregisterReceiver(receiver);
+        }
+
         public override async void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);
@@ -867,9 +874,9 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             // further page while it is set.
             isLoading = true;
 
-            var newData = await ((BaseActivity) Activity).InvokeWithActivityIndicator(NetworkService.Current.GetBenefitProducts(editTextSearchProducts.Text, currentPage, _initialLoadMaxRows,
+            var newData = await ((BaseActivity) Activity).InvokeWithActivityIndicator(NetworkService.Current.GetBenefitProducts(editTextSearchProducts.Text, _initialRowIndex + (currentPage - PAGE_START) * _initialLoadMaxRows, _initialLoadMaxRows,
                                                                                   _merchantFilter, _selectedDepartmentId, Reward.BenefitId,
-                                                                                  Reward.PromotionId)).ConfigureAwait(false);
+                                                                                  Reward.PromotionId));
 
             var data = newData.Benefits ?? new List<Benefit>();
 
@@ -895,7 +902,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
 
             public override void OnReceive(Context context, Intent intent)
             {
-                owner.ProcessMessage(intent);
+                owner?.ProcessMessage(intent);
             }
         }
 
