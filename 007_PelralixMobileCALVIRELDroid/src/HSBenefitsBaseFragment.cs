@@ -158,7 +158,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             {
                 var updatedBenefitJSONString = intent?.GetStringExtra("OfferDetail");
 
-                Benefit updatedBenefit = JsonConvert.DeserializeObject<Benefit>(updatedBenefitJSONString);
+                Benefit updatedBenefit = updatedBenefitJSONString == null ? null : JsonConvert.DeserializeObject<Benefit>(updatedBenefitJSONString);
                 if (updatedBenefit != null)
                 {
                     var currentBenefit = _offerAdapter._benefits.FirstOrDefault(w => w.BenefitId == updatedBenefit.BenefitId);
