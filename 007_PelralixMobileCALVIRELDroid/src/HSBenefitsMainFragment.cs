@@ -139,6 +139,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         {
             base.OnDestroy();
 
+            LocalBroadcastManager.GetInstance(Context).UnregisterReceiver(_receiver);
             _adapter = null;
         }
 
@@ -563,7 +564,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             {
                 // The returned task is not awaited; errors thrown after the first await are not
                 // seen here.
-                _owner.ProcessMessage(intent);
+                _owner?.ProcessMessage(intent);
             }
         }
 
@@ -615,7 +616,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         {
             Activity?.RunOnUiThread(() =>
             {
-                ((_adapter.InstantiateItem(_pager, _selectedViewPager)) as IFragmentRefresh)?.Refresh(intent);
+                ((_adapter?.InstantiateItem(_pager, _selectedViewPager)) as IFragmentRefresh)?.Refresh(intent);
             });
         }
     }
