@@ -79,6 +79,13 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             return view;
         }
 
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+
+            LocalBroadcastManager.GetInstance(Context).UnregisterReceiver(_receiver);
+        }
+
         async public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);
@@ -284,7 +291,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             ProfileProgramFragment _owner;
 
             // Parameterless constructor for the Android runtime. A receiver made this way has no
-            // owner, and OnReceive would throw.
+            // owner, and OnReceive ignores the broadcast.
             public Receiver()
             {
             }
@@ -297,7 +304,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             // This method is called when a Receiver receives an Intent broadcast.
             public override void OnReceive(Context context, Intent intent)
             {
-                this._owner.ProcessMessage(intent);
+                this._owner?.ProcessMessage(intent);
             }
         }
         #endregion
