@@ -30,13 +30,13 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         public ProfileTabsFragment()
         {
             // Subscribed in the constructor and removed in OnDestroy. Until the first visible
-            // pass, _adapter is null, so an event arriving earlier would throw.
+            // pass, _adapter is null, so an event arriving earlier is ignored.
             OnPropertySet += AuthorizationService_OnPropertySet;
         }
 
         private void AuthorizationService_OnPropertySet(object sender, EventArgs e)
         {
-            _adapter.NotifyDataSetChanged();
+            _adapter?.NotifyDataSetChanged();
         }
 
         public override async Task BecameVisible (bool shouldReload = false) {
