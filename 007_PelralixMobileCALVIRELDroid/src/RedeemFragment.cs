@@ -322,8 +322,8 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             View view = this.LayoutInflater.Inflate(Resource.Layout.activate_replacement_card_dialog, null);
             view.SetPadding(0, 0, 0, 0);
 
-            // At most one replacement prompt is open at a time; both buttons clear the field so a
-            // later prompt can open again.
+            // At most one replacement prompt is open at a time; both buttons and the back key clear
+            // the field so a later prompt can open again.
             if (_replaceCardDialog != null)
             {
                 return;
@@ -336,6 +336,10 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             _replaceCardDialog.SetContentView(view);
 
             _replaceCardDialog.SetCanceledOnTouchOutside(false);
+            _replaceCardDialog.CancelEvent += (sender, e) =>
+            {
+                _replaceCardDialog = null;
+            };
 
             var yesButton = view.FindViewById<TextView>(Resource.Id.textview_old_card_yes);
             var noButton = view.FindViewById<TextView>(Resource.Id.textview_old_card_no);

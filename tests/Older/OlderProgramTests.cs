@@ -282,6 +282,17 @@ public class OlderProgramTests
     }
 
     [Fact]
+    public async Task TheCardActivationPromptClosedByBackOpensAgainOnTheCardTab()
+    {
+        await using var app = await LoggedIn("june.okafor@example.com", "Quiet-Harbor-19");
+        Assert.Contains("#textview_old_card_yes", await app.Tap("( ) Card"));
+        Assert.DoesNotContain("#textview_old_card_yes", await app.Back());
+        await app.Tap("( ) Account");
+
+        Assert.Contains("#textview_old_card_yes", await app.Tap("( ) Card"));
+    }
+
+    [Fact]
     public async Task AVisaRewardsStoreScreenShopsOnlineThroughTheBrowser()
     {
         await using var app = await LoggedIn();

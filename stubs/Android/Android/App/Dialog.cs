@@ -65,6 +65,9 @@ public class Dialog : Java.Lang.Object, IDialogInterface
 
     public virtual void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => cancelListener = listener;
 
+    /// <summary>Raised when the dialog is cancelled, as its cancel listener is told.</summary>
+    public event EventHandler CancelEvent;
+
     public virtual void Show()
     {
         if (!created)
@@ -97,6 +100,7 @@ public class Dialog : Java.Lang.Object, IDialogInterface
             return;
         }
         cancelListener?.OnCancel(this);
+        CancelEvent?.Invoke(this, EventArgs.Empty);
         Dismiss();
     }
 
