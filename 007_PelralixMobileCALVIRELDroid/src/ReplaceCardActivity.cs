@@ -102,6 +102,9 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         [InjectOnClick(Resource.Id.imageButtonSubmitButton)]
         async void SubmitButton_ClickAsync(object sender, EventArgs e)
         {
+            if (_states == null || _spinner == null)
+                return;
+
             // The state comes from the spinner position, which indexes _states in the same order
             // as the adapter.
             _address = new Models.Registration.Address()
