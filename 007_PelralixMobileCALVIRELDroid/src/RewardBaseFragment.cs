@@ -80,7 +80,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         }
 
         public async Task UpdateReward(System.Threading.CancellationTokenSource tokenSource = null) {
-            var response = await ((BaseActivity)this.Activity).InvokeWithActivityIndicator(NetworkService.Current.GetS3Rewards(tokenSource.Token), tokenSource).ConfigureAwait(false);
+            var response = await ((BaseActivity)this.Activity).InvokeWithActivityIndicator(NetworkService.Current.GetS3Rewards(tokenSource?.Token ?? System.Threading.CancellationToken.None), tokenSource).ConfigureAwait(false);
             RewardCollection.UpdateRewards(response);
             if (RewardCollection.IsLoaded) {
                 var position = this.Arguments.GetInt("position");
