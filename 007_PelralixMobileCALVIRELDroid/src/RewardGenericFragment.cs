@@ -94,9 +94,9 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             
             var cts = CancellationTokenSource;
             
-            // WhenAny means the activity indicator clears as soon as either the header or the
-            // banner finishes, not when both do.
-            var taskRewards = Task.WhenAny(SetRewardHeaderData(false, cts), SetBanner(cts));
+            // WhenAll means the activity indicator clears only when both the header and the
+            // banner have finished.
+            var taskRewards = Task.WhenAll(SetRewardHeaderData(false, cts), SetBanner(cts));
             
             // After ConfigureAwait(false) the rest may run off the UI thread, which is why the
             // detail binding marshals back itself.
