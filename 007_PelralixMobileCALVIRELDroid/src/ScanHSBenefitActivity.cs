@@ -101,7 +101,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             }
 
             if (status == PermissionStatus.Granted) {
-                ResumeScan();
+                RunOnUiThread(() => ResumeScan());
             } else if (!await CrossPermissions.Current.ShouldShowRequestPermissionRationaleAsync(Permission.Camera).ConfigureAwait(false)) {
                 RunOnUiThread(() => {
                     DisplayAlert(Text.Scan_Product_Title, "Please allow access to the device's camera in your system settings");
@@ -154,8 +154,8 @@ namespace Pelralix.Mobile.CALVIREL.Droid
 
                     if (RegexHelper.IsUPCA(result.Text))
                         await DidScanBarcode(result.Text).ConfigureAwait(false);
-
-                    _scanFragment.ResumeAnalysis();
+                    else
+                        _scanFragment.ResumeAnalysis();
                 }
 
             }, CALVIRELBarcodeScanner.ScanningOptions);
