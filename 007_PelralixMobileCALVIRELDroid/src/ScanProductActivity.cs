@@ -103,7 +103,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             }
 
             if (status == PermissionStatus.Granted) {
-                ResumeScan();
+                RunOnUiThread(() => ResumeScan());
             } else if (!await CrossPermissions.Current.ShouldShowRequestPermissionRationaleAsync(Permission.Camera).ConfigureAwait(false)) {
                 RunOnUiThread(() => {
                     DisplayAlert("Please allow access to the device's camera in your system settings");
