@@ -42,6 +42,9 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Services
                 var task = FirebaseMessaging.Instance.DeleteToken();
                 await task;
 
+                FirebaseMessagingServiceImpl.DeviceToken = null;
+                FirebaseMessaging.Instance.AutoInitEnabled = true;
+
                 // Subscribers listening for "PushToken" are told only after the delete finishes;
                 // without Google Play Services nothing is deleted or sent.
                 MessagingCenter.Send("PushToken", AppResources.PushNotificationSet);
