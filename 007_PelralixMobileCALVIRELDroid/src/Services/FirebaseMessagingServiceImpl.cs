@@ -22,9 +22,9 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Services
         public override void OnMessageReceived(RemoteMessage message)
         {
             var data = message.Data;
-            // GetNotification returns null for data-only messages, so such a message throws here.
-            var title = message.GetNotification().Title;
-            var body = message.GetNotification().Body;
+            // GetNotification returns null for data-only messages, so title and body stay null for such a message.
+            var title = message.GetNotification()?.Title;
+            var body = message.GetNotification()?.Body;
             SendForeGroundNotification(title, body, data);
         }
 
