@@ -13,6 +13,7 @@ using Pelralix.Mobile.CALVIREL.Droid.Fragments;
 using Pelralix.Mobile.CALVIREL.Services;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -43,9 +44,8 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         private long _promotionId;
 
         /// <summary>
-        /// A promotion id of -1 is passed through to the store query as is; the value lives in a
-        /// field, not the arguments bundle, so it is lost if the fragment is recreated by the
-        /// system.
+        /// A promotion id of -1 is passed through to the store query as is; the value is also kept
+        /// in the arguments bundle, so it survives the fragment being recreated by the system.
         /// </summary>
         public static StoreLocatorFragment NewInstance(long promotionId = -1)
         {
@@ -54,6 +54,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                 Arguments = new Bundle(),
                 _promotionId = promotionId
             };
+            fragment.Arguments.PutLong("promotionId", promotionId);
 
             return fragment;
 
@@ -62,6 +63,10 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            if (Arguments != null && Arguments.ContainsKey("promotionId"))
+            {
+                _promotionId = Arguments.GetLong("promotionId");
+            }
             _receiver = new Receiver(this);
             var filter = new IntentFilter();
             filter.AddAction("com.pelralix.calvirel.locationupdatemessage");
@@ -109,7 +114,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                                         .InvokeMapType((int)Android.Gms.Maps.GoogleMap.MapTypeNormal)
                                         .InvokeZoomControlsEnabled(true)
                                         .InvokeCompassEnabled(false);
-                AndroidX.Fragment.App.FragmentTransaction fragTx = this.FragmentManager.BeginTransaction();
+                AndroidX.Fragment.App.FragmentTransaction fragTx = ChildFragmentManager.BeginTransaction();
 
                 _mapFragment = SupportMapFragment.NewInstance(googleMapOptions);
 
@@ -163,6 +168,12 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             base.OnResume();
         }
 
+        public override void OnDestroy()
+        {
+            base.OnDestroy();
+            LocalBroadcastManager.GetInstance(Activity).UnregisterReceiver(_receiver);
+        }
+
         public override Task BecameVisible(bool shouldReload = false)
         {
             base.BecameVisible(shouldReload);
@@ -185,8 +196,24 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             {
                 var position = await NetworkService.Current.GetCurrentLocation();
 
-                _latLng = new LatLng(position.Latitude, position.Longitude);
-                LoadStores(_latLng, null, true, tokenSource);
+                if (position != null)
+                {
+                    _latLng = new LatLng(position.Latitude, position.Longitude);
+                }
+                else
+                {
+                    UserLocation? userLocation = await NetworkService.Current.GetDefaultLocation();
+
+                    if (userLocation != null)
+                    {
+                        _latLng = new LatLng(userLocation.Value.Latitude, userLocation.Value.Longitude);
+                    }
+                }
+
+                if (_latLng != null)
+                {
+                    LoadStores(_latLng, null, true, tokenSource);
+                }
             }
         }
         void ResizeFragment(AndroidX.Fragment.App.Fragment f, int newWidth, int newHeight)
@@ -282,7 +309,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
         void showDirections(Store store)
         {
             // Directions start from the cached location, not a fresh fix.
-            var geoUri = "http://maps.google.com/maps?f=d&hl=en&saddr=" + _latLng.Latitude.ToString() + "," + _latLng.Longitude.ToString() + "&daddr=" + store.Latitude.ToString() + "," + store.Longitude.ToString();
+            var geoUri = "http://maps.google.com/maps?f=d&hl=en&saddr=" + _latLng.Latitude.ToString(CultureInfo.InvariantCulture) + "," + _latLng.Longitude.ToString(CultureInfo.InvariantCulture) + "&daddr=" + store.Latitude.ToString(CultureInfo.InvariantCulture) + "," + store.Longitude.ToString(CultureInfo.InvariantCulture);
 
             var mapIntent = new Intent(Android.Content.Intent.ActionView, Android.Net.Uri.Parse(geoUri));
             // Prefer the Google Maps app; if it is not installed the same URL goes to any handler,
@@ -427,7 +454,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
 
                 if (position != null)
                 {
-                    var geoUri = "http://maps.google.com/maps?f=d&hl=en&saddr=" + position.Latitude.ToString() + "," + position.Longitude.ToString() + "&daddr=" + store.Latitude.ToString() + "," + store.Longitude.ToString();
+                    var geoUri = "http://maps.google.com/maps?f=d&hl=en&saddr=" + position.Latitude.ToString(CultureInfo.InvariantCulture) + "," + position.Longitude.ToString(CultureInfo.InvariantCulture) + "&daddr=" + store.Latitude.ToString(CultureInfo.InvariantCulture) + "," + store.Longitude.ToString(CultureInfo.InvariantCulture);
 
                 var activity = CrossCurrentActivity.Current.Activity;
 
@@ -518,7 +545,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             {
                 // Instances made by the system have no owner, so only the one registered by the
                 // fragment can forward messages.
-                _owner.ProcessMessage(intent);
+                _owner?.ProcessMessage(intent);
             }
         }
 
@@ -530,10 +557,13 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                 {
                     // The position is updated from the device and then stores reload without the
                     // empty-result alert.
-                    var position = await NetworkService.Current.GetCurrentLocation().ConfigureAwait(false);
+                    var position = await NetworkService.Current.GetCurrentLocation();
 
-                    _latLng = new LatLng(position.Latitude, position.Longitude);
-                    LoadStores(_latLng, null, false, CancellationTokenSource);
+                    if (position != null)
+                    {
+                        _latLng = new LatLng(position.Latitude, position.Longitude);
+                        LoadStores(_latLng, null, false, CancellationTokenSource);
+                    }
                     break;
                 }                
             }

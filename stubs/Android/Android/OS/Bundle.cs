@@ -22,4 +22,13 @@ public sealed class Bundle : Java.Lang.Object
 
     /// <summary>0 when the bundle has no int under the key.</summary>
     public int GetInt(string key) => ints.GetValueOrDefault(key);
+
+    readonly Dictionary<string, long> longs = new Dictionary<string, long>();
+
+    public void PutLong(string key, long value) => longs[key] = value;
+
+    /// <summary>0 when the bundle has no long under the key.</summary>
+    public long GetLong(string key) => longs.GetValueOrDefault(key);
+
+    public bool ContainsKey(string key) => strings.ContainsKey(key) || ints.ContainsKey(key) || longs.ContainsKey(key);
 }
