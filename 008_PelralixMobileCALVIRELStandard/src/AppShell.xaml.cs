@@ -44,6 +44,13 @@ namespace Pelralix.Mobile.CALVIREL.Standard
 
 			var icon = new Image();
 			icon.SetBinding(Image.SourceProperty, "FlyoutIcon");
+			var tintBehavior = new IconTintColorBehavior();
+			icon.Behaviors.Add(tintBehavior);
+			icon.PropertyChanged += (s, e) =>
+			{
+				if (e.PropertyName == IconTintColorBehavior.TintColorProperty.PropertyName)
+					tintBehavior.TintColor = (Microsoft.Maui.Graphics.Color)icon.GetValue(IconTintColorBehavior.TintColorProperty);
+			};
 			icon.SetDynamicResource(IconTintColorBehavior.TintColorProperty, "PrimaryColor");
 			icon.SetDynamicResource(VisualElement.StyleProperty, "FlyoutItemIcon");
 			Grid.SetColumn(icon, 1);
