@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Helpers;
 
@@ -43,6 +44,8 @@ public class ObservableRangeCollection<T> : ObservableCollection<T>
         foreach (var item in itemsList)
             Items.Add(item);
 
+        RaiseCountAndIndexerChanged();
+
         // Reset by default lets a bound list redraw once instead of once per item.
         if (notifyReset)
         {
@@ -78,6 +81,7 @@ public class ObservableRangeCollection<T> : ObservableCollection<T>
             Items.Add(item);
         }
 
+        RaiseCountAndIndexerChanged();
         OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
     }
 
@@ -90,7 +94,7 @@ public class ObservableRangeCollection<T> : ObservableCollection<T>
 
         bool removedAny = false;
 
-        foreach (var item in items)
+        foreach (var item in items.ToList())
         {
             // Only the first equal item is removed per entry; listing an item twice removes two
             // copies if present.
@@ -105,6 +109,8 @@ public class ObservableRangeCollection<T> : ObservableCollection<T>
         // No event when nothing matched, so bindings are not refreshed needlessly.
         if (!removedAny)
             return;
+
+        RaiseCountAndIndexerChanged();
 
         if (notifyReset)
         {
@@ -132,6 +138,8 @@ public class ObservableRangeCollection<T> : ObservableCollection<T>
         foreach (var item in itemsList)
             Items.Insert(i++, item);
 
+        RaiseCountAndIndexerChanged();
+
         if (notifyReset)
         {
             OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(
@@ -158,8 +166,15 @@ public class ObservableRangeCollection<T> : ObservableCollection<T>
         foreach (var item in itemsList)
             Items.Add(item);
             
+        RaiseCountAndIndexerChanged();
         // Single notification for both clear and add
         OnCollectionChanged(new NotifyCollectionChangedEventArgs(
             NotifyCollectionChangedAction.Reset));
+    }
+
+    private void RaiseCountAndIndexerChanged()
+    {
+        OnPropertyChanged(new PropertyChangedEventArgs("Count"));
+        OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
     }
 }
