@@ -36,9 +36,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Helpers
 
                             try
                             {
-                                // Each cookie is scoped to the uri built from url, so the handler
-                                // sends it only to matching requests.
-                                cookieContainer.Add(uri, new Cookie(name, value));
+                                // Each cookie is scoped to the host of the uri built from url with
+                                // the root path, so the handler sends it to requests on that host.
+                                cookieContainer.Add(uri, new Cookie(name, value, "/"));
                             }
                             catch
                             {
