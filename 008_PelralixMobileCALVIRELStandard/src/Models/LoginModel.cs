@@ -25,7 +25,7 @@ public class LoginModel : BaseModel
 	/// This holds the parsed form of Data. GetExtraData fills it on demand, and the Data setter
 	/// clears it.
 	/// </summary>
-	static ExtraData _extraData;
+	ExtraData _extraData;
 
 	#endregion Fields
 
@@ -504,10 +504,10 @@ public class LoginModel : BaseModel
 	/// ignored, so a fresh parse depends on the Data setter clearing the cache. A null result is
 	/// not cached and gets parsed again on the next call.
 	/// </summary>
-	static ExtraData GetExtraData(string data)
+	ExtraData GetExtraData(string data)
 	{
 		if (_extraData is null)
-			_extraData = Newtonsoft.Json.JsonConvert.DeserializeObject<ExtraData>(data);
+			_extraData = Newtonsoft.Json.JsonConvert.DeserializeObject<ExtraData>(data ?? "{}");
 
 		return _extraData;
 	}
