@@ -537,9 +537,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Models.Payments
                 // the stable sort keeps list order and the first one in the collection is taken.
                 ScheduledPayment result = ScheduledPayments.OrderByDescending(x => x.DeliveryDate).FirstOrDefault(x => !x.DeliveryDate.HasValue);
 
-                // Text appears only when that entry's status is X. The date shows as month
-                // abbreviation, day and four-digit year.
-                return result?.Status == "X" ? string.Format(AppResources.BillPay_Scheduled, result.ScheduledDate.ToString("MMM d, yyyy")) : string.Empty;
+                // Text appears only when such an entry exists and its status is not X. The date
+                // shows as month abbreviation, day and four-digit year.
+                return result != null && result.Status != "X" ? string.Format(AppResources.BillPay_Scheduled, result.ScheduledDate.ToString("MMM d, yyyy")) : string.Empty;
             }
         }
 
