@@ -41,6 +41,8 @@ public class CustomMapHandler : MapHandler
 
     MapReadyCallback? _mapReadyCallback;
 
+    private static bool _customPinsMapped;
+
     public static void MapCustomPins(IMapHandler handler, IMap map)
     {
         // Handlers of other types are ignored.
@@ -141,9 +143,9 @@ public class CustomMapHandler : MapHandler
             {
                 var marker = await AddCustomPinAsync(_map!, pin);
                 // Failed adds are not cached, so the next update tries that pin again.
-                if (marker != null)
+                if (marker != null && !_markerCache.TryAdd(key, marker))
                 {
-                    _markerCache[key] = marker;
+                    marker.Remove();
                 }
                 _pendingMarkers--;
                 if (_pendingMarkers <= 0)
@@ -275,10 +277,14 @@ public class CustomMapHandler : MapHandler
 
         _formsMap = VirtualView as CustomMap;
 
-        MapHandler.Mapper.AppendToMapping("CustomPins", (h, v) =>
+        if (!_customPinsMapped)
         {
-            CustomMapHandler.MapCustomPins(h, v);
-        });
+            _customPinsMapped = true;
+            MapHandler.Mapper.AppendToMapping("CustomPins", (h, v) =>
+            {
+                CustomMapHandler.MapCustomPins(h, v);
+            });
+        }
 
         _mapReadyCallback = new MapReadyCallback(this);
         platformView.GetMapAsync(_mapReadyCallback);
@@ -288,9 +294,13 @@ public class CustomMapHandler : MapHandler
     {
         if (_formsMap?.CustomPins == null) return;
         
-        foreach (var pin in _formsMap.CustomPins)
+        foreach (var pin in _formsMap.CustomPins.Take(100))
         {
-            await AddCustomPinAsync(map, pin);
+            var key = GetPinKey(pin);
+            if (_markerCache.ContainsKey(key)) continue;
+            var marker = await AddCustomPinAsync(map, pin);
+            if (marker != null && !_markerCache.TryAdd(key, marker))
+                marker.Remove();
         }
     }
 
