@@ -93,12 +93,12 @@ public class ApiManager : IApiManager
             ? $"{userName}-{message.RequestUri?.ToString()}"
             : optionalCacheKey;
 
-        // When offline with no cached entry, the empty value is returned and no request is tried.
-        // When offline with a cached entry, the send below is skipped and the cached text is
-        // returned at the end.
+        // When offline with no cached entry, or for any method other than GET, the empty value is
+        // returned and no request is tried. When offline with a cached GET entry, the send below is
+        // skipped and the cached text is returned at the end.
         if (!ConnectivityManager.IsConnected)
         {
-            json = BarrelWrapper.Current.Get<string>(cacheKey);
+            json = message.Method == HttpMethod.Get ? BarrelWrapper.Current.Get<string>(cacheKey) : string.Empty;
             if (string.IsNullOrWhiteSpace(json))
             {
                 return json;
@@ -556,12 +556,18 @@ public class ApiManager : IApiManager
                 else
                 {
                     var hsIdTokenResponse = await GetHsIdTokenResponse();
-                    // Whatever refresh token comes back, null included, replaces the stored one
-                    // before the retry.
-                    await SecureSettings.SetHsIdRefreshToken(hsIdTokenResponse?.RefreshToken);
-                    // The retry uses the new access token, and it goes through this same 401
-                    // handling again.
-                    return await GetMemberAccountInfo(hsIdTokenResponse?.AccessToken);
+                    // A non-empty refresh token that comes back replaces the stored one before
+                    // the retry.
+                    if (!string.IsNullOrEmpty(hsIdTokenResponse?.AccessToken))
+                    {
+                        if (!string.IsNullOrEmpty(hsIdTokenResponse.RefreshToken))
+                        {
+                            await SecureSettings.SetHsIdRefreshToken(hsIdTokenResponse.RefreshToken);
+                        }
+                        // The retry uses the new access token, and it goes through this same 401
+                        // handling again.
+                        return await GetMemberAccountInfo(hsIdTokenResponse.AccessToken);
+                    }
                 }
             }
 
