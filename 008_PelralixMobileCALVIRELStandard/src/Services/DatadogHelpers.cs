@@ -47,9 +47,23 @@ public static class DatadogHelpers {
         var javaParameters = new Dictionary<string, Object>();
         
         foreach (var (key, value) in parameters) {
-            javaParameters[key] = (Object)value;
+            javaParameters[key] = ToJavaObject(value);
         }
         
         return javaParameters;
     }
+    
+    private static Object ToJavaObject(object value) => value switch {
+        null => null,
+        Object javaObject => javaObject,
+        string s => (Object)s,
+        bool b => (Object)b,
+        char c => (Object)c,
+        short sh => (Object)sh,
+        int i => (Object)i,
+        long l => (Object)l,
+        float f => (Object)f,
+        double d => (Object)d,
+        _ => (Object)value.ToString()
+    };
 }

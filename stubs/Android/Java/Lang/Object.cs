@@ -48,6 +48,19 @@ public class Object : IJavaObject, IJavaPeerable
     /// <summary>A .NET string handed to Java becomes a Java string.</summary>
     public static implicit operator Object(string value) => value is null ? null : new String(value);
 
+    /// <summary>A .NET value handed to Java becomes its boxed Java value.</summary>
+    public static implicit operator Object(bool value) => new Boolean(value);
+
+    public static implicit operator Object(char value) => new Character(value);
+
+    public static implicit operator Object(int value) => new Integer(value);
+
+    public static implicit operator Object(long value) => new Long(value);
+
+    public static implicit operator Object(float value) => new Float(value);
+
+    public static implicit operator Object(double value) => new Double(value);
+
     public void Dispose()
     {
         Dispose(true);

@@ -121,3 +121,17 @@ public sealed class Short : Object
 
     public short ShortValue() => value;
 }
+
+/// <summary>A boxed char, as Java hands it over.</summary>
+[Register("java/lang/Character", DoNotGenerateAcw = true)]
+public sealed class Character : Object
+{
+    readonly char value;
+
+    public Character(char value)
+    {
+        this.value = value;
+    }
+
+    public char CharValue() => value;
+}
