@@ -33,9 +33,9 @@ public class PaymentService : IPaymentService
 
     public async Task<PayeeSearchResult> SearchPayees(string searchText, CancellationToken token)
     {
-        // The search text is appended as is, without URL encoding, so spaces or '&' change the
-        // query.
-        var url = AppSettingsManager.Settings?.BaseUrl + "BillPay/payees?SearchText=" + searchText;
+        // The search text is URL encoded before it is appended, so spaces or '&' stay part of the
+        // value.
+        var url = AppSettingsManager.Settings?.BaseUrl + "BillPay/payees?SearchText=" + Uri.EscapeDataString(searchText ?? string.Empty);
         // Passing the token lets a newer search cancel one still in flight.
         var response = await _apiManger.GetAsyncWithCancellation<PayeeSearchResult>(url, token);
 
