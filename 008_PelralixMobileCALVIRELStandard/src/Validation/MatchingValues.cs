@@ -87,7 +87,9 @@ public class MatchingValues<T> : IValidate<MatchingValues<T>>, INotifyPropertyCh
     {
         // Pair rules run only when both values pass on their own, so a mismatch message never
         // replaces a field error.
-        if (FirstValue.Validate() && SecondValue.Validate())
+        bool firstValid = FirstValue.Validate();
+        bool secondValid = SecondValue.Validate();
+        if (firstValid && secondValid)
         {
             // This is a deferred query, so the rules run again each time Errors is enumerated.
             Errors = Rules.Where(r => !r.Check(this)).Select(r => r.Message);
