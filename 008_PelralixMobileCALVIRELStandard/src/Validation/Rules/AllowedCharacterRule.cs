@@ -17,7 +17,7 @@ public class AllowedCharacterRule<T> : IValidationRule<T>
     /// </summary>
     public bool Check(T value)
     {
-        var number = value as string;
+        var number = value as string ?? string.Empty;
         try
         {
             if (IgnoreCase)
