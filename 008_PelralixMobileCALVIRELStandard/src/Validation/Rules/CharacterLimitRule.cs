@@ -6,7 +6,7 @@ public class CharacterLimitRule<T> : IValidationRule<T>
 
     public int MaxCharacterLimit { get; init; } = -1;
 
-    public string Message { get; }
+    public string Message { get; init; }
 
     /// <summary>
     /// Applies only when both limits are 0 or more. Either one left at -1 lets every value pass.
@@ -26,7 +26,7 @@ public class CharacterLimitRule<T> : IValidationRule<T>
 
         var number = value as string;
             
-        if(number.Contains("-"))
+        if(number != null && number.Contains("-"))
         {
             number = number.Replace("-",string.Empty);
         }
