@@ -19,4 +19,15 @@ public class EmailRuleTests
         Assert.False(primary.Check("mira.c@example"));
         Assert.True(primary.Check("mira.c@example.org"));
     }
+
+    // A form sent with its email field untouched is checked with no address at all.
+    [Fact]
+    public void TheEmailRuleRefusesAMissingAddressAndTakesAWellFormedOne()
+    {
+        var rule = new IsValidEmailRule<string>();
+        Assert.False(rule.Check(null));
+        Assert.False(rule.Check("mira.c@example"));
+        Assert.True(rule.Check("mira.c@example.org"));
+        Assert.True(rule.Check("mira.c+news@bücher.example"));
+    }
 }

@@ -20,7 +20,7 @@ public class IsValidEmailRule<T> : IValidationRule<T>
             return match.Groups[1].Value + domainName;
         }
 
-        var input = value.ToString();
+        var input = value?.ToString();
 
         if (string.IsNullOrWhiteSpace(input))
         {
