@@ -9,6 +9,6 @@ public class MatchingValuesRule<T> : IValidationRule<MatchingValues<T>>
     /// </summary>
     public bool Check(MatchingValues<T> value)
     {
-        return value.FirstValue.Value.Equals(value.SecondValue.Value);
+        return object.Equals(value.FirstValue.Value, value.SecondValue.Value);
     }
 }
