@@ -452,8 +452,8 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits
 
             await Api.PostAsync<BaseModel>(new
             {
-                BenefitId = updateBenefit.BenefitId,
-                IsFavorite = updateBenefit.GetIsFavorite()
+                BenefitId = benefit.BenefitId,
+                IsFavorite = updateBenefit?.GetIsFavorite() ?? !benefit.GetIsFavorite()
             }, uri);
         }
 
