@@ -637,8 +637,8 @@ public class HsDiscountsViewModel : BaseViewModel<MemberPromotionBenefit>
         var response = await Api.PostAsync<Models.BaseModel>(
             new
             {
-                BenefitId = selectedBenefit.BenefitId,
-                IsFavorite = selectedBenefit.GetIsFavorite()
+                BenefitId = benefit.BenefitId,
+                IsFavorite = selectedBenefit?.GetIsFavorite() ?? !benefit.GetIsFavorite()
             },
             url);
     }
@@ -746,6 +746,7 @@ public class HsDiscountsViewModel : BaseViewModel<MemberPromotionBenefit>
         }
         
         StoreName = AppResources.Offer_Select_Store;
+        SelectedBanner = null;
         HsBenefitCollection.SetMerchantFilter(null);
         Departments = HsBenefitCollection.Departments.ToObservable();
         IsBannerSelected = false;
