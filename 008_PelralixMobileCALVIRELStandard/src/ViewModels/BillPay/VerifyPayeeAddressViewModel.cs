@@ -39,6 +39,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay
             _houseHoldId = houseHoldId;
             _payee = payee;            
             Addresses = addresses;
+            PromotionId = promotionId;
             // Adding is offered only for an existing but empty list. A null list leaves it off.
             AddAddressAllowed = addresses != null && addresses.Count == 0;
         }
@@ -131,7 +132,8 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay
             {
                 Address address = dialog.Address;
                 address.PayeeId = _payee.PayeeId;
-                Addresses?.Add(address);
+                Addresses ??= new ObservableCollection<Address>();
+                Addresses.Add(address);
 
                 if (Addresses != null)
                 {
