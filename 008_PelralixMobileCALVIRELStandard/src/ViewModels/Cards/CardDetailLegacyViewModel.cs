@@ -326,6 +326,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Cards
             // none match, so an unknown Id still shows a card.
             var currentCard = cards?.FirstOrDefault(t => t.Id.ToString() == Id) ?? cards?.FirstOrDefault();
 
+            if (currentCard == null)
+                return;
+
             Title = string.Format(AppResources.YourCard, currentCard.TypeOfCard);
 
             Body = currentCard.CardText;
