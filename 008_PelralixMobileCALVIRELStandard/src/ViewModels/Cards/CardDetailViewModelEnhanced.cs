@@ -548,7 +548,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Cards
                     else
                     {
                         IsBusy = false;
-                        await DisplayAlertAsync(AppResources.Success, response?.Message, AppResources.OK);
+                        await DisplayAlertAsync(AppResources.Error, response?.Message, AppResources.OK);
                     }
                 }
                 catch (Exception ex)
@@ -581,9 +581,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Cards
 
         private async Task UnfreezeCardInternalAsync()
         {
-            // ConfigureAwait(false) means the code after the dialog may run off the UI thread,
-            // where it sets bound properties and shows dialogs.
-            var confirmation = await UserDialogs.Instance.ConfirmAsync(AppResources.Unfreeze_Card_Warning, AppResources.Warning, AppResources.Continue, AppResources.Cancel).ConfigureAwait(false);
+            // The code after the dialog resumes on the UI thread, where it sets bound properties
+            // and shows dialogs.
+            var confirmation = await UserDialogs.Instance.ConfirmAsync(AppResources.Unfreeze_Card_Warning, AppResources.Warning, AppResources.Continue, AppResources.Cancel);
             if (confirmation == false)
             {
                 return;
