@@ -434,10 +434,10 @@ public class CheckOutViewModel : BaseViewModel<CheckoutModel>
 
         if ((IsMixedTenderEnabled && isLowBalance) && Model.PaymentInfo.AmountApplied == 0)
         {
-            // Math.Abs makes the sum independent of sign. Promotion balances of -12.50 and -7.25
+            // Only overdrawn balances count, as positive amounts. Promotion balances of -12.50 and -7.25
             // give an applied amount of 19.75. Only computed when nothing is applied yet, so an
             // amount already set is kept.
-            Model.PaymentInfo.AmountApplied = Model.CartInfo.Promotions.Sum(t => Math.Abs(t.CartBalance));
+            Model.PaymentInfo.AmountApplied = Model.CartInfo.Promotions.Sum(t => Math.Abs(Math.Min(t.CartBalance, 0)));
         }
 
         // A second payment is already in place, so the order goes straight to submission.
@@ -610,7 +610,7 @@ public class CheckOutViewModel : BaseViewModel<CheckoutModel>
         _fetchingData = true;
 
         // Not while paying with multi tenders.
-        if (Model == null || !Model.CardInfo.IsEncrypted)
+        if (Model?.CardInfo == null || !Model.CardInfo.IsEncrypted)
         {
             await LoadShoppingCart();
         }
@@ -646,6 +646,12 @@ public class CheckOutViewModel : BaseViewModel<CheckoutModel>
             if (dialog.CompletedTask != null)
                 await dialog.CompletedTask;
 
+            return;
+        }
+
+        if (Model.CartInfo == null)
+        {
+            await ShowApiErrorAsync();
             return;
         }
 
@@ -702,6 +708,7 @@ public class CheckOutViewModel : BaseViewModel<CheckoutModel>
             if (Model?.CartInfo == null)
             {
                 await LoadShoppingCart();
+                return;
             }
 
             Promotions = Model.CartInfo?.Promotions?.ToObservable();
@@ -740,7 +747,7 @@ public class CheckOutViewModel : BaseViewModel<CheckoutModel>
                 {
                     if (Model.PaymentInfo?.AmountApplied == 0)
                     {
-                        Model.PaymentInfo.AmountApplied = Model.CartInfo?.Promotions?.Sum(t => Math.Abs(t.CartBalance)) ?? 0;
+                        Model.PaymentInfo.AmountApplied = Model.CartInfo?.Promotions?.Sum(t => Math.Abs(Math.Min(t.CartBalance, 0))) ?? 0;
                     }
                 }
             }
