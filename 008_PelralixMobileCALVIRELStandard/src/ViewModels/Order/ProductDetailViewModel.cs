@@ -123,8 +123,8 @@ public class ProductDetailViewModel : BaseViewModel<OrderProduct>
             return;
         }
 
-        // Tax text starts at one unit's tax, matching the starting quantity of one interval.
-        await SetTaxDescription(Model.TaxAmount);
+        // Tax text starts at the tax for the starting quantity of one interval.
+        await SetTaxDescription(Model.TaxAmount * Model.QuantityInterval);
 
         // Alternatives are shown only when the product is unavailable and at least one alternate
         // exists.
@@ -134,9 +134,9 @@ public class ProductDetailViewModel : BaseViewModel<OrderProduct>
         }
 
         // Quantity starts at the interval, e.g. an interval of 6 starts at "6"; TotalPrice starts
-        // at one unit price regardless.
+        // at the price for that quantity.
         Quantity = Model.QuantityInterval.ToString();
-        TotalPrice = Model.Price;
+        TotalPrice = Model.QuantityInterval * Model.Price;
     }
 
     /// <summary>
