@@ -300,7 +300,7 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
     /// </summary>
     async Task SearchAsync()
     {
-        await GetProducts(SelectedDepartment?.GroupdId, SelectedDepartment.Id, 0, SearchText);
+        await GetProducts(SelectedDepartment?.GroupdId, SelectedDepartment?.Id, 0, SearchText);
         _previousSearch = SearchText;
 
     }
@@ -321,7 +321,7 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
         // check for SearchText is not empty.
         if (!string.IsNullOrWhiteSpace(SearchText))
         {
-            await GetProducts(SelectedDepartment.GroupdId, SelectedDepartment.Id, 0, SearchText);
+            await GetProducts(SelectedDepartment?.GroupdId, SelectedDepartment?.Id, 0, SearchText);
         }
 
         if (HasData)
@@ -339,6 +339,12 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
         // again.
         if (dList?.Count == 0)
             return;
+
+        if (dList == null)
+        {
+            await ShowApiErrorAsync();
+            return;
+        }
 
         if (dList != null)
             Departments = dList.ToList();
@@ -473,9 +479,9 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
 
     /// <summary>
     /// Loads one page of products. Same group, department and search (two blank searches count as
-    /// equal) means a paging request: only a different page index fetches and appends, and a repeat
-    /// of the current page does nothing. Any other key starts over at the given page and replaces
-    /// the list.
+    /// equal) means a paging request: only a later page index fetches and appends, and a repeat
+    /// of the current page or an earlier one does nothing. Any other key starts over at the given
+    /// page and replaces the list.
     /// </summary>
     async Task GetProducts(long? groupId, long? activeDepartmentId, int? pageIndex, string searchText)
     {
@@ -485,12 +491,12 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
         {
             // Guards against the same page being appended twice when the load-more command fires
             // again before the index moves on.
-            if (_currentPageIndex != pageIndex)
+            if (pageIndex > _currentPageIndex)
             {
                 _currentPageIndex = pageIndex.GetValueOrDefault();
 
                 var loadMoreDepartmentProducts = OrderService is not null
-                    ? await OrderService.GetProductsAsync(Model?.PromotionId, groupId.GetValueOrDefault(), activeDepartmentId.GetValueOrDefault(), pageIndex.GetValueOrDefault(), (searchText).Sanitize("[^\\w]").ToLowerInvariant()).ConfigureAwait(false)
+                    ? await OrderService.GetProductsAsync(Model?.PromotionId, groupId.GetValueOrDefault(), activeDepartmentId.GetValueOrDefault(), pageIndex.GetValueOrDefault(), (searchText).Sanitize("[^\\w]").ToLowerInvariant())
                     : null;
                 if (loadMoreDepartmentProducts == null)
                 {
@@ -533,7 +539,7 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
         // Search text is passed through Sanitize with the pattern [^\w] and lower-cased, so "Hand
         // Soap!" and "handsoap" send the same value.
         var departmentProducts = OrderService is not null
-            ? await OrderService.GetProductsAsync(Model?.PromotionId, _currentGroupId, _currentDepartmentId, _currentPageIndex, (searchText).Sanitize("[^\\w]").ToLowerInvariant()).ConfigureAwait(false)
+            ? await OrderService.GetProductsAsync(Model?.PromotionId, _currentGroupId, _currentDepartmentId, _currentPageIndex, (searchText).Sanitize("[^\\w]").ToLowerInvariant())
             : null;
 
         if (departmentProducts == null)
