@@ -117,6 +117,24 @@ public class AccountPagesTests
         Assert.Contains(AppResources.ContactUs_Success, await app.Tap("[ Submit ]"));
     }
 
+    // A malformed e-mail is refused: Submit stays off, also when the message changes after it.
+    [Fact]
+    public async Task AnInquiryWithAMalformedEmailCannotBeSubmitted()
+    {
+        await using var app = await OpenAsync("Contact Us");
+        await app.Tap("Inquiry Type");
+        await app.Tap("[ General program information ]");
+        await app.Type("A message is required", "Which stores near 55401 take my card?");
+        await app.Type(AppResources.Profile_Label_Email, "mira caldwell@example.com");
+        await app.Tap("[ OK ]");
+        Assert.Contains("[ Submit ] (disabled)", app.Screen);
+        await app.Type("A message is required", "Which stores near 55402 take my card?");
+        Assert.Contains("[ Submit ] (disabled)", app.Screen);
+
+        await app.Type(AppResources.Profile_Label_Email, "mira.caldwell@example.com");
+        Assert.DoesNotContain("[ Submit ] (disabled)", app.Screen);
+    }
+
     [Fact]
     public async Task TheCheckoutInstructionsOpenTheSitesContentInAWebContentPage()
     {

@@ -75,18 +75,18 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
 
         private async Task CanContinueCommandInternalAsync()
         {
-            // An invalid e-mail shows an alert and disables submit, but the command state is not
-            // refreshed on this branch.
+            // An invalid e-mail shows an alert and disables submit.
             if (!Helpers.Helpers.IsValidEmailSimplified(Email))
             {
                 await ShowAlertAsync(AppResources.InvalidEmailFormat, AppResources.Error);
                 CanContinue = false;
+                SubmitCommand?.NotifyCanExecuteChanged();
             }
             else
             {
                 // && binds tighter than ||: the common fields are always required, and code "7"
                 // also requires a store name. No selection (null code) counts as not "7".
-                CanContinue = !string.IsNullOrEmpty(FirstName)
+                CanContinue = FeedBackTypeSelected && (!string.IsNullOrEmpty(FirstName)
                               && !string.IsNullOrEmpty(LastName)
                               && !string.IsNullOrEmpty(Message)
                               && SelectedFeedbackType?.Code != "7"
@@ -94,7 +94,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
                                   && !string.IsNullOrEmpty(FirstName)
                                   && !string.IsNullOrEmpty(LastName)
                                   && !string.IsNullOrEmpty(Message)
-                                  && !string.IsNullOrEmpty(StoreName));
+                                  && !string.IsNullOrEmpty(StoreName)));
                 SubmitCommand?.NotifyCanExecuteChanged();
             }
 
@@ -149,18 +149,22 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
 
         void OnMessageChanged()
         {
-            // Clearing the message to whitespace leaves CanContinue unchanged; only a non-blank
-            // message recomputes it.
+            // Clearing the message to whitespace disables submit; only a non-blank message
+            // recomputes it.
             if (!string.IsNullOrWhiteSpace(Message))
             {
-                // Unlike the continue command, this check needs only a non-empty e-mail, not a
-                // valid one.
+                // Like the continue command, this check needs a valid e-mail and a selected type.
                 CanContinue =
-            (FirstName?.Length > 0 && LastName?.Length > 0 && Email?.Length > 0 && Message?.Length > 0);
+            (FeedBackTypeSelected && FirstName?.Length > 0 && LastName?.Length > 0 && Email?.Length > 0 && Helpers.Helpers.IsValidEmailSimplified(Email) && Message?.Length > 0);
                 if (SelectedFeedbackType?.Code == "7")
                 {
                     CanContinue = (CanContinue && StoreName?.Length > 0);
                 }
+                SubmitCommand?.NotifyCanExecuteChanged();
+            }
+            else
+            {
+                CanContinue = false;
                 SubmitCommand?.NotifyCanExecuteChanged();
             }
         }
