@@ -244,9 +244,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
             SecondaryEmailAddress.Rules.Add(new IsValidOptionalEmailRule<string>());
             FirstName = _profile?.FirstName;
             LastName = _profile?.LastName;
-            // First letter of each name: "Ana" and "Lee" give "AL". An empty name would throw
-            // here, and a missing name contributes nothing.
-            Initials = _profile?.FirstName?.Substring(0, 1) + _profile?.LastName?.Substring(0, 1);
+            // First letter of each name: "Ana" and "Lee" give "AL". An empty or missing name
+            // contributes nothing.
+            Initials = _profile?.FirstName?.Substring(0, Math.Min(1, _profile.FirstName.Length)) + _profile?.LastName?.Substring(0, Math.Min(1, _profile.LastName.Length));
             EmailAddress.Value = _profile?.Email;
             SecondaryEmailAddress.Value = _profile?.AlternateEmail;
         }
