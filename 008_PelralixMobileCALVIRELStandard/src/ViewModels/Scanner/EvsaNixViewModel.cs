@@ -262,12 +262,14 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
                 catch (Exception exception)
                 {
                     Crashes.TrackError(exception);
+                    await ShowApiErrorAsync();
+                    x.Item1.Enabled = true;
+                    return;
                 }
                 finally
                 {
-                    // The popup is pushed even after an exception, showing whatever status was
-                    // left from the previous scan; closing it is the only path back to scanning on
-                    // that branch.
+                    // After an exception the error is shown and capture is re-enabled instead of
+                    // pushing the popup.
                     IsBusy = false;
                 }
 
