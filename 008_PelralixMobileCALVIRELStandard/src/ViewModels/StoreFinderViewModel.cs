@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Windows.Input;
 using CommunityToolkit.Mvvm.Input;
 using Controls.UserDialogs.Maui;
@@ -361,9 +362,9 @@ public partial class StoreFinderViewModel : BaseViewModel<Store>
 
     private void OnStoreSelected(Store store)
     {
-        // Latitude and Longitude are strings parsed with the current culture; a non-numeric value
+        // Latitude and Longitude are strings parsed with the invariant culture; a non-numeric value
         // throws.
-        var mapSpan = MapSpan.FromCenterAndRadius(new Location(double.Parse(store.Latitude), double.Parse(store.Longitude)), Distance.FromMiles(5));
+        var mapSpan = MapSpan.FromCenterAndRadius(new Location(double.Parse(store.Latitude, CultureInfo.InvariantCulture), double.Parse(store.Longitude, CultureInfo.InvariantCulture)), Distance.FromMiles(5));
         MyMap?.MoveToRegion(mapSpan);
         SelectedStore = store;
         ShowMap = true;
@@ -616,9 +617,9 @@ public partial class StoreFinderViewModel : BaseViewModel<Store>
 
     private async Task DirectionsCommandInternal(Store store)
     {
-        // Latitude and Longitude are parsed with the current culture; a non-numeric value throws
+        // Latitude and Longitude are parsed with the invariant culture; a non-numeric value throws
         // before anything is logged.
-        var location = new Location(double.Parse(store.Latitude), double.Parse(store.Longitude));
+        var location = new Location(double.Parse(store.Latitude, CultureInfo.InvariantCulture), double.Parse(store.Longitude, CultureInfo.InvariantCulture));
         var options = new MapLaunchOptions
         {
             Name = store.Name,
