@@ -98,8 +98,8 @@ public partial class HSDiscounts : BaseContentPage
         Grid.SetRow(newRibbon, 0);
         Grid.SetRowSpan(newRibbon, 2);
         Grid.SetColumn(newRibbon, 0);
-        // The ribbon appears only for items flagged IsFirst; the "new" label in row 0 is not bound
-        // and stays visible either way.
+        // The ribbon appears only for items flagged IsFirst; the "new" label in row 0 follows the
+        // same flag.
         newRibbon.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(HsBenefit.IsFirst)));
         // Rotated by 155 degrees and pushed far out by negative margins, this box shows only as a
         // diagonal corner band; the parent's clipping trims away the rest.
@@ -123,6 +123,7 @@ public partial class HSDiscounts : BaseContentPage
         AutomationProperties.SetIsInAccessibleTree(newLabel, true);
         Grid.SetRow(newLabel, 0);
         Grid.SetColumn(newLabel, 0);
+        newLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(HsBenefit.IsFirst)));
         newLabel.SetDynamicResource(Label.TextColorProperty, "PrimaryColor");
         cardGrid.Children.Add(newLabel);
 
