@@ -148,7 +148,7 @@ public partial class HSDiscounts : BaseContentPage
 
             // Discounts are fetched only while the collection is empty, so switching back to this
             // segment reuses the earlier result.
-            if (_hsDiscountViewModel.HsDiscounts.Count == 0)
+            if (_hsDiscountViewModel.HsDiscounts.Count == 0 && playerData != null)
 			{
                 
 				var benefits = await BenefitsService.GetHsBenefits(playerData.CurrentLocation, playerData.CardNumber, storeNumber);
@@ -171,7 +171,7 @@ public partial class HSDiscounts : BaseContentPage
 			_hsDiscountViewModel.DiscountCategory = DiscountFilter.Areas;
 
             // Area benefits are cached the same way and located by the store's coordinates.
-            if (_hsDiscountViewModel.LocalAreaBenefits.Count == 0)
+            if (_hsDiscountViewModel.LocalAreaBenefits.Count == 0 && playerData != null && store.Success)
 			{
 				var benefits = await BenefitsService.GetAreaBenefits(playerData.CurrentLocation, store.Data.Value.Latitude, store.Data.Value.Longitude, playerData.CardNumber, storeNumber);
 				_hsDiscountViewModel.LocalAreaBenefits = new ObservableCollection<HsBenefit>(benefits);
