@@ -52,7 +52,8 @@ public partial class HSDiscounts : BaseContentPage
         if (sender is Microsoft.Maui.Controls.VisualElement element && element.BindingContext is Banner banner)
         {
             banner.Tapped();
-            BannerGallery.SelectedIndex = 5;
+            if (BannerGallery.ItemsSource is System.Collections.IList items)
+                BannerGallery.SelectedIndex = items.IndexOf(banner);
         }
     }
 }
