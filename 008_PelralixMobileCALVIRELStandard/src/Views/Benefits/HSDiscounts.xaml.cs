@@ -34,7 +34,7 @@ public partial class HSDiscounts : BaseContentPage
         Resources.Add("SearchHeightRegular", searchHeightRegular);
     }
 
-    public HSDiscounts(Location location) => InitializeComponent();
+    public HSDiscounts(Location location) : this() { }
 
     /// <summary>
     /// This runs after the parameterless constructor, so the supplied view model replaces the one
