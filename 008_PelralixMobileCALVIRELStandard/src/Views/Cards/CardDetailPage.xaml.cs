@@ -52,6 +52,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Cards
         {
             base.OnAppearing();
 
+            CurrentViewModel.PropertyChanged -= CurrentViewModel_PropertyChanged;
+            CurrentViewModel.PropertyChanged += CurrentViewModel_PropertyChanged;
+
             if (AppData.IsReAuthenticated)
             {
                 CurrentViewModel.LoginSecondaryCommand.Execute(null);
@@ -82,7 +85,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Cards
         /// state we are in, call this on the navigated to
         /// event.
         /// </summary>
-        public override void LogScreenEvent()
+        protected override void LogScreenEvent()
         {
             base.LogScreenEvent();
         }
