@@ -22,7 +22,7 @@ public partial class OrderHistoryPage : BaseContentPage
     {
         base.OnAppearing();
 
-        TransactionListView.HeightRequest = DeviceDisplay.MainDisplayInfo.Height;
+        TransactionListView.HeightRequest = DeviceDisplay.MainDisplayInfo.Height / DeviceDisplay.MainDisplayInfo.Density;
 
         // Subscribed on each appearance and removed in OnDisappearing, so handlers never stack up
         // when the page reappears.
