@@ -144,6 +144,7 @@ public partial class ProductListPage : BaseContentPageNoScrollView
 			Value = "True",
 			Setters = { new Setter { Property = Label.TextColorProperty, Value = Colors.White } }
 		});
+		Grid.SetColumn(label, 1);
 		grid.Children.Add(label);
 
 		border.Content = grid;
