@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using CommunityToolkit.Maui.Behaviors;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -11,6 +13,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.PaymentInfo;
 public partial class AdditionalTenderView : BaseContentPage
 {
     private CheckBox CheckBox;
+
+    private static readonly BindableProperty AllFieldsValidProperty =
+        BindableProperty.Create("AllFieldsValid", typeof(bool), typeof(AdditionalTenderView), true);
 
     /// <summary>
     /// Builds the page in code on a 14-row, two-column grid. Rows 5 and 10 each hold two half-width
@@ -119,7 +124,6 @@ public partial class AdditionalTenderView : BaseContentPage
             InvalidStyle = errorEntryStyle,
             Flags = ValidationFlags.ValidateOnValueChanged
         };
-        cardNumberValidation.SetBinding(ValidationBehavior.IsValidProperty, new Binding("CanContinue"));
         cardNumberValidation.Children.Add(new CharactersValidationBehavior { MinimumLength = 15, MaximumLength = 16 });
         cardNumberValidation.Children.Add(new NumericValidationBehavior());
         cardNumberEntry.Behaviors.Add(cardNumberValidation);
@@ -334,8 +338,45 @@ public partial class AdditionalTenderView : BaseContentPage
         addPaymentButton.SetDynamicResource(VisualElement.StyleProperty, "PrimaryButtonStyle");
         grid.Add(addPaymentButton);
 
+        var validators = grid.GetVisualTreeDescendants().OfType<VisualElement>()
+            .SelectMany(element => element.Behaviors.OfType<ValidationBehavior>()
+                .Select(behavior => (Element: element, Behavior: behavior)))
+            .ToList();
+        foreach (var validator in validators)
+        {
+            validator.Behavior.PropertyChanged += (_, e) =>
+            {
+                if (e.PropertyName == ValidationBehavior.IsValidProperty.PropertyName)
+                    UpdateAllFieldsValid(validators);
+            };
+        }
+        foreach (var element in grid.GetVisualTreeDescendants().OfType<VisualElement>())
+        {
+            element.PropertyChanged += (_, e) =>
+            {
+                if (e.PropertyName == VisualElement.IsVisibleProperty.PropertyName)
+                    UpdateAllFieldsValid(validators);
+            };
+        }
+        SetBinding(AllFieldsValidProperty, new Binding("CanContinue", BindingMode.OneWayToSource));
+
         scrollView.Content = grid;
         Content = scrollView;
+    }
+
+    private void UpdateAllFieldsValid(IEnumerable<(VisualElement Element, ValidationBehavior Behavior)> validators)
+    {
+        SetValue(AllFieldsValidProperty, validators.All(v => !IsShown(v.Element) || v.Behavior.IsValid));
+    }
+
+    private static bool IsShown(Element element)
+    {
+        for (var current = element; current is not null; current = current.Parent)
+        {
+            if (current is VisualElement { IsVisible: false })
+                return false;
+        }
+        return true;
     }
 
     private static Border CreateFramedBorder(int column, int row, int columnSpan = 1)
@@ -362,9 +403,7 @@ public partial class AdditionalTenderView : BaseContentPage
             Flags = ValidationFlags.ValidateOnValueChanged,
             InvalidStyle = invalidStyle
         };
-        // Every validator writes to the same CanContinue, so the field validated most recently
-        // decides it.
-        behavior.SetBinding(ValidationBehavior.IsValidProperty, new Binding("CanContinue"));
+        // CanContinue is derived from all shown validators together in InitializeComponent.
         return behavior;
     }
 }
