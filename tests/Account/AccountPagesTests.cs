@@ -189,4 +189,25 @@ public class AccountPagesTests
         await app.Tap("[ Continue ]");
         Assert.True(AppData.IsReAuthenticated, app.Screen);
     }
+
+    // A log-out that cleans the HS ID session: the re-sign-in first ends that session, which sends
+    // the page back to the HS ID's Welcome page with the app's redirect and source, where the
+    // member signs in again.
+    [Fact]
+    public async Task TheHsIdReSignInAfterACleanLogOutComesBackThroughTheWelcomePage()
+    {
+        await using var app = await AppOnDevice.StartAsync();
+        await app.LogInAsync();
+        AppData.IsDioFeatureEnabled = true;
+        AppData.PreferLegacyExperience = false;
+        AppData.IsReAuthenticated = false;
+        AppData.ShouldCleanSession = true;
+
+        await app.GoTo(nameof(SecondaryLoginPage));
+        Assert.Contains("/dio/Welcome?redirectUrl=second-app.example&source=calvirel-app)", app.Screen);
+        await app.Type("Email", "mira.caldwell@example.com");
+        await app.Type("Password", "Garden-Path-7");
+        await app.Tap("[ Sign in ]");
+        Assert.IsType<ManageAccountPage>(app.Phone.CurrentPage);
+    }
 }

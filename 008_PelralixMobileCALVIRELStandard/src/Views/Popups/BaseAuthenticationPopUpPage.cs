@@ -140,8 +140,8 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Popups
                 return redirectUrl;    
             }
 
-            redirectUrl = AppSettingsManager.Settings.DioBaseUrl + "/Welcome" + "&redirectUrl=" + _multipleAccountsRedirectUrl + "&source=calvirel-app";
-            var logoutUrl = $"{AppSettingsManager.Settings?.DioBaseUrl}/Logout?post_logout_redirect_uri={redirectUrl}&id_token_hint={await SecureSettings.GetHsIdLogoutToken()}";
+            redirectUrl = AppSettingsManager.Settings.DioBaseUrl + "/Welcome" + "?redirectUrl=" + _multipleAccountsRedirectUrl + "&source=calvirel-app";
+            var logoutUrl = $"{AppSettingsManager.Settings?.DioBaseUrl}/Logout?post_logout_redirect_uri={Uri.EscapeDataString(redirectUrl)}&id_token_hint={await SecureSettings.GetHsIdLogoutToken()}";
 
             return logoutUrl;
         }
