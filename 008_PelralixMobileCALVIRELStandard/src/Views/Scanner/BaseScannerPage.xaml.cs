@@ -132,7 +132,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Views.Scanner
 				zXingContainer.Children.Remove(_zXingScannerView);
 		}
 
-		public override void LogScreenEvent()
+		protected override void LogScreenEvent()
 		{
 			base.LogScreenEvent();			
 		}
