@@ -356,7 +356,7 @@ public partial class StoreFinderPage : BaseContentPageNoScrollView
 			Children = { MapAndInfo, mapGrid }
 		};
 
-		Content = new ScrollView { Content = ParentGrid };
+		Content = ParentGrid;
 	}
 
 	/// <summary>
