@@ -192,9 +192,9 @@ public partial class BaseAuthenticationPage : ContentPage
             }
         }
 
-        redirectUrl = AppSettingsManager.Settings?.DioBaseUrl + "/Welcome&redirectUrl=" + _multipleAccountsRedirectUrl + "&source=calvirel-app";
+        redirectUrl = AppSettingsManager.Settings?.DioBaseUrl + "/Welcome?redirectUrl=" + _multipleAccountsRedirectUrl + "&source=calvirel-app";
         var token = await SecureSettings.GetHsIdLogoutToken();
-        var logoutUrl = $"{AppSettingsManager.Settings?.DioBaseUrl}/Logout?post_logout_redirect_uri={redirectUrl}&id_token_hint={token}";
+        var logoutUrl = $"{AppSettingsManager.Settings?.DioBaseUrl}/Logout?post_logout_redirect_uri={Uri.EscapeDataString(redirectUrl)}&id_token_hint={token}";
         return logoutUrl;
     } 
  
