@@ -29,9 +29,11 @@ namespace Evsanix.DataCapture.Core.Capture.Platform.Android
 
         public void OnModeAdded(DataCaptureContextProxy dataCaptureContext, IDataCaptureModeProxy mode)
         {
-            // As with the event adapter, the mode is peeked from the context's added-mode
-            // collection; if that is empty, the listener is not called.
-            if (dataCaptureContext.AddedModes.TryPeek(out var addedMode))
+            // As with the event adapter, the mode is the one in the context's added-mode
+            // collection whose proxy is the reported native mode; if none is, the listener is not
+            // called.
+            var addedMode = dataCaptureContext.AddedModes.FirstOrDefault(m => m.GetProxy() == mode);
+            if (addedMode != null)
             {
                 redirector.OnModeAdded(dataCaptureContext.Owner, addedMode);
             }
@@ -40,7 +42,8 @@ namespace Evsanix.DataCapture.Core.Capture.Platform.Android
         public void OnModeRemoved(DataCaptureContextProxy dataCaptureContext,
             IDataCaptureModeProxy mode)
         {
-            if (dataCaptureContext.RemovedModes.TryPeek(out var removedMode))
+            var removedMode = dataCaptureContext.RemovedModes.FirstOrDefault(m => m.GetProxy() == mode);
+            if (removedMode != null)
             {
                 redirector.OnModeRemoved(dataCaptureContext.Owner, removedMode);
             }
