@@ -25,6 +25,8 @@ public class DeviceTokenServiceImpl : IDeviceTokenService
         {
             FirebaseMessaging.Instance.AutoInitEnabled = false;
             await FirebaseMessaging.Instance.DeleteToken();
+            FirebaseMessagingServiceImpl.DeviceToken = null;
+            FirebaseMessaging.Instance.AutoInitEnabled = true;
             // true reports that the old token was deleted, not that a new one exists.
             _callback?.Invoke(true);
         }
