@@ -66,6 +66,17 @@ public class BenefitsOnDeviceTests
         Assert.Contains(AppResources.NoDiscountsFound_HSDiscountsList, app.Screen);
     }
 
+    // The "New" ribbon and its label mark only the first offer of each department, in the list's
+    // plain and tiled (locked) offers alike.
+    [Fact]
+    public async Task OnlyTheFirstOfferOfEachDepartmentIsMarkedNew()
+    {
+        await using var app = await OpenDiscountsAsync();
+        var markedNew = Offers(app).Where(offer => Regex.IsMatch(app.Screen, " New .*" + Regex.Escape(offer))).ToArray();
+        Assert.Equal(["Blood Pressure Monitor", "Daily Multivitamin, 100 ct", "Gentle Whitening Toothpaste", "Fresh Apples, 3 lb bag",
+            "Whole Grain Oats, 42 oz"], markedNew);
+    }
+
     // A favourite added in the list shows under Favorites; one removed in the offer's sheet
     // leaves it. The sheet lists the offer's products, the first one's copy shown.
     [Fact]

@@ -82,8 +82,7 @@ public partial class HSDiscounts : BaseContentPage
 		// the favourite button's row taller.
 		Grid.SetRowSpan(newRibbonLayout, 2);
 		Grid.SetColumn(newRibbonLayout, 0);
-		// The ribbon is bound to IsFirst, while the text label in the same cell has no visibility
-		// binding and is always shown.
+		// The ribbon and the text label in the same cell are both bound to IsFirst.
 		newRibbonLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(HsBenefit.IsFirst)));
 		newRibbonLayout.Children.Add(new BoxView
 		{
@@ -103,6 +102,7 @@ public partial class HSDiscounts : BaseContentPage
 		};
 		Grid.SetRow(newLabel, 0);
 		Grid.SetColumn(newLabel, 0);
+		newLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding(nameof(HsBenefit.IsFirst)));
 		newLabel.SetDynamicResource(Label.TextColorProperty, "PrimaryColor");
 		cardGrid.Children.Add(newLabel);
 
