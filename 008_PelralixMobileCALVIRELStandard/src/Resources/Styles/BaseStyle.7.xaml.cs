@@ -1,7 +1,0 @@
-using Microsoft.Maui.Controls;
-
-namespace Pelralix.Mobile.CALVIREL.Standard.Resources.Styles;
-
-public partial class BaseStyle : ResourceDictionary
-{
-}

@@ -1,5 +1,0 @@
-namespace Pelralix.Mobile.CALVIREL.Standard.Resources.Styles;
-
-public partial class BaseStyle : ResourceDictionary {
-
-}
