@@ -77,7 +77,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
 
                 // Registers the card and account; on success the same credentials are used to sign
                 // in at once.
-                var response = (BaseResponse)await this.InvokeWithActivityIndicator(NetworkService.Current.RegisterCard(_registerCard)).ConfigureAwait(false);
+                var response = await this.InvokeWithActivityIndicator(NetworkService.Current.RegisterCard(_registerCard)).ConfigureAwait(false);
 
                 if (response.IsValid)
                 {

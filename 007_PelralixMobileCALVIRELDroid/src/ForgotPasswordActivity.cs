@@ -56,9 +56,9 @@ namespace Pelralix.Mobile.CALVIREL.Droid
                 Email = _editTextUserName.Text
             };
 
-            // The result is cast to BaseResponse; later code runs off the UI thread because of
+            // The result is a BaseResponse; later code runs off the UI thread because of
             // ConfigureAwait(false).
-            BaseResponse response = (BaseResponse)await this.InvokeWithActivityIndicator(NetworkService.Current.ForgotPassword(request)).ConfigureAwait(false);
+            BaseResponse response = await this.InvokeWithActivityIndicator(NetworkService.Current.ForgotPassword(request)).ConfigureAwait(false);
 
             if (response.IsValid)
             {

@@ -111,7 +111,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
             if (_mapFragment == null)
             {
                 var googleMapOptions = new GoogleMapOptions()
-                                        .InvokeMapType((int)Android.Gms.Maps.GoogleMap.MapTypeNormal)
+                                        .InvokeMapType(Android.Gms.Maps.GoogleMap.MapTypeNormal)
                                         .InvokeZoomControlsEnabled(true)
                                         .InvokeCompassEnabled(false);
                 AndroidX.Fragment.App.FragmentTransaction fragTx = ChildFragmentManager.BeginTransaction();
