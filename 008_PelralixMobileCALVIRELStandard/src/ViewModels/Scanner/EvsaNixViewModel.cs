@@ -274,7 +274,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Scanner
                 }
 
                 await PopupNavigationService.Instance.PushAsync(new ScannerResultPopup(this,
-                    async () => await ScanNowInternal((BarcodeCapture)x.Item1)));
+                    async () => await ScanNowInternal(x.Item1)));
             });
 
         /// <summary>
