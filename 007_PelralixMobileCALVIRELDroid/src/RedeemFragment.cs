@@ -50,9 +50,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid
 
         public static RedeemFragment NewInstance()
         {
-            var fragment = new RedeemFragment() { Arguments = new Bundle() };
-
-            return fragment;
+            return new RedeemFragment() { Arguments = new Bundle() };
         }
 
         public override void OnCreate(Bundle savedInstanceState)

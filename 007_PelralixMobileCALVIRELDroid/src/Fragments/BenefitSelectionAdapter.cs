@@ -24,8 +24,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Fragments
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.benefit_item, parent, false);
 
-            BenefitViewHolder vh = new BenefitViewHolder(itemView, parent.Context, OnClick);
-            return vh;
+            return new BenefitViewHolder(itemView, parent.Context, OnClick);
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)

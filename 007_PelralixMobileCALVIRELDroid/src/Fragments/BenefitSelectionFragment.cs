@@ -43,8 +43,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Fragments
         {
             var args = new Bundle();
             // Arguments are empty but set, so the fragment can be recreated by the system.
-            BenefitSelectionFragment fragment = new BenefitSelectionFragment { Arguments = args };
-            return fragment;
+            return new BenefitSelectionFragment { Arguments = args };
         }
 
         public override void OnCreate(Bundle savedInstanceState)
