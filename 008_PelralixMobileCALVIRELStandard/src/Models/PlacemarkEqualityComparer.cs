@@ -21,7 +21,6 @@ public class PlacemarkEqualityComparer : IEqualityComparer<Placemark>
     public int GetHashCode(Placemark obj)
     {
         // A null FeatureName hashes to 0, which keeps the hash consistent with Equals.
-        var hashCode = obj.FeatureName == null ? 0 : obj.FeatureName.GetHashCode();
-        return hashCode;
+        return obj.FeatureName == null ? 0 : obj.FeatureName.GetHashCode();
     }
 }

@@ -113,9 +113,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Models.Benefits
 
             if (hsBenefits == null)
             {
-                var emptyHsBenefits = new List<HsBenefit>();
-
-                return emptyHsBenefits;
+                return new List<HsBenefit>();
             }
 
             // The unfiltered view sorts by department order and skips the department and merchant

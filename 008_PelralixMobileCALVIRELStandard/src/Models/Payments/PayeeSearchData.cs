@@ -100,8 +100,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Models.Payments
             {
                 // Each branch returns a single Private Use Area character. It renders as intended
                 // only in a font that defines those code points.
-                var temp = IsChecked ? "\uf192" : "\uf111";
-                return temp;
+                return IsChecked ? "\uf192" : "\uf111";
             }
         }
     }
