@@ -25,7 +25,6 @@ public class TranslateExtension : Microsoft.Maui.Controls.Xaml.IMarkupExtension
         CultureInfo ci = CultureInfo.CurrentUICulture;
         // Looks up the key in the current UI culture; when no resource matches, the key itself is
         // shown.
-        var translation = rm.GetString(Key, ci) ?? Key;
-        return translation;
+        return rm.GetString(Key, ci) ?? Key;
     }
 }

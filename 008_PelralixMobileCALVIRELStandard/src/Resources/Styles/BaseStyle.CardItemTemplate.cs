@@ -124,8 +124,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Resources.Styles
                 grid.Children.Add(chevronStack);
 
                 // List rows must be cells, so the grid is wrapped in a ViewCell.
-                var cell = new ViewCell { View = grid };
-                return cell;
+                return new ViewCell { View = grid };
             }
         }
     }

@@ -260,9 +260,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.AdditionalOptions
         private string GetLauncherUrl()
         {
             // Anything other than UberEats falls back to the rides URL.
-            var uberUrl = _unowAdditionalOption == AdditionalOptionsEnum.UberEats ? UberEatsAppUrl : UberRides;
-
-            return uberUrl;
+            return _unowAdditionalOption == AdditionalOptionsEnum.UberEats ? UberEatsAppUrl : UberRides;
         }
 
         #endregion
