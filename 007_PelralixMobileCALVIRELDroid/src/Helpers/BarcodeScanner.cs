@@ -48,7 +48,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Helpers
                         Snackbar.Make(layout, "Camera permission is needed", Snackbar.LengthIndefinite)
                             .SetAction("Camera permission is needed", (obj) =>
                             {
-                                ActivityCompat.RequestPermissions(activity, new[] { Android.Manifest.Permission.Camera }, 0);
+                                ActivityCompat.RequestPermissions(activity, new[] { Android.Manifest.Permission.Camera }, Constants.REQUEST_CAMERA);
                             })
                             .Show();
                     }

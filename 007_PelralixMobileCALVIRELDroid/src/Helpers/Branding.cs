@@ -17,7 +17,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Helpers
         public static int GetTheme()
         {
             // Stays 0 unless a case below assigns it, since there is no default branch.
-            var theme = 0;
+            var theme = Constants.ResourceNotFound;
             switch (AuthenticationService.ContentSiteKey)
             {
                 // Keys grouped under one assignment are interchangeable here. Moving a key to
