@@ -258,7 +258,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Models.Order
         /// <summary>
         /// True only for this one banner id.
         /// </summary>
-        public bool IsJalvavia => BannerId == 1041;
+        public bool IsJalvavia => BannerId == Converters.JalvaviaDataVisibilityConverter.JalvaviaBannerId;
 
         /// <summary>
         /// Newtonsoft.Json neither reads nor writes this, so it is set only from within the app.

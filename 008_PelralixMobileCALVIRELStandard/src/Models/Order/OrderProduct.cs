@@ -538,7 +538,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.Models.Order
         }
 
         [JsonIgnore]
-        public bool IsTaxable => TaxRate > decimal.Zero && BannerId != 2287;
+        public bool IsTaxable => TaxRate > decimal.Zero && BannerId != Converters.FLBDataVisibilityConverter.FLBBannerId;
 
         [JsonIgnore]
         public bool ShowDepartmentName
