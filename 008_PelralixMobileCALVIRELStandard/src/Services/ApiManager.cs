@@ -18,7 +18,7 @@ public class ApiManager : IApiManager
 {
     private readonly HttpClient _client;
     private readonly HttpClient _anonymousClient;
-    private static readonly TimeSpan _barrelCacheExpirationTimeSpan = TimeSpan.FromHours(24);
+    private static readonly TimeSpan _barrelCacheExpirationTimeSpan = TimeSpan.FromHours(AppConfiguration.CacheDurationInHours);
     private static readonly TimeSpan _requestTimeoutTimeSpan = TimeSpan.FromSeconds(20);
     readonly HttpClientHandler _sharedHandler = new HttpClientHandler();
 

@@ -399,7 +399,7 @@ public class CheckOutViewModel : BaseViewModel<CheckoutModel>
             string? message = result.Message;
             // A WarningLevel of 1 is shown as an error, titled by the result's Title or Error. Any
             // other level is titled as information. A non-blank Title replaces either choice.
-            string? title = result.WarningLevel != 1
+            string? title = result.WarningLevel != (int)WarningLevels.Error
                 ? AppResources.Information_Dialog_Title
                 : result.Title ?? AppResources.Error;
 
