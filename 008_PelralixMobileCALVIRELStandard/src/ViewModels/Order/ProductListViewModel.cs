@@ -346,8 +346,7 @@ public class ProductListViewModel : BaseViewModel<MemberPromotionBenefit>
             return;
         }
 
-        if (dList != null)
-            Departments = dList.ToList();
+        Departments = dList.ToList();
 
         // The entry that sorts first by GroupDisplayOrder is skipped. The first department of each
         // remaining group id, in display order, becomes the group entry.

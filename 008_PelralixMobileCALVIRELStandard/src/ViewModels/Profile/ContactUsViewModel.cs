@@ -80,7 +80,6 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
             {
                 await ShowAlertAsync(AppResources.InvalidEmailFormat, AppResources.Error);
                 CanContinue = false;
-                SubmitCommand?.NotifyCanExecuteChanged();
             }
             else
             {
@@ -95,8 +94,8 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
                                   && !string.IsNullOrEmpty(LastName)
                                   && !string.IsNullOrEmpty(Message)
                                   && !string.IsNullOrEmpty(StoreName)));
-                SubmitCommand?.NotifyCanExecuteChanged();
             }
+            SubmitCommand?.NotifyCanExecuteChanged();
 
             await Task.CompletedTask;
         }
@@ -160,13 +159,12 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Profile
                 {
                     CanContinue = (CanContinue && StoreName?.Length > 0);
                 }
-                SubmitCommand?.NotifyCanExecuteChanged();
             }
             else
             {
                 CanContinue = false;
-                SubmitCommand?.NotifyCanExecuteChanged();
             }
+            SubmitCommand?.NotifyCanExecuteChanged();
         }
 
         public string StoreName

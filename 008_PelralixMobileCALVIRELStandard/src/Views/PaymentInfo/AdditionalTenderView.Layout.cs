@@ -338,7 +338,8 @@ public partial class AdditionalTenderView : BaseContentPage
         addPaymentButton.SetDynamicResource(VisualElement.StyleProperty, "PrimaryButtonStyle");
         grid.Add(addPaymentButton);
 
-        var validators = grid.GetVisualTreeDescendants().OfType<VisualElement>()
+        var elements = grid.GetVisualTreeDescendants().OfType<VisualElement>().ToList();
+        var validators = elements
             .SelectMany(element => element.Behaviors.OfType<ValidationBehavior>()
                 .Select(behavior => (Element: element, Behavior: behavior)))
             .ToList();
@@ -350,7 +351,7 @@ public partial class AdditionalTenderView : BaseContentPage
                     UpdateAllFieldsValid(validators);
             };
         }
-        foreach (var element in grid.GetVisualTreeDescendants().OfType<VisualElement>())
+        foreach (var element in elements)
         {
             element.PropertyChanged += (_, e) =>
             {
