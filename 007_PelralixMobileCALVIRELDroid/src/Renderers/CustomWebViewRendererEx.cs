@@ -20,10 +20,9 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Renderers
     {
         public static int _webViewHeight;
         /// <summary>
-        /// Static, so every instance of this renderer shares the most recently attached element,
-        /// and the page-finished handler always resizes that element, whichever view finished.
+        /// This renderer's element, which its client resizes when this view's page finishes.
         /// </summary>
-        private static CustomWebViewEx _xwebView;
+        private CustomWebViewEx _xwebView;
         private global::Android.Webkit.WebView _webView;
 
         public CustomWebViewRendererEx(Context context) : base(context)
@@ -41,7 +40,7 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Renderers
             // element keeps the existing client.
             if (e.OldElement == null)
             {
-                _webView.SetWebViewClient(new ExtendedWebViewClient());
+                _webView.SetWebViewClient(new ExtendedWebViewClient(this));
             }
         }
 
@@ -57,7 +56,13 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Renderers
 
         private class ExtendedWebViewClient : WebViewClient
         {
+            private readonly CustomWebViewRendererEx _renderer;
             private global::Android.Webkit.WebView _webView;
+
+            public ExtendedWebViewClient(CustomWebViewRendererEx renderer)
+            {
+                _renderer = renderer;
+            }
 
             // Source: https://forums.xamarin.com/discussion/31375/getting-webview-workflow-to-display-proper-height
             public override async void OnPageFinished(global::Android.Webkit.WebView view, string url)
@@ -67,21 +72,21 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Renderers
                     _webView = view;
 
                     //CustomWebViewRenderer
-                    if(_xwebView != null)
+                    if(_renderer._xwebView != null)
                     {
                         _webView.Settings.JavaScriptEnabled = true;
                         // The short delay gives the page time to lay out before its height is
                         // read; reading it right away may give a stale value.
                         await Task.Delay(100);
 
-                        var result = await _xwebView.EvaluateJavaScriptAsync("(function(){return document.body.scrollHeight;})()");
+                        var result = await _renderer._xwebView.EvaluateJavaScriptAsync("(function(){return document.body.scrollHeight;})()");
                         // The script result comes back as a string, e.g. "1240" becomes a
                         // HeightRequest of 1240.0; a non-numeric result throws and is caught
                         // below.
-                        _xwebView.HeightRequest = Convert.ToDouble(result);
+                        _renderer._xwebView.HeightRequest = Convert.ToDouble(result);
 
                         //auto-focus on Header Title is based on this part
-                        if(_xwebView.Parent?.Parent is Layout parent)
+                        if(_renderer._xwebView.Parent?.Parent is Layout parent)
                         {
                             // Layout is forced on the grandparent so the new height is applied at
                             // once.
