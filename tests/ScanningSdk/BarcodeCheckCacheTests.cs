@@ -9,6 +9,8 @@ using Evsanix.DataCapture.Barcode.Data;
 using Evsanix.DataCapture.Barcode.Data.Internals;
 using Evsanix.DataCapture.Core.Common.Buffer;
 using Evsanix.DataCapture.Core.Common.Geometry;
+using Java.Interop;
+using BarcodeProxy = Evsanix.DataCapture.Barcode.Data.Platform.Android.BarcodeProxy;
 using Point = Evsanix.DataCapture.Core.Common.Geometry.Point;
 
 namespace Pelralix.Mobile.CALVIREL.Tests.ScanningSdk;
@@ -80,5 +82,20 @@ public class BarcodeCheckCacheTests
         Assert.True(cache.TryGetHighlight(20, out var highlight));
         Assert.Same(kept, highlight);
         Assert.True(cache.TryGetAnnotation(20, out _));
+    }
+
+    // A circle highlight that a provider hands the view starts with the icon of its preset, as the
+    // native side gives it, before anything sets one.
+    [Fact]
+    public void ANewCircleHighlightGivesTheNativeIconBeforeAnyIsSet()
+    {
+        var scanned = JavaObjects.New("com/evsanix/datacapture/barcode/data/Barcode",
+            ("Symbology", Evsanix.DataCapture.Barcode.Data.Platform.Android.Symbology.Ean13Upca.Handle));
+        var barcode = new Barcode((BarcodeProxy)JavaObjects.Peer(scanned, typeof(BarcodeProxy)));
+
+        var highlight = new BarcodeCheckCircleHighlight(barcode, BarcodeCheckCircleHighlightPreset.Icon);
+
+        Assert.NotNull(highlight.Icon);
+        Assert.Same(highlight.Icon, highlight.Icon);
     }
 }

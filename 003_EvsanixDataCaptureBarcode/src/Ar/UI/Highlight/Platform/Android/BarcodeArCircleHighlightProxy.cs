@@ -64,9 +64,9 @@ namespace Evsanix.DataCapture.Barcode.Ar.UI.Highlight.Platform.Android
 		EvsanixIcon icon;
 		public new EvsanixIcon Icon
 		{
-			// Returns only the last value set from managed code; an icon set on the native side is
-			// never read back here.
-			get => icon;
+			// The wrapper is created lazily from the native icon on first read and then cached,
+			// so later native changes made elsewhere are not reflected here.
+			get => icon ?? (icon = new EvsanixIcon(IconProxy));
 			set
 			{
 				// A null icon, or one whose implementation is not an EvsanixIconProxy, clears the

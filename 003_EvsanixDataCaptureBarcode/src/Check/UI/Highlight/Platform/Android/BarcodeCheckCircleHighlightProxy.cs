@@ -56,12 +56,12 @@ internal sealed class BarcodeCheckCircleHighlightProxy : global::Java.Lang.Objec
 	}
 
 	/// <summary>
-	/// The getter returns only the managed cache and never asks Java, so an icon the native side
-	/// set by itself is not reflected here.
+	/// On first read, with no icon set yet, the getter wraps the icon Java currently holds (the
+	/// native default) and keeps that wrapper for later reads.
 	/// </summary>
 	public global::Evsanix.DataCapture.Core.UI.Icon.EvsanixIcon? Icon
 	{
-		get => icon;
+		get => icon ??= new global::Evsanix.DataCapture.Core.UI.Icon.EvsanixIcon(IconProxy!);
 		set
 		{
 			// An icon whose implementation is not an EvsanixIconProxy is sent to Java as null but
