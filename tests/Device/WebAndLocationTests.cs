@@ -1,3 +1,4 @@
+using Pelralix.Mobile.CALVIREL.Droid.Handlers;
 using Pelralix.Mobile.CALVIREL.Standard;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Views.WebWrapper;
@@ -42,6 +43,31 @@ public class WebAndLocationTests
 
         Assert.Contains("june.okafor@example.com", app.Screen);
         Assert.Contains("Sign in (link)", app.Screen);
+    }
+
+    // A page's request for the camera is denied: none of the app's pages needs it, and the user
+    // never allowed it to a page.
+    [Fact]
+    public void AWebPagesCameraRequestIsDenied()
+    {
+        var request = new PageRequest();
+
+        new CustomWebChromeClient().OnPermissionRequest(request);
+
+        Assert.Null(request.Granted);
+        Assert.True(request.Denied);
+    }
+
+    class PageRequest : Android.Webkit.PermissionRequest
+    {
+        public string[] Granted;
+        public bool Denied;
+
+        public override string[] GetResources() => ["android.webkit.resource.VIDEO_CAPTURE"];
+
+        public override void Grant(string[] resources) => Granted = resources;
+
+        public override void Deny() => Denied = true;
     }
 
     // Refused, the location permission leaves the page without the device's location (though the

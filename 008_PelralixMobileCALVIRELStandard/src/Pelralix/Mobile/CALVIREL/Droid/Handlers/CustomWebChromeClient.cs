@@ -6,10 +6,11 @@ namespace Pelralix.Mobile.CALVIREL.Droid.Handlers
     {
         public override void OnPermissionRequest(PermissionRequest? request)
         {
-            // Automatically grant permissions (e.g., microphone, camera)
+            // The app's pages need no device resource (microphone, camera), so a page's request is
+            // denied.
             if (request != null)
             {
-                request.Grant(request.GetResources());
+                request.Deny();
             }
         }
     }
