@@ -51,19 +51,21 @@ namespace Evsanix.DataCapture.Barcode.Pick.Capture.Platform.Android
         }
 
         /// <summary>
-        /// Adding the same listener twice replaces its redirector and registers a second native
-        /// listener, and only the latest one can later be removed.
+        /// Adding the same listener twice hands the native side its one redirector again, so it
+        /// stays one native listener that RemoveListener removes.
         /// </summary>
         public void AddListener(IBarcodePickListener listener)
         {
             // Owner must already be set, since the redirector rejects a null sender.
-            listeners[listener] = new BarcodePickListenerRedirector(Owner, listener);
+            if (!listeners.ContainsKey(listener))
+                listeners[listener] = new BarcodePickListenerRedirector(Owner, listener);
             AddListenerProxy(listeners[listener]);
         }
 
         public void AddScanningListener(IBarcodePickScanningListener listener)
         {
-            scanningListeners[listener] = new BarcodePickScanningListenerRedirector(Owner, listener);
+            if (!scanningListeners.ContainsKey(listener))
+                scanningListeners[listener] = new BarcodePickScanningListenerRedirector(Owner, listener);
             AddScanningListenerProxy(scanningListeners[listener]);
         }
 
