@@ -2,8 +2,10 @@ using System.Globalization;
 using CommunityToolkit.Mvvm.Input;
 using Pelralix.Mobile.CALVIREL.Standard;
 using Pelralix.Mobile.CALVIREL.Standard.Models.Benefits;
+using Pelralix.Mobile.CALVIREL.Standard.Models.User;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits;
+using Pelralix.Mobile.CALVIREL.Standard.Views.Benefits;
 
 namespace Pelralix.Mobile.CALVIREL.Tests.Benefits;
 
@@ -27,6 +29,33 @@ public class BenefitsTests
             Assert.Equal("Fresh Start", viewModel.BenefitTitle);
             Assert.Equal(string.Format(AppResources.My_Benefits_Summary, "Fresh Start"), viewModel.BenefitSummaryDescription);
             Assert.Contains("<body><p>Fruit and vegetables</p></body>", viewModel.Description.Html);
+        }
+        finally
+        {
+            AppData.IsAuthenticated = wasAuthenticated;
+        }
+    }
+
+    // The benefits page made with its view model fetches (busy, then not) when that model gets
+    // its promotion, as the page that makes its own does.
+    [Fact]
+    public void TheBenefitsPageMadeWithItsViewModelFetchesWhenThePromotionIsSet()
+    {
+        global::Device.DeviceServices.Install(typeof(ApiManager).Assembly, Directory.CreateTempSubdirectory().FullName, new ImmediateDispatcher());
+        Application.Current = new App();
+        // Signed out, the fetch ends at once.
+        var wasAuthenticated = AppData.IsAuthenticated;
+        AppData.IsAuthenticated = false;
+        try
+        {
+            var viewModel = new BenefitsLandingViewModel();
+            _ = new BenefitsLandingPage(viewModel);
+            var busyChanges = 0;
+            viewModel.PropertyChanged += (_, e) => busyChanges += e.PropertyName == nameof(viewModel.IsBusy) ? 1 : 0;
+
+            viewModel.Model = new SimplePromotion { Title = "Fresh Start" };
+
+            Assert.Equal(2, busyChanges);
         }
         finally
         {

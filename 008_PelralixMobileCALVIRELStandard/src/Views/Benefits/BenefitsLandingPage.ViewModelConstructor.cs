@@ -12,5 +12,6 @@ public partial class BenefitsLandingPage
 		// Row taps locate ExpanderClickCommand through an ancestor bound to
 		// BenefitsLandingViewModel, so this binding is required.
 		BindingContext = vm;
+		CurrentViewModel.PropertyChanged += CurrentViewModel_PropertyChanged;
 	}
 }
