@@ -26,6 +26,9 @@ public partial class LandingPage : BaseContentPage
             rewardCategoryLabel.SetBinding(Label.TextProperty, "Promotion.RewardCategory");
 
             var imageTap = new TapGestureRecognizer();
+            imageTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(
+                nameof(LandingViewModel.ExpanderClickCommand),
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(LandingViewModel))));
             // "." passes the whole SectionItem as the tap's parameter, not one of its properties.
             imageTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
 
@@ -35,6 +38,9 @@ public partial class LandingPage : BaseContentPage
             image.GestureRecognizers.Add(imageTap);
 
             var titleTap = new TapGestureRecognizer();
+            titleTap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(
+                nameof(LandingViewModel.ExpanderClickCommand),
+                source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(LandingViewModel))));
             titleTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
 
             var titleLabel = new Label();
