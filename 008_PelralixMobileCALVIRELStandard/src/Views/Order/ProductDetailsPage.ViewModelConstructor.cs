@@ -1,3 +1,4 @@
+using Pelralix.Mobile.CALVIREL.Standard.Models;
 using Pelralix.Mobile.CALVIREL.Standard.ViewModels.Order;
 
 namespace Pelralix.Mobile.CALVIREL.Standard.Views.Order;
@@ -10,7 +11,9 @@ public partial class ProductDetailsPage : BaseContentPage
 	public ProductDetailsPage(ProductDetailsViewModel vm)
 	{
 		InitializeComponent();
+		_productItem = new ProductItemArgs();
 		BindingContext = vm;
+		CurrentViewModel = vm;
 		// Runs after BindingContext is set so loaded values reach the bindings.
 		vm.LoadData();
 	}
