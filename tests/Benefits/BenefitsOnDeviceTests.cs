@@ -41,6 +41,18 @@ public class BenefitsOnDeviceTests
         Assert.True(bar.IsHomeButtonEnabled);
     }
 
+    // A member whose first name is stored empty still gets the benefit's sections.
+    [Fact]
+    public async Task ABenefitShowsItsSectionsForAMemberWithAnEmptyFirstName()
+    {
+        await using var app = await AppOnDevice.StartAsync();
+        app.Store.FindMember("mira.caldwell@example.com").FirstName = "";
+        await app.LogInAsync();
+        await app.Tap("Utility Assistance");
+        await app.Tap("[ Allow ]");
+        Assert.Contains("Bill Pay", app.Screen);
+    }
+
     // The discounts promotion's link holds ? and =, and its description &: the Discounts tap
     // still opens the page. A tab shows its offers; the search narrows the tab's offers by name
     // or brand, and finding none shows the app's message.

@@ -258,9 +258,9 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.Benefits
             }
 
             DisplayName = AppResources.Hello + " " + AppData.FirstName + "!";
-            // With first name "Ann" and last name "Lee" this gives "AL". A null name adds nothing,
-            // but an empty string would throw on the index.
-            Initials = $"{AppData.FirstName?[0]}{AppData.LastName?[0]}";
+            // With first name "Ann" and last name "Lee" this gives "AL". A null or empty name adds
+            // nothing.
+            Initials = $"{AppData.FirstName?.Substring(0, Math.Min(1, AppData.FirstName.Length))}{AppData.LastName?.Substring(0, Math.Min(1, AppData.LastName.Length))}";
 
 
             // Sections depend on the fetched benefit, so the fetch must finish before they are
