@@ -272,8 +272,7 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay
                     {
                         if (await ConfirmAsync(AppResources.Warning, result.Message, AppResources.Yes, AppResources.No))
                         {
-                            // The duplicate ids are passed in, but CreatePayeeAsync sends only
-                            // _payee, so both answers make the same request.
+                            // The existing payee and its address are the ones added.
                             await CreatePayeeAsync(result.DuplicatePayeeId, result.DuplicatePayeeAddressId);
                         }
                         else
@@ -351,11 +350,13 @@ namespace Pelralix.Mobile.CALVIREL.Standard.ViewModels.BillPay
         }
 
         /// <summary>
-        /// Adds _payee to the household and reports the outcome. Unlike the submit paths, it leaves
-        /// IsBusy as it is.
+        /// Adds _payee to the household as the payee and payee address with the given ids, and
+        /// reports the outcome. Unlike the submit paths, it leaves IsBusy as it is.
         /// </summary>
         private async Task CreatePayeeAsync(long payeeId = 0, long payeeAddressId = 0)
         {
+            _payee.Payee = new PayeeCreateInfo { Id = payeeId };
+            _payee.PayeeAddress.Id = payeeAddressId;
             var response = await PaymentService.AddPayeeToHousehold(_payee);
 
             if (response == null)
