@@ -1,5 +1,6 @@
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Maui.Dispatching;
+using Pelralix.Mobile.CALVIREL.Services;
 using Pelralix.Mobile.CALVIREL.Standard.Models.RequestModel;
 using Pelralix.Mobile.CALVIREL.Standard.Services;
 
@@ -55,5 +56,22 @@ public class ApiManagerTests
         Assert.Equal("invalid_grant", login.Error);
         Assert.Null(login.AccessToken);
         Assert.Equal("earlier", await SecureSettings.GetRefreshTokenAsync());
+    }
+
+    // The older library's work queue: an item cancelled by its Id while it waits behind another
+    // does not run.
+    [Fact]
+    public async Task AQueuedItemCancelledByItsIdDoesNotRun()
+    {
+        var queue = new STTaskQueue();
+        var first = new TaskCompletionSource();
+        var ran = false;
+        var running = queue.Enqueue(() => first.Task);
+        var second = queue.Enqueue(() => { ran = true; }, new CancellationTokenSource(), 1);
+        await queue.CancelTask(1);
+        first.SetResult();
+        await running;
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(() => second);
+        Assert.False(ran);
     }
 }

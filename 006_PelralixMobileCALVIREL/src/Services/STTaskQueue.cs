@@ -39,9 +39,9 @@ namespace Pelralix.Mobile.CALVIREL.Services
                 Task<T> task;
                 if (_lastTask != null && _lastTask.TryGetTarget(out STCancellableTask lastTask))
                 {
-                    // A continuation runs regardless of how the previous task ended, and the token
-                    // of this item is not passed to it.
-                    task = lastTask.Task.ContinueWith(_ => function(), TaskContinuationOptions.ExecuteSynchronously);
+                    // A continuation runs regardless of how the previous task ended. The token of
+                    // this item cancels it, and a cancelled item still waits for the previous one.
+                    task = lastTask.Task.ContinueWith(_ => function(), cancellationTokenSource?.Token ?? CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously | TaskContinuationOptions.LazyCancellation, TaskScheduler.Current);
                 }
                 else
                 {
@@ -67,7 +67,7 @@ namespace Pelralix.Mobile.CALVIREL.Services
                 {
                     // Unwrap makes the returned task finish when the async work finishes, not when
                     // it merely starts.
-                    task = lastTask.Task.ContinueWith(_ => asyncAction(), TaskContinuationOptions.ExecuteSynchronously).Unwrap();
+                    task = lastTask.Task.ContinueWith(_ => asyncAction(), cancellationTokenSource?.Token ?? CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously | TaskContinuationOptions.LazyCancellation, TaskScheduler.Current).Unwrap();
                 }
                 else
                 {
@@ -91,7 +91,7 @@ namespace Pelralix.Mobile.CALVIREL.Services
                 Task<T> task;
                 if (_lastTask != null && _lastTask.TryGetTarget(out STCancellableTask lastTask))
                 {
-                    task = lastTask.Task.ContinueWith(_ => asyncFunction(), TaskContinuationOptions.ExecuteSynchronously).Unwrap();
+                    task = lastTask.Task.ContinueWith(_ => asyncFunction(), cancellationTokenSource?.Token ?? CancellationToken.None, TaskContinuationOptions.ExecuteSynchronously | TaskContinuationOptions.LazyCancellation, TaskScheduler.Current).Unwrap();
                 }
                 else
                 {
