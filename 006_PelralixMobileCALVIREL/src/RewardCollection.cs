@@ -101,7 +101,7 @@ namespace Pelralix.Mobile.CALVIREL
             {
                 await NetworkService.Current.GetS3Rewards(token).ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
                         UpdateRewards(t.Result);
                     else
                         isUpdateing = false;
