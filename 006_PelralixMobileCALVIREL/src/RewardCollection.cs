@@ -78,9 +78,9 @@ namespace Pelralix.Mobile.CALVIREL
             {
                 await NetworkService.Current.GetS3RewardsForLocation(latitude, longitude).ContinueWith(t =>
                 {
-                    // On failure or cancellation the flag is cleared silently. Updated is not
-                    // raised and the error is not rethrown.
-                    if (t.IsCompleted && !t.IsFaulted)
+                    // On failure (a failed request gives null) or cancellation the flag is cleared
+                    // silently. Updated is not raised and the error is not rethrown.
+                    if (t.IsCompleted && !t.IsFaulted && t.Result != null)
                         UpdateRewards(t.Result);
                     else
                         isUpdateing = false;
@@ -101,7 +101,7 @@ namespace Pelralix.Mobile.CALVIREL
             {
                 await NetworkService.Current.GetS3Rewards(token).ContinueWith(t =>
                 {
-                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled)
+                    if (t.IsCompleted && !t.IsFaulted && !t.IsCanceled && t.Result != null)
                         UpdateRewards(t.Result);
                     else
                         isUpdateing = false;
